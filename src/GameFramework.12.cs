@@ -2,7 +2,6 @@ using System;
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Input;
 
 namespace Sce.PlayStation.Framework

@@ -3,7 +3,6 @@ using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Input;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.HighLevel.Model;
 using Sce.PlayStation.Core.Audio;
 

@@ -8,7 +8,6 @@ namespace Sce.PlayStation.Framework
     using Sce.PlayStation.HighLevel.Model;
     using System.Xml.Serialization;
     using System.Xml.Schema;
-    using Sce.PlayStation.Core.Imaging;
     
     public partial class GameFramework : IDisposable
     {

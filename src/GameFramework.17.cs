@@ -9,9 +9,6 @@ using Sce.PlayStation.Core.Audio;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
 using Sce.PlayStation.Core.Input;
-using Sce.PlayStation.Core.Imaging;
-using Sce.PlayStation.Core.Runtime;
-using Sce.PlayStation.Core.Web;
 
 using Sce.PlayStation.HighLevel.Model;
 

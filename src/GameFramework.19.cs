@@ -3,10 +3,7 @@ using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Audio;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Input;
-using Sce.PlayStation.Core.Runtime;
-using Sce.PlayStation.Core.Vsh;
 
 namespace Sce.PlayStation.Framework
 {

@@ -6,7 +6,6 @@ using Sce.PlayStation.Core;
 using Sce.PlayStation.Framework;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 
 using Sce.PlayStation.Core.Audio;
 

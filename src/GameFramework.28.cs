@@ -7,7 +7,6 @@ using Sce.PlayStation.HighLevel.Model;
 
 
 using Sce.PlayStation.Core.Audio;
-using Sce.PlayStation.Core.Imaging;
 
     public partial class GameFramework : IDisposable {
         /// <summary>
@@ -127,6 +126,7 @@ public float x1x = 0;
         public float faceZ = -10000f;
         public float faceS = 0f;
         public float shaker1 = 0f;
+        public float evvetiaScale;
         public float shaker2 = 0f;
 
         public int eventcounter = 100;

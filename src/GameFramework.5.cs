@@ -2,10 +2,7 @@ using System;
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.HighLevel.UI;
 using Sce.PlayStation.HighLevel.Model;
-using Sce.PlayStation.HighLevel.GameEngine2D;
-using Sce.PlayStation.HighLevel.GameEngine2D.Base;
 
 namespace Sce.PlayStation.Framework
 {

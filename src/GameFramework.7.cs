@@ -5,9 +5,6 @@ using Sce.PlayStation.Core.Graphics;
 using Sce.PlayStation.Core.Audio;
 using Sce.PlayStation.Core.Input;
 using Sce.PlayStation.HighLevel.Model;
-using Sce.PlayStation.HighLevel.GameEngine2D;
-using Sce.PlayStation.HighLevel.GameEngine2D.Base;
-using Sce.PlayStation.HighLevel.UI;
 using Sce.PlayStation.Framework;
 
 namespace Sce.PlayStation.Framework

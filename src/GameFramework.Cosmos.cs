@@ -11,52 +11,11 @@ namespace Sce.PlayStation.Framework
 {
     public partial class GameFrameworkCosmos : GameFramework
     {
-        // GLOBAL VARIABLES
-        public bool            PLY_OWNS_MEDUSA;            // PLY MEDUSA ONLINE FLAG
-        public bool            MEDUSA_DOCKED;              // PLY MEDUSA DOCKED AT HOMEBASE FLAG
-        public int             MEDUSA_AUTOPILOT_DESTINATION;   // AUTOPILOT FLAG FOR MEDUSA
-        public int             MEDUSA_AUTOPILOT_DESTINATION_X;   // PLY DEPLOY DESTINATION
-        public int             MEDUSA_AUTOPILOT_DESTINATION_Y;   // PLY DEPLOY DESTINATION
+        public float bENERGYmax;
+
         public bool            MEDUSA_AUTORESUPPLY;        // AUTOMATIC RESUPPLY ON OR OFF
         public int             MAX_LEVEL_AGRESSIVITY;      // HOSTILE TYPE AND AMOUNT
-        public float           AB_EVENTS_TIMER;            // FREQUENCE TIMER CONTROLS FOR WAVE SPANS
-        public float           events_timer_up;            // EVENTS TIMER UP
-        public int             halfWIDTH;                  // SCOPE DATA (HALF WIDTH)
-        public int             solENRGrouting;             // TURRET ENERGY MANAGEMENT FLAG
-        public int             VIEW_MODE_PAUSE;            // VIEW MODE DURING PAUSED
-        public float           rgb_BUFFER;                 // VIEW TRANSITION BUFFERS
         public float           demoSPIN;                   // PAUSE SCREEN DEMO SPIN
-        public float           pR_BUFFER;                  // VIEW TRANSITION BUFFERS
-
-        public int             solarCOST;                  // EASE OF USE, AVOID READING FROM ARRAY OFTEN
-        public int             solar2COST;
-        public int             turret1COST;
-        public int             turret2COST;
-        public int             turret3COST;
-        public int             homeBASEresourceBLUE;       // RESOURCE BLUE FIGURE CACHED HERE
-        public bool            gamePAUSE;                  // GOTO STANDBY MODE
-        public int             ENEMY_SPAN_COUNTER;         // ENEMY SPAN COUNTER
-        public int             ENEMIES_TO_SPAN;            // ENEMIES TO SPAN AMOUNT AT INIT
-        public int             ENEMY_SPAN_TYPE;            // ENEMIES SPAN TYPE AT INIT
-        public int[]           plyASTflg;                  // PLY ASSET FLAGS
-        public int[]           plyASTtype;                 // PLY ASSET TYPES
-        public int[]           plyASTenrg;                 // PLY ASSET ENERGY
-        public int[]           astFLG;                     // RESOURCES AND MEDUSA DATA
-        public double          worldX;                     // WORLD 0/0 CENTERED X VALUE
-        public double          worldY;                     // WORLD 0/0 CENTERED Y VALUE
-        public int             view_modeADJ;               // VIEW MODE SCREEN ADJUST
-        public float           pX;                         // PLAYER 3DVECT X VALUE
-        public float           pY;                         // PLAYER 3DVECT Y VALUE
-        public float           pZ;                         // PLAYER 3DVECT Z VALUE
-        public float           pR;                         // PLAYER 3DVECT RADIAL FORWARD VALUE
-        public double          pTa;                        // PLAYER TARGETING ANGLE VALUE
-        public double          pMv;                        // PLAYER SHIP MOVEMENT ANGLE VALUE
-        public int[]           eENEMYtype;                 // ENEMY TYPE
-        public float[]         eENEMY;                     // ENEMY ON OFF
-        public float[]         eENERGY;                    // ENEMY ENERGY
-        public int             EN;                         // ENEMY ITERATOR
-        public float           bENERGY;                    // BASE ENERGY LEVELS
-        public float           bsCodeRED;                  // BASE SERVERY CODE RED
 
         public void PAUSE_GAME ()
         {

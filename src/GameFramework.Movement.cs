@@ -13,6 +13,10 @@ namespace Sce.PlayStation.Framework
 {
     public partial class GameFrameworkCosmos : GameFramework
     {
+        public const int LAVA_MAX = 100;
+        public float alienbaseENERGYmax = 500;
+        public const int maxTIMEline = 10;
+
 
         //- - - - - - NEW 3D version - - - - - -
         public void MEDUSA_PICKUP2_UPDATE()
@@ -378,7 +382,7 @@ namespace Sce.PlayStation.Framework
                 this.soundEnginenoise.Volume += 0.003f;
                 this.bigBANGvar1 += 0.01f;
                 this.rgb12 += 0.01f;
-                this.colorR += 0.005f;
+                colorR += 0.005f;
 
                 this.FOG = true;
                 // The fog start moves in 5 per frame, so going from 1000 to 1 takes about 200
@@ -426,7 +430,7 @@ namespace Sce.PlayStation.Framework
                 this.soundEnemyEngine.Volume -= 0.050f;
                 this.bigBANGvar1 -= 0.005f;
                 this.rgb12 -= 0.005f;
-                this.colorR -= 0.0025f;
+                colorR -= 0.0025f;
                 
                 // Fade back at half the speed of the flash, 2.5 against 5, so returning to 1000
                 // takes about 400 frames.
@@ -1135,40 +1139,8 @@ namespace Sce.PlayStation.Framework
             // Runs last, after every field above has been set.
             SYSTEM_INIT();
         }
-
-
-        //======================================
-    public double pMv;
-    public float pZ, pR;
-    public float pCS, sHr;
-    public int pENERGYdivider, plCodeRED;
-    public bool plSlide;//sidestep variable
-    public float sidestep;//sidestep variable
-    public float sidestepX;
-    public float sidestepY;
-    public  bool pExhFLAG;
-    public int pExhCounter;
-    public bool player_RENDER;
-    public float tAv, tAx, tAy;
-    //=====================================================================================================
-
-    
-    public float pENERGYmax;
-
-    //=====================================================================================================
-    
- 
-    //-----------------------------------------------------------------------------------------------------
-    //          K E Y   G A M E   S P E C I F I C   P A R A M E T E R S
-    //-----------------------------------------------------------------------------------------------------
-
-
-
-    public float explSEQXt;
-    public float explSEQYt;
-    public float explSEQZt;
+    public int pENERGYdivider;
     public float explSEQRt;
-    public int explSEQTYPEt;
 
     
     // - - - THITMONG (BIG MAP) - - -
@@ -1177,14 +1149,6 @@ namespace Sce.PlayStation.Framework
 
     public bool render_bigmap;
 
-    // - - - BIG GRID - - -
-    public float grid_size;               //quater of a pixel
-
-
-    // - - - BACKGROUND - - -
-    public float bgX;                      // background render start pos (level), with max value of 0
-    public float bgY;                      // it is dependent from 0 - ia center for levelmid (=bigmap render)
-
     
 
     // - - - PLAYING AREA - - -
@@ -1192,35 +1156,8 @@ namespace Sce.PlayStation.Framework
     public int levGUARDmin;              //level guard for max view boundaries
     public int levGUARDmax;              //level guard for max view boundaries
 
-        public double worldX;               //world coordinates
-        public double worldY;               //world coordinates
-    
-        public double globalX;
-        public double globalY;
-
-
-    //---------------------------
-    // Visual Features
-    //---------------------------
-
-    // - - - VIEWS (3rd person only)- - -
-    public bool FIRST_PERSON_VP;        //flag -> 1st person outlook
-
-    public int view_modeADJ;
-    public float view_modeADJ2;
-   
-
-    // - - - ALIEN BASE SPACECRAFT- - -
-    public float abELEVATOR;
-    public int abELEVATORflag;
-
     public bool abREPLICATOR;
     public int PLbaseSMOKE; //alien base destruction smoke
-
-    // - - - SPACE FIELD- - -
-    public bool blSPfieldFLG;                  //flag
-    public float blSPfieldSC;                  //scale factor
-    public float spannerRANGE;
 
     //-------------------------------------------
     // Timining and Sequencer Features
@@ -1231,23 +1168,10 @@ namespace Sce.PlayStation.Framework
 
     //time line events
     public int[] timeLINE = new int[maxTIMEline];
-    public int timeLINEcounter;
-    public float AB_EVENTS_TIMER;
-    public float events_timer_up;
 
 
     
     public int soundGOdelay;
-
-
-    
-
-    // - - - STATIC ASTEROIDS - - -
-    public int[] astFLG = new int[astMAX];
-    public float spanANGLE;
-
-    // - - - DOCKING - - -
-    public bool readyTOdockmssg;
     public float dockingOFFset; //NOT USED
     public int dockingOSflag;
     public float dockMENUx;
@@ -1256,22 +1180,6 @@ namespace Sce.PlayStation.Framework
     // - - - PARTICLES, BOOM, EXPLOSIONS - - -
     public float particleZoffset;
     public float explosionRNDcounter;
-
-    // - - - COLLISION - - -
-    public bool collisionDETECT;
-    public int collisionDETECTcounter;
-
-    public bool collisionDETECT_BUMPER;            //Terrain Space Cruiser Aircraft bumpership detector
-    public int collisionDETECT_BUMPERcounter;
-
-    public bool collisionDETECTplenergy;
-
-    // - - - ALARM SOUNDS - - -
-    public bool eFIREsoundCOLLTR; //enemy shoots on terrain sound trigger
-    public int eFIREsoundCOLLcounterTR;
-    public bool eFIREsoundCOLLPL; //enemy shoots on player sound trigger
-    public int eFIREsoundCOLLcounterPL;
-    public float enmshotEXPLVOLdynamicTR;		
 
 
 
@@ -1283,13 +1191,6 @@ public int lastLEVEL;
     // - - - LIGHTS - - -
     public bool Light3_ON;
 
-    
-	
-
-    // - - - level - - -**************************
-    public float[,,] level;                     //level terrain base (3D)[x,y,z(0=def value, 1=energy]
-	public float XlevelX, YlevelY;		   	    //world coordinates level array location
-
 
 
 
@@ -1297,9 +1198,7 @@ public int lastLEVEL;
 
     public float bigBANGvar1;
     public int bigBANGcounter;
-    public bool BIGBANG;
     public bool BIGBANG_stage2;
-    public bool BIGBANG_stage3;
     
 
         // - - - FOG - - - 
@@ -1308,30 +1207,11 @@ public int lastLEVEL;
     public float FOGdcolorRED, FOGdcolorGREEN, FOGdcolorBLUE;
 
     public bool TRIGGER_ONCE;
-
-
-    //---------------------------
-    // ENEMIES 
-    //---------------------------
-
     #region enemies
-    public int[] eMOVEtype = new int[emax];
-    public int[] eMOVEfl = new int[emax];
-    public float[] eENEMY = new float[emax];
-    public float[] eX = new float[emax];
-    public float[] eY = new float[emax];
     public float[] eENERGY = new float[emax];
-    public int EN;                          //current enemy index
-
-    public float eZZ;
-    public float eZbounce;
-    public float eR, eR1, eR2, eR3;
     public float eRs, ePs, eSc;
     public int ENMRESOURCES;
     public int eTIMER, eTIMERmax;
-
-    public int MAXFG;
-    public int fgAmmo;
     #endregion
 
 
@@ -1346,54 +1226,31 @@ public int lastLEVEL;
     
     #region level features
     public int[] terrainFLASH = new int[3000];
-    public int[,] enemy_level = new int[levelmax, levelmax];
     public int[,] energy_level = new int[levelmax, levelmax];
 
     #endregion
 
     #region level mission display
     public int LEVEL_ENEMIES_LEFT; //number of enemies in the level that are not destroyed yet
-    public int LEVEL_TASKS_LEFT;   //number of mission tasks that are not completed yet
-
     #endregion
-
-
-
-    //---------------------------
-    // SPACE SHIP START LOCATION PARAMETERS
-    //---------------------------
-
     #region space craft, base, ends, docking location code
-    // - - - ALIEN BASE - - - 
-    public bool ALIENBASE_SUPPORT; //active base - no support turn off all
 
     public float countDOWNtimer;
-    public float ASTEROIDS_MODE_ZOOM;
 
     //main code block
     public float abSHXstart;  //start point index
     public float abSHYstart;  //start point index
     public float abSHXend;    //end point index
     public float abSHYend;    //end point index
-    public float abSHX;
-    public float abSHY;
     public float abSHZ;
-    public float abSHR;
     public float abSHT;
-    public int alienBASEevents;//alien base events enumerator
     public float abSHtrSPEED;
 
     //helper variables
     public int hubY_starter;
-
     #endregion
-
     #region - - - energy bars, hud - - - 
-    public int halfWIDTH;
     public int halfHEIGHT;
-
-    public float alienbaseENERGY;
-    public float bENERGY;
     public float bsCodeRED; //color indicator(dynamic)
 
     #endregion
@@ -1401,39 +1258,15 @@ public int lastLEVEL;
     #region secondary weapon
     public int secondaryWEAPONdisplay;
     public int secondaryWEAPON;
-    public int secondaryWEAPONcount;
-    //secondaryWEAPON types1-2: 1=medusa, 2=nova bomb
     #endregion 
-
     #region respawn after death variables
-
-public int playerRESPAWNtimer;
-public bool playerRESPAWN;
-public int playerAFTER_RESPAWNtimer;
-
-public bool PLAYER_RENDER_ON;
-
 #endregion
-
     #region home Base parameters
-    public float CONTROLL_BAR_BLUE;
-    public float CONTROLL_BAR_RED;
-    public int PLY_MEDUSA_ASSET;
-    public int MEDUSA_DROPOFF_STEP;
-    public float medusa_loadingZ;
-    public bool MEDUSA_PICKUP2;
-
-    public bool DISPLAY_RETURNTOBASE;
-    public int homeBASEresourceBLUE;
-    public int playerDESTORYEDpenalty;
-
-    public bool Home_base_DESTROYED;
 
     public float HMbaseSCALAR;
 
     //code assist: abSHX
     public float hmSHZ;
-    public float hmSHR;
     public float hmSHT;
     #endregion
 

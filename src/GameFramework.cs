@@ -5,7 +5,6 @@ using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
 using Sce.PlayStation.Core.Audio;
 using Sce.PlayStation.Core.Input;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.HighLevel.Model;
 namespace Sce.PlayStation.Framework
 {
@@ -216,8 +215,6 @@ namespace Sce.PlayStation.Framework
         public static BasicProgram program;
         private GamePadData gamePadData;
         private Stopwatch stopwatch;
-        protected bool loop;
-        public int[] time;
         /// <summary>
         /// PadData returns the stored struct by value, so callers get a copy and changing it does
         /// not touch the framework's input state.

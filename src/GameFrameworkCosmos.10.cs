@@ -4,7 +4,6 @@ using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Audio;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Input;
 
 using Sce.PlayStation.HighLevel.Model;
@@ -13,6 +12,12 @@ namespace Sce.PlayStation.Framework
 {
 	public partial class GameFrameworkCosmos : GameFramework
 	{
+		public float[] ZX = new float[fmax];
+		public float[] ZY = new float[fmax];
+		public bool bullet2bullet_collision;
+		public float fS;
+		public float viewPortCORRECT;
+
 		/// <summary>
 		/// Advances every player shot by one frame. FLG[i] is the slot state: 0 means free, 1 means
 		/// just fired (muzzle particle still pending), 2 means in flight, and 5 means end with a

@@ -3,12 +3,9 @@ using System;
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Graphics;
 using Sce.PlayStation.Core.Input;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Environment;
-using Sce.PlayStation.HighLevel.GameEngine2D;
 using Sce.PlayStation.Core.Audio;
 
-using Sce.PlayStation.HighLevel.UI;
 
 using Sce.PlayStation.HighLevel.Model;
 
@@ -32,21 +29,12 @@ namespace Sce.PlayStation.Framework
         public float CONTROLL_BAR_BLUE = 8.0f;
         public float CONTROLL_BAR_RED = 8.0f;
 
-        public bool PLY_OWNS_MEDUSA;
-
         public bool MEDUSA_USING_HATCH;
         public float homebase_HATCH_MEDUSA;
 
         public int PLY_MEDUSA_ASSET=0;
-        public bool MEDUSA_PILOT_MANUAL;
-
-        public bool MEDUSA_DROPOFF;
         public int MEDUSA_DROPOFF_posX;
         public int MEDUSA_DROPOFF_posY;
-
-        public bool MEDUSA_PICKUP_FL;
-
-        public bool BIGBANG;
 
         public int asteroidsSPANNERcounter = 0;
         public int asteroidsSPANNERmax = 25;
@@ -71,8 +59,6 @@ namespace Sce.PlayStation.Framework
 
         public float sparkPULSEcounter;
         public float sparkPULSE;
-
-        public int LEVEL_TASKS_LEFT, TOTAL_CONTROLLED_POINTS;
         public int[] taskTYPE;
         public float[] taskX;
         public float[] taskY;
@@ -92,15 +78,9 @@ namespace Sce.PlayStation.Framework
 
 
                public  float  agresRECHARGE;   
-               public  bool warSTATUS;
-        
-        public int homeBASEresourceBLUE;
-        public int enemyBASEresourceBLUE;
 
         //--------------------------------
         float zoom;
-        //---------------------
-        public float grid_size = 5;
         public int radXshift = 30;
         public int radYshift = 150;
         //----------------------Special Coordinates Calcualtions
@@ -113,11 +93,6 @@ namespace Sce.PlayStation.Framework
 
         //----------------------------------
         public float explRAUTO = 0.0f;
-
-        //asteroids destroying
-
-        public float astFXt, astFYt;
-        public float astTXt, astTYt;
 
         public bool particleINIT;
         public float particRNDmagn = 0;
@@ -134,8 +109,6 @@ namespace Sce.PlayStation.Framework
 
         public bool eFIREsoundCOLLTR;
         public int eFIREsoundCOLLcounterTR=0;
-
-        public bool eFIREsoundCOLLPL;
         public int eFIREsoundCOLLcounterPL=0;
        //--------------------
         public float mconvert = 3.142f * 0.01f;
@@ -144,105 +117,39 @@ namespace Sce.PlayStation.Framework
         public float bgX = 10;
         public float bgY = -1000;
     
-        public double globalX;
-        public double globalY;
-    
         public float bgR = 0.5f;
         public float bgSc =  750f;
     
         public float pR = 180;
-    
-        public double pTa;
-        public double pMv;
 
         public float pCS; //ship collision suntetic size !!!
         public int plCodeRED;
         public bool plSlide = false;
 
         public float pENERGYmax = 200.0f;
-
-        public bool collisionDETECT;
         public int collisionDETECTcounter = 0;
-        public float collisionDETECTx;
-        public float collisionDETECTy;
-
-        public bool player_RENDER;
         public bool collisionDETECTsoundONLY;
         public int collisionDETECTsoundONLYcounter = 0;
         //-----------
         public float bAv;
         public float bAs;
         //-----------
-        public float tAx, tAy;
-
-        public float[, ,] level =
-	{
-{
-//S
-{-13, -13, -13, -13, -13},
-{-13, 0, 0, 0, -13},
-{-13, 0, 0, 0, -13},
-{-13, 0, 0, 0, -13},
-{-13, -13, -13, -13, -13}
-},
-
-{
-//P
-{ 0f,  0f,  0f,  0f,  0f},
-{ 0f,  0f,  0f,  0f,  0f},
-{ 0f,  0f,  0f,  0f,  0f},
-{ 0f,  0f,  0f,  0f,  0f},
-{ 0f,  0f,  0f,  0f,  0f}
-},
-
-{//1
-{ 0f,  0f,  0f,  0f,  0f},
-{ 0f,  0f,  0f,  0f,  0f},
-{ 0f,  0f,  0f,  0f,  0f},
-{ 0f,  0f,  0f,  0f,  0f},
-{ 0f,  0f,  0f,  0f,  0f}
-}
-	};
+        public float tAy;
         //--------
         public float XlevelX, YlevelY;
-        //-------
-        public float tPulse;
-      
-        //-------
-
-        public int[,] enemy_level;
-        public int[,] energy_level;
         
         //-----------
         //Animations
         public int FFLG = -1;
-        //----------------
-        public float eXX;
-        public float eYY;
-        public float eZZ;
-
-        public float eR;
-        public float eR1;
-        public float eR2;
-        public float eR3;
 
         public float eZbounce;
-
-        public float alienBASEdynamicVOLUME;
     
         public float enmFIREpuls;
 
         public float mSpin;
         public float mSpinStep;
- 
-        public float abSHX, abSHY;
-        public float abSHR;
-        public float alienbaseENERGY=200;
         
         public float hmSHR;
-       
-        public float rr;
-        public float rrr;
 
         //------------$$$--------$$$--------$$$-------$$$-------$$$-----
         public float xxxx;

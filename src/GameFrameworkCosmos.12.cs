@@ -9,51 +9,13 @@ namespace Sce.PlayStation.Framework
 {
 	public partial class GameFrameworkCosmos : GameFramework
 	{
-		public float CONTROLL_BAR_BLUE;
-		public float CONTROLL_BAR_RED;
-		public int PLY_MEDUSA_ASSET;
-		public bool MEDUSA_PILOT_MANUAL;
-		public float MEDUSA_SPANN_CODE;
-		public float medusa_loadingZ;
-		public int minePOSxARRAY;
-		public int minePOSyARRAY;
-		public int plyCOLLISION;
-		public float TURRET_CONTROL_X_CELOWNIK;
-		public float TURRET_CONTROL_Y_CELOWNIK;
-		public bool TURRET_CONTROL;
-		public bool PLAYER_RENDER_ON;
-		public bool FIRST_PERSON_VP;
-		public float bombSC;
-		public float trSC;
-		public float dockingOFFset;
-		public float mconvert;
-		public int view_modeADJ;
-		public float pX;
-		public float pY;
-		public float pZ;
+		public int pExhMAX;
+
 		public float pSc;
-		public double pTa;
-		public double pMv;
-		public int pColFL;
-		public float sHr;
-		public bool plSlide;
-		public bool pExhFLAG;
-		public int pExhCounter;
 		public float[] pExarray;
-		public bool player_RENDER;
-		public float bZ;
-		public float bAv;
-		public float[,,] level;
-		public float XlevelX;
-		public float YlevelY;
-		public bool[,] level_topography;
-		public int[,] enemy_level;
-		public float[] FX;
 		public float[] FY;
 		public float[] FLG;
 		public float[] GDEG;
-		public int MAXFG;
-		public float rr;
 
 		/// <summary>
 		/// Draws either the turret aiming view or the player's craft; the manual ship and the cargo

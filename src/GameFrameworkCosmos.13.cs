@@ -6,52 +6,32 @@ using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Audio;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Input;
-using Sce.PlayStation.HighLevel.UI;
-using Sce.PlayStation.HighLevel.GameEngine2D;
-using Sce.PlayStation.HighLevel.GameEngine2D.Base;
 using Sce.PlayStation.HighLevel.Model;
 #endregion
 
 namespace Sce.PlayStation.Framework {
     public partial class GameFrameworkCosmos : GameFramework {
+        public const int trr_bfr_bSIZE = 1000;
+
         #region Variables
         #region Task variables
         public int PLY_MEDUSA_HACKED_NUM = -1;
         
-        public bool MEDUSA_PILOT_MANUAL = false;
-        
         public int LEVEL_TASKS_LEFT = 0;
-        public int[] taskTYPE;
-        public float[] taskX;
-        public float[] taskY;
-        
-        public int[] taskXradar;
-        public int[] taskYradar;
-        public bool[] taskRENDERradar;
         #endregion
         #region Global variables
         public bool playerRESPAWN = false;
-        
-        public int homeBASEresourceBLUE = 0;
         
         public int enemyTURRETdestroyedCREDITS = 0; 
         public int TASK2destroyedCREDITS = 0;
         #endregion        
         #region Terrain variables
         public float grid_size = 0.0f;
-        
-        public float[] TRR_BFR_X;
-        public float[] TRR_BFR_Y;
         public float[] TRR_BFR_Z;
         public int[] TRR_BFR_BLX;
         public float[] TRR_BFR_SC;
-        public float[] TRR_BFR_R;
-        public int VPcounter = 0;
         public bool BLOX_DESTROYED = false;
-        
-        public bool plyPUSHflag = false;
         #endregion
         #region Explosion sequence variables
         public float explSEQXt = 0.0f;
@@ -60,17 +40,12 @@ namespace Sce.PlayStation.Framework {
         public int explSEQTYPEt = 0;
         #endregion
         #region Player coordinates
-        public double globalX = 0;
-        public double globalY = 0;
         #endregion
         #region Player hit box
-        public float[] VPX;
-        public float[] VPY;
         float VPdir1 = 0.0f;
         float VPdir2 = 0.0f;
         #endregion
         #region Player sliding collision
-        public bool plSlide = false;
         public bool collisionDETECT = false;
         public float collisionDETECTx = 0.0f;
         public float collisionDETECTy = 0.0f;
@@ -80,23 +55,11 @@ namespace Sce.PlayStation.Framework {
         public float tZ = 0.0f;
         
         public float tAx = 0.0f;
-        
-        public float[,,] level;
                
         public float tPulse = 0.0f;
         public int tFlash = 0;
-        public int[] terrainFLASH; // For distinct nice terrain jumping/running/instrument display!
-
-        public int[,] enemy_level;
-        public int[,] energy_level;
         #endregion
-        
         #region Enemy render variables
-        public float[] eX;
-        public float[] eY;
-        public float eR;
-        public float eR2;
-        public bool[] eRENDERfl;
         #endregion
         #region Others
         public float rr = 0.0f;

@@ -5,48 +5,9 @@ namespace Sce.PlayStation.Framework
 {
     public partial class GameFrameworkCosmos : GameFramework
     {
-        public float homebase_HATCH_MEDUSA;
-        public int AVIABLE_PLAYER_ASSETS;
-        public float sparkPULSE;
         public float StarFieldR;
         public float starscale;
-        public float bigMAPx;
-        public float bigMAPy;
         public float bigMAPz;
-        public float[] TRR_BFR_X;
-        public float[] TRR_BFR_Y;
-        public float[] TRR_BFR_Z;
-        public int[] TRR_BFR_BLX;
-        public float[] TRR_BFR_SC;
-        public float[] TRR_BFR_R;
-        public int VPcounter;
-        public int VPcounterDISPLAY;
-        public int radXshift;
-        public int radYshift;
-        public float minRADdist;
-        public int radX;
-        public int radY;
-        public int maxRADdist;
-        public float asterRY;
-        public bool dockedINbase;
-        public float dockingOFFset;
-        public double globalX;
-        public double globalY;
-        public float tZ;
-        public float tAv;
-        public float tAx;
-        public float tAy;
-        public float eXX;
-        public float eYY;
-        public float eZZ;
-        public float eR3;
-        public float abSHX;
-        public float abSHY;
-        public float hmSHR;
-        public float hmSHT;
-        public bool Home_base_DESTROYED;
-        public float hmSHZ;
-        public float HMbaseSCALAR;
         /// <summary>
         /// Draws every buffered terrain piece from index 0 to VPcounter-1. TRR_BFR_BLX picks the
         /// model, TRR_BFR_X/Y/Z give the position, TRR_BFR_SC the scale and TRR_BFR_R a per-piece

@@ -8,43 +8,23 @@ namespace Sce.PlayStation.Framework
 	public partial class GameFrameworkCosmos : GameFramework
 	{
 		public float homebase_SIDESTEP_MEDUSA;
-		public int PLY_MEDUSA_ASSET;
 		public float medusa_loadingZ;
-		public float sparkPULSE;
 	    public float ZoffsetCARRIER;
 		public float carrier_loadingZ;
-		public  bool FIRST_PERSON_VP;
 		public int enmemiesDISPLAY;
-		public float bombSC;
-		public float trSC;
-		public float mconvert;
 		/// <summary>
 		/// The per-enemy arrays are 88 long, so emax must not exceed 88 or the loop indexes past
 		/// them.
 		/// </summary>
 		public int[] enmSHAKEcounter = new int[88];
 		public float[] enmSHAKE = new float[88];
-		public float[] enmACCESSORY = new float[88];
 		/// <summary>
 		/// Indexed by enmSHAKEcounter values, not by enemy index, so every counter must stay below
 		/// 35.
 		/// </summary>
 		public int[] enmCLOAKtable = new int[35];
-		
-		public int[] eMOVEtype = new int[88];
-		public int[] eENEMYtype = new int[88];
-		public float[] eENEMY = new float[88];
-		public float[] eZ = new float[88];
-		public float[] eSCL = new float[88];
 		public float[] eTa = new float[88];
-		public float eZZ;
-		
-		public float eR1;
-		public float eR2;
-		public float eR3;
 		public bool[] eRENDERfl = new bool[88];
-		public float[] eRENDERx = new float[88];
-		public float[] eRENDERy = new float[88];
 		public bool[] eRECHARGING = new bool[88];
 		public float enmsHr;
 		
@@ -550,7 +530,7 @@ namespace Sce.PlayStation.Framework
 					}
 					}
 					// Draws a 7x7 square centred on the radar point, from -3 to +3.
-					GameFramework.SampleDraw.FillRect(EcolorUNIT, EradarX[i]-3, EradarY[i]-3, 7, 7);
+					SampleDraw.FillRect(EcolorUNIT, EradarX[i]-3, EradarY[i]-3, 7, 7);
 				}
 			}
 		}//ENEMY_RENDER

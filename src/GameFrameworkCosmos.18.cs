@@ -12,6 +12,17 @@ namespace Sce.PlayStation.Framework
 {
     public partial class GameFrameworkCosmos : GameFramework
     {
+	public const int CONTROLLEDpointMAX = 3;
+	public float DX;
+	public float DY;
+	public int ENEMYblueDELIVERED = 100;
+	public int ENEMYwaypointX1;
+	public int ENEMYwaypointX2;
+	public int ENEMYwaypointY1;
+	public int ENEMYwaypointY2;
+	public bool carrier_unloading;
+	public float ennFIRE_minFIREdist;
+
 
 // ************************ ENEMY MOVEMENT *****************************************
 

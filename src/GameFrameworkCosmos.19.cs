@@ -1,7 +1,6 @@
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Graphics;
 using Sce.PlayStation.Core.Audio;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Input;
 using Sce.PlayStation.Framework;
@@ -10,30 +9,8 @@ namespace Sce.PlayStation.Framework
 {
     public partial class GameFrameworkCosmos : GameFramework
     {
-        public float grid_size;
-        public float enmshotVOL; 
-
-        public bool player_RENDER;
-		
-        public int[,] enemy_level;
-		public int[] eMOVEcount;
-		int posUP; 
-		int posDW; 
-		int posLF; 
-		int posRT; 
-		public float[] eX; 
-		public float[] eY;
-		public int[] eXpos;
-		public int[] eYpos;
-		public int[] eXposSH;
-		public int[] eYposSH;
-		public int[] eDIR;
-		public int EN;
-		public int[] eMOVEfl;
-		public int enmDIR;
 		public int[] ENEMY_FIRE_DELAY;
 		public int[] ENEMY_FIRE_SALVO;
-		public bool[] eRENDERfl;
 		
 		public float targX; 
 		public float targY; 

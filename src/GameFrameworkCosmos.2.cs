@@ -2,15 +2,22 @@ using System;
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Audio;
 using Sce.PlayStation.Core.Input;
 using Sce.PlayStation.HighLevel.Model;
 
 namespace Sce.PlayStation.Framework
 {
-	public class GameFrameworkCosmos : GameFramework
+	public partial class GameFrameworkCosmos : GameFramework
 	{
+		public int ACTIVATE_invisible_ENEMIES;
+		public bool BG_OPTI_RENDER;
+		public int MAXsecondaryWEAPON;
+		public const int cenerlevel = 75;
+		public float countDOWNtimerSTAGE_COMPLETED;
+		public int plydeployMAXasset;
+		public int plydeployMINasset;
+
 		public override void Update()
 		{
 	
@@ -762,7 +769,7 @@ namespace Sce.PlayStation.Framework
 				// Alpha drops by 10 per step and eR3 is reset each time. From 255 it takes 26
 				// steps to reach 0 or below, and then it is clamped to 0.
 				if(eR3<3.07f){	
-				colorBYTE4 = colorBYTE4 - 10;
+				colorBYTE4 = (byte)(colorBYTE4 - 10);
 				eR3 = 0;
 				}
 				if(colorBYTE4<=0)

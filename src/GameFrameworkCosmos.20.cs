@@ -6,32 +6,8 @@ namespace Sce.PlayStation.Framework
 	public partial class GameFrameworkCosmos : GameFramework
 	{
 		public float carrierTARETcloseDISTANCE;
-		public float enmshotVOL;
 		public int[] enemyRND;
 		public int counter2;
-		public bool player_RENDER;
-		
-		private int posUP;
-		private int posDW;
-		private int posLF;
-		private int posRT;
-		
-		public float[] eX;
-		public float[] eY;
-		public int[] eDIR;
-		public int EN;
-		public int[] eMOVEfl;
-		public int enmDIR;
-		public int[] ENEMY_FIRE_DELAY;
-		public int[] ENEMY_FIRE_SALVO;
-		public bool[] eRENDERfl;
-		public float targX;
-		public float targY;
-		public float targDISTx;
-		public float targDISTy;
-		public float targDISTmode1;
-		public float enmFXt;
-		public float enmFYt;
 		
 		/// <summary>
 		/// Fires only while the salvo counter is below 100, and then one shot every 26 calls,

@@ -2,33 +2,7 @@ namespace Sce.PlayStation.Framework
 {
     public partial class GameFrameworkCosmos : GameFramework
     {
-	public float grid_size;
-	public int [,] enemy_level;
-	public float [] eSTEPfinal;
-	public int [] eSTEPcount;
-	int posUP; //CELL UP TO ENEMY
-	int posDW; //CELL DOWN TO ENEMY
-	int posLF; //CELL LEFT TO ENEMY
-	int posRT; //CELL RIGHT TO ENEMY
-	public bool [] eINMOTION;
-	public float [] eX;
-	public float [] eY;
-	public int [] eXpos;
-	public int [] eYpos;
-	public int [] eXposSH;
-	public int [] eYposSH;
-	public int [] eDIR;
 	public int [] eDIR_SHADOW;
-	public int EN;
-	public int [] eMOVEfl;
-	public int enmDIR;
-
-//DIRECTION APPROACH - ONLY LINES
-	public float targX;
-	public float targY;
-	public float targDISTx;
-	public float targDISTy;
-	public float targDISTmode1;
 
  /// <summary>
  /// Chooses the next move for enemy EN from its current heading eDIR[EN] (1 up, 2 right, 3 down, 4

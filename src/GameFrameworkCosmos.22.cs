@@ -3,8 +3,6 @@ using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
 using Sce.PlayStation.Core.Input;
-using Sce.PlayStation.HighLevel.GameEngine2D;
-using Sce.PlayStation.HighLevel.GameEngine2D.Base;
 using Vector2 = Sce.PlayStation.Core.Vector2;       // to override hlge's vector2 with sony's and suppress ambiguity
 
 namespace Sce.PlayStation.Framework {
@@ -13,47 +11,21 @@ namespace Sce.PlayStation.Framework {
         /// PLY_MEDUSA_HACKED_NUM is used as an enemy index into eX and eY, so it must be a valid
         /// enemy slot whenever ENEMYFIRE_MEDUSA_INIT_REG runs.
         /// </summary>
-        public int PLY_MEDUSA_HACKED_NUM,enmENERGY_LOWEST_damage,enmENERGY_LOW_damage,enmENERGY_MED_damage;
-        public float[] CONTROLLEDpointXfine,CONTROLLEDpointYfine;
-        public float  enemyFIRE_FIREspeedREG,enemyFIRE_FIREspeedFAST;
-        public float grid_size;
-        public float[] astFX,astFY;
-        public double globalX,globalY;
-        /// <summary>
-        /// Every neighbour lookup below indexes this grid at eXpos plus or minus 1 and eYpos plus
-        /// or minus 1, so an enemy must never stand on the outer ring of cells or those reads go
-        /// out of range.
-        /// </summary>
-        public int[,] enemy_level;      // see comments in fwgame - = 0 no enemy, = 1 enemy has moved there, = 2 enemy shadow there
-        public float[] eSTEPfinal;
+        public int enmENERGY_LOWEST_damage, enmENERGY_MED_damage;
         /// <summary>
         /// eSTEPfinal is truncated to int when it seeds eSTEPcount, so a value of 10.9 gives 10
         /// steps.
         /// </summary>
-        public int[] eSTEPcount,ENMtargetASTEROID; public float[] eSP;//enemy speed
+        public int[] eSTEPcount;
         private int posUP,posDW,posLF,posRT;
-        public bool[] eINMOTION;
-        public float[] eX, eY;
-        public int[] eXpos, eYpos;
         public int[] eXposSH, eYposSH;
         public int[] eXposBUF1, eYposBUF1;  //pos plus 1 (or minus one for left and above)
         public int[] eXposBUF2, eYposBUF2;  // right in pos (eg current position)
-        public int[] eDIR;
-        public int EN;
-        public int[] eMOVEfl;
         /// <summary>
         /// Direction codes used throughout are 1 up, 2 right, 3 down, 4 left, and 0 means no free
         /// direction was found.
         /// </summary>
-        public int enmDIR; public int[] enmFLG;
-        public float[] enmFX, enmFY, enmFZ;
-        public float[] enmFZcounter,enmFXstep, enmFYstep;
-        public float[] enmZX, enmZY;
-        public int[] enmAST;
-        public float[] enmGDEG;
-        public int[] enmFF,enmBULLETenergy;
-        public int enmFIREcounter;
-
+        public int enmDIR; 
         //enemy-level-logic-start-up-down-right-left//
         public void ENMDIR1_U_LEFT() {
             // UP LEFT RIGHT DOWN

@@ -2,12 +2,13 @@ using System;
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Graphics;
 using Sce.PlayStation.Core.Input;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Audio;
 using Sce.PlayStation.Core.Environment;
  
 namespace Sce.PlayStation.Framework{
 public partial class GameFrameworkCosmos:GameFramework{
+  public const int enmMAXFG = 256;
+
   
   //###### BULLETS GLOBAL
   public int enmENERGY_LOW_damage=0;
@@ -20,27 +21,11 @@ public int secondaryWEAPONcount=0;
   
 public float enemyFIRE_FIREspeedREG=0.3f;
 public float enemyFIRE_FIREspeedFAST=0.45f;
-
-  //######################## turretBuffer
-  
-  public float[] TRR_BFR_X = new float[256+2];
-  public float[] TRR_BFR_Y = new float[256+2];
-  public float[] TRR_BFR_R = new float[256+2];
   public int VPcounter=0;
 
    
    public float explXt=0f;
    public float explYt=0f;
-   public float plyshotVOL=0f;
-   public float enmshotVOL=0f;  
-
-  public Double globalX;
-  public Double globalY;
-  
-  
-  
-public float []eX=new float[9+2];
-public float []eY=new float[9+2];
   
   
 //##################### level editor map

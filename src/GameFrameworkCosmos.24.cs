@@ -3,19 +3,24 @@ using System.Runtime.CompilerServices;
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Input;
 using Sce.PlayStation.Core.Audio;
-using Sce.PlayStation.Core.Graphics.Textures;
 using Sce.PlayStation.HighLevel.Model;
 
 
-using Ns_EnemyFire_DATA;
 
 namespace Sce.PlayStation.Framework
 {
 public partial class GameFrameworkCosmos : GameFramework
 {
+	public int MEDUSA_SENTRY_INFLICTED_DAMAGE = 10;
+	public int eFIRE_PLbaseSMOKE;
+	public int enmFFmax;
+	public const int levelmax = 150;
+	public float plyENERGY_enSHOOT = 10;
+	public float plyENERGY_energyBULLET_MLTPLY = 1;
+	public float plyENERGY_turretSHOT = 10;
+
 
 /// <summary>
 /// Runs once per frame over every projectile slot. enmFLG holds the state: 1-12 are live kinds (6

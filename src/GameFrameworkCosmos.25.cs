@@ -2,7 +2,6 @@ using System;
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Audio;
 using Sce.PlayStation.Core.Input;
 using Sce.PlayStation.HighLevel.Model;
@@ -11,6 +10,8 @@ namespace Sce.PlayStation.Framework
 {
     public partial class GameFrameworkCosmos : GameFramework
     {
+        public const int particlesMAX = 200;
+
         #region RADAR
 
         /// <summary>
@@ -545,8 +546,6 @@ namespace Sce.PlayStation.Framework
                 }
             }
         }
-
-        public float particleZoffset;
         public void PARTICLE_RENDER()
         {
             // Walks the ring from the oldest entry and wraps with a - particlesMAX, so particles
@@ -769,12 +768,6 @@ namespace Sce.PlayStation.Framework
                 }
             }
         }
-
-
-
-
-        //       AUDIOS
-        public int soundGOdelay;
         /// <summary>
         /// Called each frame after the game ends. It plays an explosion burst every 21 frames and
         /// fades all sounds. Once shieldVOL reaches 0, it stops them and sets gameMANAGER to 7.
@@ -926,48 +919,14 @@ namespace Sce.PlayStation.Framework
 
 
         public float alienbaseENERGYhit;
-        public float CONTROLL_BAR_BLUE;
-        public float CONTROLL_BAR_RED;
-
         #endregion
-
-
         #region VARIABLES
-        public double pMv;
-        public int pENERGYdivider;
-        public bool PLY_OWNS_MEDUSA;
-        public int PLY_MEDUSA_HACKED_NUM;
-        public float PLY_MEDUSA_HACKING_destruction;
-        public float PLY_MEDUSA_HACKING_progress;
-        public bool MEDUSA_DOCKED;
-        public bool switch_once_SLIDER_ON_OFF;
-        public bool PLY_BOMB_ALIENBASE_COLLISION;
-        public int LEVEL_ENEMIES_LEFT;
-        public int LEVEL_TASKS_LEFT;
-        public int TOTAL_CONTROLLED_POINTS;
 
 
         /////////////////////
         ////   ASTEROIDS
         ////////////////////
         public int ASTEROIDS_MODE_STEP_COUNTER;
-        public bool TURRET_CONTROL;
-        public float AB_EVENTS_TIMER;
-
-        public int halfWIDTH;
-        public int plCodeRED;
-        public int hubY_starter;
-        public int secondaryWEAPON;
-        public int secondaryWEAPONcount;
-        public bool playerRESPAWN;
-        public int homeBASEresourceBLUE;
-        public int enemyBASEresourceBLUE;
-
-        public bool FIRST_PERSON_VP;
-        public float bsCodeRED;
-
-        // RADAR //
-        public int fxDISPLAY;
         /// <summary>
         /// The radar angle in radians, kept in the range 0..6.3.
         /// </summary>
@@ -975,18 +934,8 @@ namespace Sce.PlayStation.Framework
         public int radarXX1;
         public int radarXX2;
         public int radarYY1;
-        public int radXshift;
-        public int radYshift;
-        public int radX;
-        public int radY;
         public int radX2;
         public int radY2;
-        // PLY FLEET //
-        public int[] plyASTflg;
-        public int[] plyASTtype;
-        public int[] plyASTenrg;
-        public int[] plyASTpwrlev;
-        public float[] plyASTfreq;
 
         //------------------------------------------------
         // VISUAL FX
@@ -1000,12 +949,6 @@ namespace Sce.PlayStation.Framework
         public float videoFXy1;
         public float videoFXx2;
         public float videoFXy2;
-
-        //-----------------------------------------------
-        // PARTICLE SYSTEM
-        //-----------------------------------------------
-        public bool particleINIT;
-        public float particRNDmagn;
         public float[] particlesX;
         public float[] particlesY;
         public float[] particlesZ;
@@ -1017,7 +960,6 @@ namespace Sce.PlayStation.Framework
         public float[] particlesROTATION;
         public int[] particleRNDx;
         public float[] particleROTATION;
-        public float particleRRR = 0;
         public int partRNDcounter = 0;
         /// <summary>
         /// The write head of the particle ring buffer. It must stay below particlesMAX.
@@ -1028,58 +970,18 @@ namespace Sce.PlayStation.Framework
         /// </summary>
         public int particleNEXTrender = 0;
         public bool particleSYSTEMon;
-
-        public float explosionRNDcounter;
         #endregion VARIABLES
-
-
-
         #region Audio
-
-        public double globalX;
-        public double globalY;
-
-        public float engloopVOL;
-        public float exploopVOL;
-        public float hitVOL;
-
-        public float shieldVOL;
-        public float plyshotVOL;
-        public float enmshotVOL;
         #endregion Audio
 
 
         #region CONTROLS
 
         public float bZ = 0;
-
-        public float XlevelX;
-        public float YlevelY;
-
-        public bool[,] level_topography;
-        public bool plSlide;
-
-
         #region MINI MAP
-
-        public int fgAmmo;
-        public int MAXFG;
-
-        // ENEMY E TYPES
-        public float[] eENERGY;
-        public float eXX;
-        public float eYY;
-        public float eR2;
-        public float eR3;
-
-        public float alienBASEdynamicVOLUME;
-        public float alienbaseENERGY;
         #endregion
-
         #endregion
-
         #region VARS
-        public float bENERGY;
         #endregion VARS
     }
 }

@@ -12,6 +12,10 @@ namespace Sce.PlayStation.Framework
 {
 		public partial class GameFrameworkCosmos :GameFramework
 		{
+		       public int PLY_MEDUSA_ASSET_MENU;
+		       public bool asset_AVIABLE;
+		       public float plyENERGY_dockedRECHARGE = 1;
+
 		       /// <summary>
 		       /// Runs once per frame while docked. dockingOSflag is a state machine: 0 approach, 1
 		       /// prompt, 2 slide in, 3 menu grows, 4 main menu, 5 carrier menu, 6 map, 7 ship

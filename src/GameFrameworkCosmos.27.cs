@@ -4,86 +4,26 @@ using Sce.PlayStation.Core;
 
 namespace Sce.PlayStation.Framework
 {
-	public class GameFrameworkCosmos : GameFramework
+	public partial class GameFrameworkCosmos : GameFramework
 
 
 	{
-		//GLOBAL Vars____________________________________________________________________
-		public bool MEDUSA_PILOT_MANUAL = false; // is MEDUSA piloting ship?
-
-		public bool MEDUSA_AUTOPILOT_MENU = false; // closes all MEDUSA-menus
-		public bool MEDUSA_AUTOPILOT_MENU3 = false; // catches transition from "returnTOBASE3" to "DISPLAY_RETURNTOBASE" & causes return to normal
-		public bool MEDUSA_AUTOPILOT_MENU2 = false; // catches transition from "DISPLAY_RETURNTOBASE" to "returnTOBASE2" & causes normal flick
 
 		public int view_mode_buffer;
 		public float VIEW_angle_buffer;
 		public float cameraFineVar2_buffer;
 
 		public bool DISPLAY_RETURNTOBASE = false;
-		public bool BIGBANG = false;
 		public bool BIGBANG_stage3 = false;
 
 
 		public int playerDESTORYEDpenalty = 0;
-
-
-		public bool TURRET_CONTROL = false;	
-
-		public float ASTEROIDS_MODE_ZOOM;
-
-
-		//VARS
-		public int halfWIDTH;
-		public int halfHEIGHT;
-
-
-		public int secondaryWEAPONcount = 0;
 		public int playerRESPAWNtimer = 0;
-		public bool playerRESPAWN = false;
-
-		// RESOURCE POOLS
-		public int homeBASEresourceBLUE;
-		
-
-		
-
-
-		//PLAYER
-		
-		public int plyFIRE_FREQdelay;
-		public float pREGEN;
-		private float zoom;
-		public bool render_bigmap;
 		public int timeLINEcounter = 1;
-		public float explSEQXt;
-		public float explSEQYt;
-		public float explSEQZt;
-		public float explSEQRt;
-		public int explSEQTYPEt;
-		public float explRAUTO = 0f;
-
-		//MESSEGES
-		public bool dockedINbase = false;
 		public bool readyTOdockmssg = false;
-
-		//AUDIO
-		public float engloopVOL = 0f;
-		public float exploopVOL = 0f;
-		public float hitVOL = 0f;
-		public float shieldVOL = 0f;
-		public float plyshotVOL = 0f;
-		public float enmshotVOL = 0f;
-
-		public double globalX = 0;
-		public double globalY = 0;
-		public float pZ; // player Z axis position
-		public float pR; // player Rotation (used to set the rotation of ships during Paralax scrolling effect
 
 
 		public double pTa = 0; // AIRPLANE ROTATION
-		public double pMv = 0; // AIRPLANE MOVE SPEED
-
-		public bool plSlide = false;
 
 
 		public bool player_RENDER = true;
@@ -91,12 +31,6 @@ namespace Sce.PlayStation.Framework
 
 		//alien BASE
 		public float alienBASEdynamicVOLUME = 0f;
-
-
-
-		public float alienbaseENERGY;
-		public float bENERGY;
-		public float rrr;
 		//CONTROL_GRID
 		public static int grid_scale = 1;
 

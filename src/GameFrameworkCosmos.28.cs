@@ -12,6 +12,11 @@ namespace Sce.PlayStation.Framework
 {
 	public partial class GameFrameworkCosmos : GameFramework
 	{		
+		public float mapRR;
+		public int plyASSET;
+		public int plyASTdeplCounter;
+		public float tSc = 1;
+
 		/// <summary>
 		/// Runs once per frame: advances the map animation angle, applies build, bomb and cancel
 		/// input for the cell under the cursor, then draws the visible grid, home base, the
@@ -805,7 +810,7 @@ namespace Sce.PlayStation.Framework
 			
 			// Shoulder buttons step through assets one per press, held inside plydeployMINasset
 			// and plydeployMAXasset; the new choice is used from the next frame.
-			if ((PadData.ButtonsDown & Sce.PlayStation.Core.Input.GamePadButtons.ShoulderL) !=0)
+			if ((PadData.ButtonsDown & Sce.PlayStation.Core.Input.GamePadButtons.L) !=0)
 			{
 				if (plyASSET > plydeployMINasset)				
 				{
@@ -816,7 +821,7 @@ namespace Sce.PlayStation.Framework
 				}
 			}
 			
-			if ((PadData.ButtonsDown & Sce.PlayStation.Core.Input.GamePadButtons.ShoulderR) !=0)
+			if ((PadData.ButtonsDown & Sce.PlayStation.Core.Input.GamePadButtons.R) !=0)
 			{
 				if (plyASSET < plydeployMAXasset)				
 				{

@@ -7,6 +7,31 @@ using Sce.PlayStation.Framework;
 
 namespace Sce.PlayStation.Framework {
 public partial class GameFrameworkCosmos : GameFramework {
+                  public const int ASTEROID_MODE_NONE = 0;
+                  public const int ASTEROID_MODE_SHOOT1 = 1;
+                  public const int ASTEROID_MODE_SHOOT2 = 2;
+                  public const int ASTEROID_MODE_SHOOT3 = 3;
+                  public const int ASTEROID_MODE_SHOOT4 = 4;
+                  public const int ASTEROID_MODE_SHOOT13 = 13;
+                  public const int ASTEROID_MODE_SHOOT15 = 15;
+                  public const int ASTEROID_MODE_SHOOT16 = 16;
+                  public const int ASTEROID_MODE_SHOOT17 = 17;
+                  public const int ASTEROID_MODE_SHOOT18 = 18;
+                  public const int ASTEROID_MODE_SHOOT19 = 19;
+                  public const int ASTEROID_MODE_SHOOT20 = 20;
+                  public const int ASTEROID_MODE_SHOOT21 = 21;
+                  public const int ASTEROID_MODE_SHOOT22 = 22;
+                  public const int ASTEROID_MODE_SHOOT23 = 23;
+                  public const int ASTEROID_MODE_SHOOT24 = 24;
+                  public const int ASTEROID_MODE_SHOOT25 = 25;
+                  public const int ASTEROID_MODE_SHOOT26 = 26;
+                  public const int ASTEROID_MODE_SHOOT27 = 27;
+                  public const int ASTEROID_MODE_SHOOT28 = 28;
+                  public const int ASTEROID_MODE_SHOOT100 = 100;
+                  public const int ASTEROID_MODE_SHOOT101 = 101;
+                  public const int ASTEROID_MODE_SHOOT102 = 102;
+                  public const int ASTEROID_MODE_SHOOT103 = 103;
+
 
                   public float ASTEROID_MODE_UFO_SIZE;
                   public float ASTEROID_MODE_UFO_SIZE2;
@@ -15,22 +40,12 @@ public partial class GameFrameworkCosmos : GameFramework {
         public int enmFIREasterSOUND;
         public float asterRY;
         public float bombSC;
-        public float[] astEN;
-        public int[] astFLG;
-        public float[] astFX;
-        public float[] astFY;
-        public float[] astZZ;
-        public int[] astFF;
         public int astFFmax;
-        public float[] astSCALE;
         public int[] astCOLLISION;
         public int[] AradarX;
         public int[] AradarY;
         public bool[] AradarFL;
         public bool eFIREsoundCOLLPL;
-        public float mconvert;
-        public float eXX;
-        public float eYY;
         public float eZZ;
         public float eR1;
         public float eR2;

@@ -2,13 +2,10 @@ using System;
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Input;
 using Sce.PlayStation.Core.Audio;
 
-using XMLparser = Sce.PlayStation.HighLevel.Model.XmlSerializer;
 
-using Medusa;
 
 
 namespace Sce.PlayStation.Framework
@@ -18,46 +15,15 @@ namespace Sce.PlayStation.Framework
         public int lightning, lightning_COUNTER;
         public bool lightning_VIUSALONLY;
         public int alienSOUNDtimer;
-
-        public float ufoFX_X, ufoFX_Y, ufoFX_Z;
         public int ufoFX_COUNTER;
         public bool ufoFX_FL;
         public float ufoFX_Xstart, ufoFX_Ystart, ufoFX_Xstep, ufoFX_Ystep;
         public int ufoFX_CLOACKcounter, ufoFX_DELAYcounter;
         public bool FLIP_ONLY_ONCE;
-        public int SFX_TYPE;
-
-        public int PLY_MEDUSA_HACKED_NUM, PLY_MEDUSA_ASSET_MAX;
-        public bool MEDUSA_MAX_ASSETS_USED;
-        public int MEDUSA_AUTOPILOT_DESTINATION, MEDUSA_AUTOPILOT_DESTINATION_X, MEDUSA_AUTOPILOT_DESTINATION_Y;
-        public bool MEDUSA_AUTOPILOT_MENU, MEDUSA_AUTOPILOT_MENU3;
-
-        //---// DIFFICULTY 
-        public float difficultyTRIGGER1, difficultyTRIGGER2;
         public int STANDARD_MODE_ENEMY_BULLET_DIFFICULTY;
-        public int enmENERGY_LOWEST_damage, enmENERGY_LOW_damage, enmENERGY_MED_damage, enmENERGY_HI_damage;
-
-
-        public int halfWIDTH, halfHEIGHT;
-
-        public int SENTRYcost, bombCOST, homeBASEresourceBLUE;
-
-        //---// ENEMY FIREPOWER
-        public float enemyFIRE_FIREspeedREG, enemyFIRE_FIREspeedFAST;
 
         //---// COLLISION
         public int plyENERGY_enCOLLISION_REG, plyENERGY_enCOLLISION_KAMIKAZE;
-
-        public int enmemiesDISPLAY, enmshotsDISPLAY;
-
-        public int[] plyASTflg;
-
-        public float[,,] level;
-        public float XlevelX, YlevelY;
-
-        public int[] enmCLOAKtable, eMOVEtype;
-        public float[] enemyTARGETx, enemyTARGETy;
-        public int[] eMOVEfl;
 
         /// <summary>
         /// STANDARD_MODE_ENEMY_BULLET_DIFFICULTY is 1..5, from very easy to toughest. Any other

@@ -11,8 +11,17 @@ namespace Sce.PlayStation.Framework
 	/// astDISTANCE, astCOUNTER1/2, astDXeARRAY/astDYeARRAY), so a slot change has to keep them in
 	/// step.
 	/// </summary>
-	public class GameFrameworkCosmos : GameFramework
+	public partial class GameFrameworkCosmos : GameFramework
 	{
+		public int ASTEROIDS_BONUS_CREDITS = 10;
+		public float ASTEROIDS_BONUS_ENERGY = 10;
+		public int PLAYERblueDELIVERED = 100;
+		public int[] astDXeARRAY = new int[astMAX];
+		public int[] astDYeARRAY = new int[astMAX];
+		public const int maxNUMcollisionBLOX = 99;
+		public float plyENERGY_asteroidEXPLOSION = 50;
+		public float plyENERGY_asteroidPUSH = 1;
+
 		/// <summary>
 		/// Runs once per frame over every slot from 0 to astMAX-1. astFLG picks the behaviour and 0
 		/// marks a free slot. The state blocks below are separate ifs, not else-ifs, so a flag

@@ -4,7 +4,6 @@ using Sce.PlayStation.Core.Graphics;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Audio;
 using Sce.PlayStation.Core.Input;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.HighLevel.Model;
 
 namespace Sce.PlayStation.Framework
@@ -13,6 +12,8 @@ namespace Sce.PlayStation.Framework
 
     public partial class GameFrameworkCosmos : GameFramework
     {
+        public const int astMAX = 100;
+
         // ASTEROIDS GAME MODE
 
 		// General mode VARs
@@ -42,11 +43,6 @@ namespace Sce.PlayStation.Framework
         public float[] TRR_BFR_Y = new float[1000];
         public float[] TRR_BFR_R = new float[1000];
 
-        public int VPcounter = 0;
-
-        public float explSEQXt, explSEQYt, explSEQZt;
-        public int explSEQTYPEt;
-
         public float tAv = FMath.Radians(-90.0f);                            // rotate the grid matrices so that the Z axis is "up"
 
         public float turFXt, turFYt, turGDEGt, turfS;
@@ -72,10 +68,6 @@ namespace Sce.PlayStation.Framework
         public float assetZflat = 0.58f;
 
         public float asSC = 0.03f * grid_scale;                                      // scale for asset under construction
-
-        // TERRAIN / ASTEROIDS VARIABLES INITIALIZATION
-
-        public float astFXt, astFYt, astTXt, astTYt;
         public int astFIREcounter = 1;
         public float astENergy;
         public float[] astEN = new float[GameFrameworkCosmos.astMAX + 1];                           // ENERGY OF THE ASTEROID
@@ -92,22 +84,10 @@ namespace Sce.PlayStation.Framework
         public float[] astZZ = new float[GameFrameworkCosmos.astMAX + 1];
         public int[] astFF = new int[GameFrameworkCosmos.astMAX + 1];                              // TIMER ASTEROID ALIVE 
         public float[] astSCALE = new float[GameFrameworkCosmos.astMAX + 1];                
-        public float asterSCALEt;
-        public float asterSPEEDt;
         public int[] astCOUNTER1 = new int[GameFrameworkCosmos.astMAX + 1];
         public float[] astCOUNTER2 = new float[GameFrameworkCosmos.astMAX + 1];
         public float[] astORBIT = new float[GameFrameworkCosmos.astMAX + 1];
         public float[] astDISTANCE = new float[GameFrameworkCosmos.astMAX + 1];
-        public float astORBITt;
-
-        public double globalX = 0;
-        public double globalY = 0;
-
-        public float eXX, eYY; // TERRAIN ADDITIONAL OFFSETS
-
-        //----------------------------------
-
-        public float[,,] level;               // x, y, desired terrain "height"
         public float bENERGY = 1000;          // PLAYER ENERGY LEVEL
 
         //--- ASTEROIDS GAME MODE

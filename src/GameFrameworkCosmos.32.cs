@@ -7,19 +7,21 @@ using Sce.PlayStation.Core.Graphics;
 using Sce.PlayStation.Core.Input;
 using Sce.PlayStation.Core.Audio;
 
-using Sce.PlayStation.Vectormath;
 
 using Sce.PlayStation.HighLevel;
-using Sce.PlayStation.HighLevel.GameEngine2D;
-using Sce.PlayStation.HighLevel.GameEngine2D.Base;
-using Sce.PlayStation.HighLevel.Physics2D;
-using Sce.PlayStation.HighLevel.UI;
 using Sce.PlayStation.HighLevel.Model;
 
 namespace Sce.PlayStation.Framework
 {
 	public partial class GameFrameworkCosmos : GameFramework
 	{
+		public int TURRET1_DISCONNECTdistance;
+		public int TURRET1_MINtargetingDIST;
+		public int TURRET2_DISCONNECTdistance;
+		public int TURRET2_MINtargetingDIST;
+		public int TURRET3_DISCONNECTdistance;
+		public int TURRET3_MINtargetingDIST;
+
 
 		// ------------------ ASSETS
 		public void PLYASSET_UPDATE()

@@ -5,26 +5,13 @@ namespace Sce.PlayStation.Framework
 {
     public partial class GameFrameworkCosmos : GameFramework
     {        
-        public float turFXt;
-        public float turFYt;
         public float turTXt;
         public float turTYt;
-        public float turGDEGt;
-        public float turfS;
         public float[] turFspd;
-        public int[] turFLG;
-        public float[] turFX;
-        public float[] turFY;
         public float[] turZX;
         public float[] turZY;
-        public double[] turGDEG;
-        public int[] turFF;
         public int[] turENMtarget;
         public int turENMt;
-        public float plyshotVOL;
-        public float enmshotVOL;
-        public double globalX;
-        public double globalY;
         //MAIN ATTACK HANDLERS
 
         public void PLYASSET_ASTEROIDS_1()

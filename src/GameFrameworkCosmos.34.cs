@@ -2,15 +2,22 @@ using System;
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.HighLevel.Model;
 // AUDIO
 using Sce.PlayStation.Core.Audio;
 
 namespace Sce.PlayStation.Framework
 {
-	public class GameFrameworkCosmos : Sce.PlayStation.Framework.GameFramework
+	public partial class GameFrameworkCosmos : Sce.PlayStation.Framework.GameFramework
 	{
+		public float agresSHOT = 10;
+		public float rocketDAMAGE = 100;
+		public int turret1DAMAGE = 5;
+		public int turret2DAMAGE = 10;
+		public int turret3DAMAGE = 20;
+		public int turret4REACTOROD_DAMAGE = 1;
+		public float PLY;
+
 		public void PLYASTFIRE_UPDATE(){ // PLYASTFIRE_TURRETS
 			
 			bool findenemy = false;

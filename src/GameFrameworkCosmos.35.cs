@@ -10,26 +10,23 @@ namespace Sce.PlayStation.Framework
 	/// Draws and animates player bullets, rockets and a fixed pool of explosion slots. All
 	/// positions are shifted by eXX/eYY and culled against minX..maxX, minY..maxY before drawing.
 	/// </summary>
-	public class GameFrameworkCosmos : GameFramework
+	public partial class GameFrameworkCosmos : GameFramework
 	{
 		private float OPTI_pR_rad, minX, maxX, minY, maxY;
 
 		public bool FIRST_PERSON_VP = false;
 		public int fxDISPLAY = 0;
-		public float explXt, explYt, explZt, explRt, explSPDt;
-		public int explTYPEt, explMINt, explMAXt;
 		public int[] explFLAG, explTYPE;
 		public float[] explX, explY,explZ,explR,explSMAX, explSIZE, explSPEED;
 		public float explRstep = 0.1f;
-		public static int grid_scale, explMAX;
+		public static int explMAX;
 		public static int turMAXFG = 0;
 		public int[] turFLG;
 		public float[] turFX, turFY;
 		public double[] turGDEG; 
 		public int[] turFF;
 		public int turFFmax;
-		public float asterRY;
-		public float mconvert, bSc, bAv, eXX, eYY, eR3;
+		public float bSc;
 		
 		public void PLYASSET_FIRE_RENDER()
 		{	

@@ -3,46 +3,20 @@ using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Graphics;
 using Sce.PlayStation.Core.Input;
 using Sce.PlayStation.Core.Environment;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Audio;
 
 namespace Sce.PlayStation.Framework
 {
     public partial class GameFrameworkCosmos : GameFramework
     {
-		public bool MEDUSA_DROPOFF;
-		public bool MEDUSA_PICKUP;
-		public bool MEDUSA_AUTOPILOT_MENU;
-		public bool MEDUSA_AUTOPILOT_MENU3;
-		public bool MEDUSA_AUTOPILOT_MENU2;
-		public float AB_EVENTS_TIMER;
-		public bool playerRESPAWN;
 		public bool collisionSHAKE_FL;
-		public int ENEMIES_TO_SPAN;
-		public int ENEMY_SPAN_TYPE;
-		public float blSPX;
-		public float blSPY;
-		public float blSPZ;
-		public float blSPsc;
-		public bool abREPLICATOR;
-		public float abREPLICATORsc;
-		public int[] timeLINE;
-		public int timeLINEcounter;
 		public float plyPUSHslowdown;
-		public bool plyPUSHflag;
-	    public float explXt;
-		public float explYt;
 		public float explZt;
 		public float explRt;
 		public int explTYPEt;
 		public float explSPDt;
 		public int explMINt;
 		public int explMAXt;
-		public float explSEQXt;
-		public float explSEQYt;
-		public float explSEQZt;
-		public float explSEQRt;
-		public int explSEQTYPEt;
 		public int[] explSEQflag;
 		public int[] explSEQtype;
 		public int[] explSEQcounter;
@@ -50,30 +24,9 @@ namespace Sce.PlayStation.Framework
 		public float[] explSEQY;
 		public float[] explSEQZ;
 		public float[] explSEQR;
-		public float explRAUTO;
-		public bool particleINIT;
-		public float particRNDmagn;
-		public double worldX;
-		public double worldY;
-		public double globalX;
-		public double globalY;
 		private float areaEXTENDER;
-		public double pMv;
-		public int[] eENEMYtype;
-		public float[] eENEMY;
-		public float[] eENERGY;
-		public int EN;
-		public float eXX;
-		public float eYY;
-		public float abSHXend;
-		public float abSHYend;
 		public int abSHflag;
 		public float abSHtravelANGLE;
-		public float abSHX;
-		public float abSHY;
-		public float abSHZ;
-		public float abSHtrSPEED;
-		public float rr;
 //-----------------------------------------------------------------------------------------------------------
 		public void EXPLOSION_SEQ_UPDATE()
 		{

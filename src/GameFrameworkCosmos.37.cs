@@ -6,35 +6,6 @@ namespace Sce.PlayStation.Framework
 {
     public partial class GameFrameworkCosmos : GameFramework
     {
-        public float AB_EVENTS_TIMER;
-        public float events_timer_up;
-
-        public int solarCOST;
-        public int solar2COST;
-        public int turret1COST;
-        public int turret2COST;
-        public int turret3COST;
-        public int homeBASEresourceBLUE;
-        public int robobombEXPLOSION;
-        public int carrierbombEXPLOSION;
-		public int enemyASTEROIDwatch;
-		public int ENEMY_SPAN_COUNTER;
-		public int ENEMIES_TO_SPAN;
-		public int ENEMY_SPAN_TYPE;
-	    
-        public int[] plyASTflg;
-        public int[] plyASTtype;
-        public int[] plyASTenrg;
-        public bool asteroidWATCHfl;
-		
-        public int ENMtargetASTEROIDcounter;
-
-        public int[] eENEMYtype;
-        public float[] eENEMY;
-        public float[] eENERGY;
-        public int EN;
-        public float alienbaseENERGY;
-		public float bENERGY;
         
 		public void ALIEN_BASE_EVENTS()
         {

@@ -15,43 +15,27 @@ namespace Sce.PlayStation.Framework
 		public int MISSEDspanDUEtoBLUE=0;			//variables used to count missed waves of attack due to low resource
 		public int actualENEMIESnumberSPANNER = 0;
 		public int carriersDESTROYED = 0;			//counter on how many carriers were destroyed
-		public float CONTROLL_BAR_BLUE = 0.5f;		//percent of player controlled asteroids
-		public float CONTROLL_BAR_RED = 0.5f;		//percent of alien controlled asteroids
 		public int STANDARD_MODE_DIFFUCULTY = 1;	//standard mode difficulty level
 		public int TOTAL_CONTROLLED_POINTS = 5;		//total numbers of points that can be controlled (default 5, output SPIRE)
 		public float AB_EVENTS_TIMER = 0.0f; 		//timer deciding for how long the event generator should iddle
 		public float events_timer_up = 50.0f; 		//local events timer limit
 		//-----------------------CURRENT COST in RESOURCES for ASSETS's INIT GENERATOR-------------------//
 		public int solarCOST = 10;
-		public int solar2COST = 30;
-		public int turret1COST = 5;
-		public int turret2COST = 20;
-		public int turret3COST = 50;
+		public int solar2COST = 60;
+		public int turret1COST = 15;
+		public int turret2COST = 30;
+		public int turret3COST = 60;
 		public bool warSTATUS = false;
-		//-----------------------ADJUSTABLE VARIABLES-------------------------------------------//
-		public int homeBASEresourceBLUE = 0;	//starting credits for human faction
 		public int enemyBASEresourceBLUE = 500;	//starting credits for alien faction
 		public int robobombEXPLOSION = 50; 		//damage for player for when Robo bomb explodes
 		public int carrierbombEXPLOSION = 100;  //damage for player for when carrier bomb explodes
 
 		public int enemyASTEROIDwatch = 3;		//value in which interval enemy 'checks for player's presence' on any asteroid
-		public int ENEMY_SPAN_COUNTER =0;		//counter for enemies in buffer when the player was far away
 		public int ENEMIES_TO_SPAN = 0;			//counter for enemies to be spaned when the player was far away
 		public int ENEMY_SPAN_TYPE = 0;			//type of enemy to be spaned when the player was far away
-		public int[] plyASTflg = new int [plyMaxASSET_ALL+1];           //ASTEROIDS/ asset flags per players[10] if under !CONTROL!
-		public int[] plyASTtype = new int [plyMaxASSET_ALL+1];         //ASTEROIDS/ asset type per player over asteroid
-		public int[] plyASTenrg = new int [plyMaxASSET_ALL+1];         //ASTEROIDS/ ENERGY per players[10]
 		public bool asteroidWATCHfl = false;    //flag for enemy asteroid counter
 		public int ENMtargetASTEROIDcounter = 0;//target counter for ASTEROID array entry
-
-		public int[] eENEMYtype = new int[emax+1]; //(MIRROR/COPY)for ALIEN type scround per alienPLAYER array [21]; moved from bullet sceg
-		public float[] eENEMY= new float[emax+1]; //(MIRROR/COPY)for ALIEN flag scround per alienPLAYER array [21]; moved from bullet sceg
-		public float[] eENERGY= new float[emax+1]; //(MIRROR/COPY)for ALIEN energy scround per alienPLAYER array [21]; moved from bullet sceg
-
-
-		public int EN = 0;
 		public float alienbaseENERGY = 0;
-		public float bENERGY = 0;
 
 
 		/**************GENERATES EVENTS BASED ON ALIEN BASE ENERGY************/

@@ -1,7 +1,6 @@
 using System;
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Audio;
 
@@ -12,56 +11,6 @@ namespace Sce.PlayStation.Framework // some compability settings to run the past
 {
 	public partial class GameFrameworkCosmos : GameFramework // for using all framework functionalities
 	{
-		public int LEVEL_ENEMIES_LEFT; // the number to count all enemies spawned in this scene/level/mission
-		// ALIEN BASE EVENTS (simulating intelligence)      
-		public float AB_EVENTS_TIMER; // instead of checking all the elements every "cycle[frame]": AB do this every "X" cycle
-		public float events_timer_up; // how long the AB simulation isn't running
-		public bool warSTATUS; // when the war begins, more enemy ships are generated: check AI_events for details
-		public int homeBASEresourceBLUE; // simulate base resources
-		public int enemyASTEROIDwatch; // if enemy see asteroids (if its target is an asteroid)
-		public float grid_size; // a unit size in alien base level grid area
-		public bool REPLICATOR_BUSY;
-		public int ENEMY_SPAN_COUNTER; // how many enemies are planned to spawn
-		public int ENEMIES_TO_SPAN; // how many enemies this command should spawn
-		public int ENEMY_SPAN_TYPE;
-		public int repENM; // replicator position
-		public bool REPLICATOR_BUSY_SPANNER; // controling the abail_events cycle
-		public int[] ENEMY_SPAN_ORDER; // a list of the next to be spawned enemies
-		public float blSPX; // building spanner X position
-		public float blSPY; // building spanner Y position
-		public float abELEVATOR;
-		public int abELEVATORflag;
-		public float abREPLICATORsc;
-		public bool blSPfieldFLG;
-		public float blSPfieldSCvar;
-		public float abREPLICATORdelay;
-		public float abREPLICATORrotation;
-		public bool abREPLICATORflash;
-		public float abREPLICATORflashSC;
-		public float spannerRANGE;
-		public float spannerR; // additional variable to temporary store spanner rotation
-		public int[] plyASTflg; // if this asset is in use (flag: 0 (-1)
-		public int[] plyASTtype; // asset type for init and animation
-		public int[] plyASTenrg; // energy
-		public int[] astFLG; // is asteroid active? 0 = none, 1 = normal, -2 = metal, -3 = crystal, -4 = fast-orbit, -5 = normal-big, -6 = metal-big, -7 = crystal-big, -8 = fast-orbit-big
-		public float[] astFX;
-		public float[] astFY;
-		public int[,] enemy_level; // has to be SAME as radar_level (enemy don't have to use radar)
-		public int ENMtargetASTEROIDt; // this variable has to be here, otherwise every enemy in cycle will rewrite it (and mergry exception error occurs)
-		public bool asteroidWATCHfl;
-		public int ENMtargetASTEROIDcounter;
-		public int[] eENEMYtype; // what type of unit this is? 1 = FPV, 2 = Glider, 3 = Starship, 6 = Pacman, 7 = Station, 8 = Xterminator, 9 = ForceField, 13 = MiningGlider, 20 = Alien guard unit, 21 = Alien movable turret, 22 = Alien cloack, 23 = Alien bagstuff, 30 = Alien (basic) turret
-		public float[] eENEMY; // is enemy used? 
-		public float[] eX;
-		public float[] eY;
-		public float[] eZ;
-		public float[] eSCL;
-		public float[] eENERGY;
-		public float eEnrgGL; // global variable
-		public int EN; // temporary count variable
-		public float abSHX;
-		public float abSHY;
-		public int alienBASEevents;
 
 		//-------------------------------------------------------------
 		// build-in subroutines

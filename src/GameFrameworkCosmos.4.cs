@@ -6,55 +6,9 @@ namespace Sce.PlayStation.Framework
 {
 	public partial class GameFrameworkCosmos : GameFramework
 	{
-	public float CONTROLL_BAR_BLUE;
-	public float CONTROLL_BAR_RED;
-	public int PLY_MEDUSA_HACKED_NUM;
-	public int PLY_MEDUSA_ASSET;
-	public int MEDUSA_AUTOPILOT_DESTINATION;
-	public bool MEDUSA_DROPOFF;
-	public int MEDUSA_DROPOFF_STEP;
-	public int MEDUSA_DROPOFF_posX;
-	public int MEDUSA_DROPOFF_posY;
-	public bool MEDUSA_PICKUP;
-	public bool MEDUSA_PICKUP_FL;
 	public int MEDUSA_PICKUP_STEP;
-	public int MEDUSA_AUTOPILOT_DESTINATION_X;
-	public int MEDUSA_AUTOPILOT_DESTINATION_Y;
-	public bool MEDUSA_AUTOPILOT_MENU3;
-	public bool MEDUSA_AUTOPILOT_MENU2;
-	public bool MEDUSA_DROPOFF2;
-	public int minePOSxARRAY;
-	public int minePOSyARRAY;
-	public int halfWIDTH;
-	public int halfHEIGHT;
-	public int bombCOST;
-	public int homeBASEresourceBLUE;
-	public int[] plyASTflg = new int[plyMaxASSET + 10];
-	public float[] plyASTx = new float[plyMaxASSET + 10];
-	public float[] plyASTy = new float[plyMaxASSET + 10];
-	public int[] plyASTtype = new int[plyMaxASSET + 10];
-	public int[] plyASTenrg = new int[plyMaxASSET + 10];
-	public int[] plyASTpwrlev = new int[plyMaxASSET + 10];
-	public float[] plyASTfreq = new float[plyMaxASSET + 10];
-	public int[] plyASTtrgASTEROID = new int[plyMaxASSET + 10];
-	public int[] plyASTtrgENEMY = new int[plyMaxASSET + 10];
-	public float astFXt;
-	public float astFYt;
-	public float astTXt;
-	public float astTYt;
-	public double globalX;
-	public double globalY;
-	public float pZ;
 	public double pMv = 0d;
 	public float sidestep = 0f;
-	public float[,,] level = new float[3000, 3000, 2];
-	public float XlevelX;
-	public float YlevelY;
-	public int[,] enemy_level = new int[3000, 3000];
-	public int[] eMOVEtype = new int[101];
-	public float[] enemyTARGETx = new float[101];
-	public float[] enemyTARGETy = new float[101];
-	public int[] eMOVEfl = new int[101];
 
 
 /// <summary>

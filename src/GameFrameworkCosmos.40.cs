@@ -7,6 +7,9 @@ using Sce.PlayStation.HighLevel.Model;
 namespace Sce.PlayStation.Framework {
 public partial class GameFrameworkCosmos : GameFramework
 {
+	public float eENDstep;
+	public const int emax = 88;
+
 
 public float minePOSx=0;
 public float minePOSy=0;
@@ -21,13 +24,7 @@ public float[] CONTROLLEDpointXfine=new float [CONTROLLEDpointMAX];
 public float[] CONTROLLEDpointYfine=new float [CONTROLLEDpointMAX];
 
 
-public bool TURRET_CONTROL=false;
-
-
 public int homeBASEresourceBLUE=0;
-
-
-public float grid_size=16;
 
 public bool REPLICATOR_BUSY=false;
 public int ENEMY_SPAN_COUNTER = 0;
@@ -64,24 +61,10 @@ public int blSPbloxGROWflag=0;
 
 
 public bool plyPUSHflag=false;
-
-
-
-public int[] plyASTflg=new int[plyMaxASSET+1];
-public int[] plyASTtype=new int[plyMaxASSET+1];
-public int[] plyASTenrg=new int[plyMaxASSET+1];
-public int[] plyASTpwrlev=new int[plyMaxASSET+1];
-public float[] plyASTfreq=new float [plyMaxASSET+1];
-public int[] plyASTtrgASTEROID=new int [plyMaxASSET+1];
-public int[] plyASTtrgENEMY=new int [plyMaxASSET+1];
-public int[] plyASTflgPOSX=new int[plyMaxASSET+1];
-public int[] plyASTflgPOSY=new int[plyMaxASSET+1];
 public float astFXt=0;
 public float astFYt=0;
 public float astTXt=0;
 public float astTYt=0;
-
-public float mconvert=0.01f;
 
 public double globalX=0;
 public double globalY=0;
@@ -138,9 +121,7 @@ public float[] eRENDERy=new float [emax];
 public float abSHX=0;
 public float abSHY=0;
 public int alienBASEevents=0;
-public float bENERGY=0,bENERGYmaxCHARGE=3000;
-
-public float rrr=0;
+public float bENERGYmaxCHARGE=3000;
 
 public void ENEMY_SPAN_INIT()
 {repENM=0;

@@ -8,47 +8,27 @@ namespace Sce.PlayStation.Framework
     /// Developer overlays and craft ordering for the game framework. The level arrays are 150 x
     /// 150, and levelmid is their centre cell.
     /// </summary>
-    public class GameFrameworkCosmos : GameFramework
+    public partial class GameFrameworkCosmos : GameFramework
     {
         public string converter;
-        public int PLY_MEDUSA_HACKED_NUM;
         public bool MEDUSA_DOCKED;
-        public int PLY_MEDUSA_ASSET;
         public bool MEDUSA_MAX_ASSETS_USED;
         public int MEDUSA_CURRENT_ASSET_ARRAY_NUM;
         public int MEDUSA_AUTOPILOT_DESTINATION;
         public int MEDUSA_AUTOPILOT_DESTINATION_X, MEDUSA_AUTOPILOT_DESTINATION_Y;
-
-        public float minePOSx, minePOSy;
-        public int halfWIDTH, SENTRY_RESUPPLYcost, SENTRYcost, bombCOST;
-        public int homeBASEresourceBLUE;
-        public float grid_size;
-
-        public int[] plyASTflg = new int[200];
-        public float[] plyASTx = new float[200];
-        public float[] plyASTy = new float[200];
-        public double globalX, globalY;
-        public float pX, pY, XlevelX, YlevelY;
-        public float[,,] level = new float[150, 150, 3];
+        public int SENTRY_RESUPPLYcost, SENTRYcost, bombCOST;
+        public float pX, pY;
         public bool[,] level_topography = new bool[150,150];
-        public int[,] enemy_level = new int[150, 150];
-        public int[,] energy_level = new int[150, 150];
 
         public int fgAmmo;
-        public static int grid_scale = 30;
         public static int grid_multipl = 696;
         public static int shift = 354, plyMaxASSET = 600;
+        public static int plyMaxASSET_ALL = plyMaxASSET + 3;
         public static float pENERGY = 60000;
         public static int levelmid = 75, fgAmmoMAX = 696;
         public float[] FX= new float[200];
-        public int[] eMOVEtype = new int[200];
         public int block_number, block_angle;
-        public float[] enemyTARGETx = new float[200];
-        public float[] enemyTARGETy = new float[200];
-        public int VPcounterDISPLAY, enmemiesDISPLAY, enmshotsDISPLAY, fxDISPLAY;
-        public int abELEVATORflag;
-        public bool REPLICATOR_BUSY;
-        public float abSHX, abSHY;
+        public int VPcounterDISPLAY, enmshotsDISPLAY;
 
         /// <summary>
         /// Tile editor overlay. Circle and Square pick a block, L and R set its angle, Cross paints

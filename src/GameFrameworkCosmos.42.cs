@@ -8,69 +8,6 @@ namespace Sce.PlayStation.Framework
 {
 	public partial class GameFrameworkCosmos : GameFramework
 	{
-		public int MAX_LEVEL_AGRESSIVITY;
-
-	public int ASTEROIDS_MODE_ASTEROIDS_MAX;
-	public int ASTEROIDS_MODE_UFO1_MAX;
-	public int ASTEROIDS_MODE_UFO2_MAX;
-	public int ASTEROIDS_MODE_UFO3_MAX;
-	public int ASTEROIDS_MODE_UFO4_MAX;
-	public int ASTEROIDS_MODE_UFO5_MAX;
-	public int ASTEROIDS_MODE_UFO6_MAX;
-	public int ASTEROIDS_MODE_UFO7_MAX;
-	public int ASTEROIDS_MODE_UFO8_MAX;
-	public int ASTEROIDS_MODE_UFO9_MAX;
-
-	public int ASTEROIDS_MODE_UFO_COUNT;
-
-	public int ASTEROIDS_MODE_ASTEROIDS_COUNT;
-	public int ASTEROIDS_MODE_ASTEROIDS_ACTIVE_COUNT;
-
-	public int ASTEROIDS_MODE_BONUS_COUNT;
-	public int ASTEROIDS_MODE_BONUS_MAX;
-
-	public int ASTEROIDS_MODE_DIFFICULTY;
-	public int ASTEROIDS_MODE_STEP_COUNTER;
-
-	public float countDOWNtimer;
-
-
-	public int ASTEROIDS_MODE_TIMER1;
-	public int ASTEROIDS_MODE_TIMER2;
-	public int ASTEROIDS_MODE_TIMER3;
-	public int ASTEROIDS_MODE_TIMER4;
-
-	public int ASTEROIDS_MODE_WAVE;
-
-	public int spanBONUS;
-
-	public bool creditsADDED;
-	public int CREDITS_in_PLYassets;
-	public float AB_EVENTS_TIMER;
-	public float events_timer_up;
-
-	public int solarCOST;
-	public int solar2COST;
-	public int turret1COST;
-	public int turret2COST;
-	public int turret3COST;
-	public int homeBASEresourceBLUE;
-
-	public int ENEMY_SPAN_COUNTER;
-	public int ENEMIES_TO_SPAN;
-	public int ENEMY_SPAN_TYPE;
-
-
-	public int[] plyASTflg;
-	public int[] plyASTtype;
-	public int[] plyASTenrg;
-	public int[] astFLG;
-
-	public int[] eENEMYtype;
-	public float[] eENEMY;
-	public float[] eENERGY;
-
-	public int EN;
 
 	public void GAME_LEVEL_2_UPDATE()
 	{
@@ -400,18 +337,18 @@ namespace Sce.PlayStation.Framework
 		{
 			this.ASTEROIDS_MODE_BONUS_MAX = 4;
 			this.countDOWNtimer = 9f;
-			this.ASTEROIDS_MODE_UFO3_MAX = 9 + GameFramework.GAME_DIFFICULTY;
+			this.ASTEROIDS_MODE_UFO3_MAX = 9 + GAME_DIFFICULTY;
 		}
 		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 5 && (double)this.countDOWNtimer <= 0.100000001490116 )
 		{
 			this.ASTEROIDS_MODE_BONUS_MAX = 4;
 			this.countDOWNtimer = 9f;
-			this.ASTEROIDS_MODE_UFO3_MAX = 9 + GameFramework.GAME_DIFFICULTY;
+			this.ASTEROIDS_MODE_UFO3_MAX = 9 + GAME_DIFFICULTY;
 		}
 		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 6 && (double)this.countDOWNtimer <= 0.100000001490116 )
 		{
 			this.ASTEROIDS_MODE_BONUS_MAX = 4;
-			this.ASTEROIDS_MODE_UFO3_MAX = 9 + GameFramework.GAME_DIFFICULTY;
+			this.ASTEROIDS_MODE_UFO3_MAX = 9 + GAME_DIFFICULTY;
 		}
 		// Completion resets the credit transfer state so credits are added once on the following
 		// screen.

@@ -30,37 +30,12 @@ namespace Sce.PlayStation.Framework
 	public int ASTEROIDS_MODE_UFO9_MAX;
 	public int ASTEROIDS_MODE_BONUS10_MAX;
 	public int ASTEROIDS_MODE_UFOBOSS_MAX;
-	
-	public int ASTEROIDS_MODE_UFO_COUNT;
 	public int ASTEROIDS_MODE_UFO1_COUNT;
-	public int ASTEROIDS_MODE_ASTEROIDS_COUNT;
-	public int ASTEROIDS_MODE_ASTEROIDS_ACTIVE_COUNT;
 	public int ASTEROIDS_MODE_BONUS_COUNT;
 	
 	public int ASTEROIDS_MODE_BONUS_MAX;
 	
-	public int ASTEROIDS_MODE_DIFFICULTY;
-	public int ASTEROIDS_MODE_STEP_COUNTER;
-	public float countDOWNtimer;
-	
-	public int ASTEROIDS_MODE_TIMER1;
-	public int ASTEROIDS_MODE_TIMER2;
-	public int ASTEROIDS_MODE_TIMER3;
-	public int ASTEROIDS_MODE_TIMER4;
-	
 	public int ASTEROIDS_MODE_WAVE;
-	
-	public float spanANGLE;
-	public int spanBONUS;
-
-
-	public bool creditsADDED;
-	public int CREDITS_in_PLYassets;
-	
-	
-		
-	//enemy position	
-	public float astFXt,astFYt,astTXt,astTYt,asterSCALEt,asterSPEEDt,astORBITt;
 		
 		
   /// <summary>

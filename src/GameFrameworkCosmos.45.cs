@@ -3,7 +3,6 @@ using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Audio;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Input;
 
 using Math = System.Math;
@@ -31,34 +30,11 @@ namespace Sce.PlayStation.Framework
 		public int plyFIRE_FREQdelay = -4;
 
 		public float pREGEN = 0;
-
-		public bool playerRESPAWN = false;
-
-		public int solarCOST = 3000;
-		public int solar2COST = 8000;
-		public int turret1COST = 5500;
-		public int turret2COST = 15000;
-		public int turret3COST = 30000;
-
-		public int[] plyASTflg = new int[90];
-
-		public int[] plyASTtype = new int[90];
-		// 0 = BLANK
-		// 1 = TURRET-Basic
-		// 2 = TURRET-Pulse
-		// 3 = TURRET-Elite
-		// 4 = SOLAR
-		// 5 = SOLAR-Elite
-
-		// ************************************ GENERIC VARIABLES ***** STARTS
-		public float astFXt=0,astFYt=0;
-		public float astTXt=0,astTYt=0;
 		public float asterSCALEt=10;
 		public float asterSPEEDt=0.5f;
 		public float astORBITt=0;
 
 		public int continueFUNDvar = 0;
-		public int homeBASEresourceBLUE = 0;
 		public bool BIGBANG = false;
 		public float totalTONAGE = 0;
 
@@ -366,7 +342,7 @@ namespace Sce.PlayStation.Framework
 			SampleDraw.RemoveSprite (converter);
 
 			//* BUTTON FUNCTIONS
-			if ((uint)(PadData.ButtonsDown & PadButtons.Right) != 0) {
+			if ((uint)(PadData.ButtonsDown & GamePadButtons.Right) != 0) {
 				// Credits move in steps of 10 and only when at least 10 are left, so the total
 				// never goes negative.
 				if (homeBASEresourceBLUE >= 10) {
@@ -374,7 +350,7 @@ namespace Sce.PlayStation.Framework
 					continueFUNDvar += 10;
 				}
 			}
-			if ((uint)(PadData.ButtonsDown & PadButtons.Left) != 0) {
+			if ((uint)(PadData.ButtonsDown & GamePadButtons.Left) != 0) {
 				// Only credits moved this screen can be taken back; the fund already banked in
 				// continueFUND stays put.
 				if (continueFUNDvar > 0) {
@@ -409,7 +385,7 @@ namespace Sce.PlayStation.Framework
 
 			// The moved credits become permanent only when the player leaves with Triangle, and
 			// level stats are folded into the totals just once here.
-			if ((((uint)(PadData.ButtonsDown & PadButtons.Triangle)) != 0) && creditsADDED && BIGBANG == false) {
+			if ((((uint)(PadData.ButtonsDown & GamePadButtons.Triangle)) != 0) && creditsADDED && BIGBANG == false) {
 				gameMANAGER = 5.2f;
 				totalSCORE += levelSCORE;
 				totalSHOOTS_FIRED += levelSHOOTS_FIRED;

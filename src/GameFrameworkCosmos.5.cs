@@ -1,7 +1,37 @@
 namespace Sce.PlayStation.Framework
 {
-public class GameFrameworkCosmos:GameFramework
+public partial class GameFrameworkCosmos:GameFramework
 {
+	public float[] FF = new float[fmax];
+	public int MEDUSA_AUTOPILOT_SELECT;
+	public int MEDUSA_DIRECTION;
+	public const int PLACEMENTenemyMAX = 44;
+	public float PLX;
+	public float PX1;
+	public float PY1;
+	public float[] astCOLLpointX = new float[10];
+	public float[] astCOLLpointY = new float[10];
+	public float bigBANGvar2;
+	public float[] eVECT = new float[emax];
+	public float fX;
+	public float fX1;
+	public float fY;
+	public float fY1;
+	public const int fmax = 200;
+	public int particSTARTrend;
+	public float targDISTmode2;
+	public const int taskMAX = 10;
+	public const int terrainFLASHmax = 3000;
+	public bool terrain_RESET;
+	public int[,] enemy_level_1 = new int[levelmax, levelmax];
+	public int[,] enemy_level_2 = new int[levelmax, levelmax];
+	public int[,] enemy_level_3 = new int[levelmax, levelmax];
+	public int[,] enemy_level_5 = new int[levelmax, levelmax];
+	public int[,] enemy_level_7 = new int[levelmax, levelmax];
+	public int[,] enemy_level_8 = new int[levelmax, levelmax];
+	public int[,] enemy_level_SKYNET = new int[levelmax, levelmax];
+	public int[,] enemy_survival_1 = new int[levelmax, levelmax];
+
 /// <summary>
 /// Puts every subsystem back to its start state for a new mission, builds the level grid from the
 /// chosen map, fills the random tables and starts the looping sounds. The order matters: the arrays

@@ -8,7 +8,7 @@ namespace Sce.PlayStation.Framework {
 		public bool primaryFIREtoggle = false;
 		public int primaryFIREtimer = 0, secondaryFIREtimer = 0;
 		public bool PLY_OWNS_MEDUSA = false;
-		public int PLY_MEDUSA_ASSET = 0, PLY_MEDUSA_ASSET_MAX = 1;
+		public int PLY_MEDUSA_ASSET_MAX = 1;
 		public bool MEDUSA_PILOT_MANUAL = false;
 		public float MEDUSA_SPANN_CODE = 39f;
 		public bool MEDUSA_DROPOFF = false;
@@ -19,37 +19,11 @@ namespace Sce.PlayStation.Framework {
 		public int MEDUSA_AUTOPILOT_MENU_delay_start = 0;
 		public bool MEDUSA_AUTOPILOT_MENU2 = false;
 		public bool MEDUSA_DROPOFF2 = false, MEDUSA_PICKUP2 = false;
-		public int minePOSxARRAY, minePOSyARRAY;
-		public bool visualTILT;
 		public float ADpTa;
-		public int secondaryWEAPON, secondaryWEAPONcount;
-		public int VIEW_MODE_PAUSE;
-		public float rgb_BUFFER, pR_BUFFER;
-		public int homeBASEresourceBLUE;
-		public float ply_maxSIDEstep;
-		public int plyFIRE_FREQdelay;
-		public bool gamePAUSE;
-		public float inpDZleftX, inpDZrightX, inpDZleftY, inpDZrightY;
-		public float astFXt, astFYt, astTXt, astTYt;
-		public bool dockedINbase, readyTOdockmssg;
-		public float engloopVOL;
-		public double worldX, worldY;
-		public double globalX, globalY;
-		public float pR, pRs;
-		public double pTa, pMv;
-		public float pMs;
-		public int plCodeRED;
-		public bool plSlide;
-		public float sidestep;
-		public bool pExhFLAG;
-		public float[,,] level;
-		public float XlevelX, YlevelY;
-		public bool[,] level_topography;
-		public int[,] enemy_level;
-		public int FFLG;
+		public float inpDZrightY;
+		public float pRs;
 		public bool trick_shot_FL;
 		public int ply_shot_freq;
-		public bool Home_base_DESTROYED;
 
 
 

@@ -10,11 +10,6 @@ namespace Sce.PlayStation.Framework
 {
 public partial class GameFrameworkCosmos : GameFramework
 {
-/// <summary>
-/// When true, the Up and Down buttons leave thrust untouched; analog stick thrust is not gated by
-/// it.
-/// </summary>
-public bool  MEDUSA_AUTOPILOT_MENU;
 public bool  visualTILT;
 public float visualTILT_X;
 public float visualTILT_Y;
@@ -22,26 +17,12 @@ public float ply_maxSIDEstep;
 public float inpDZleftX;
 public float inpDZrightX;
 public float inpDZleftY;
-public float engloopVOL;
 public double worldX;
 public double worldY;
 
 public int view_modeADJ;
 public float view_modeADJ2;
-public float bgZ;
-public float bgSc;
-
-/// <summary>
-/// Heading in degrees; converted with FMath.Radians before the sin/cos drift step, so X uses sin
-/// and Y uses cos.
-/// </summary>
-public float pR;
-public double pTa;
-public double pMv;
 public float pMs;
-public int plCodeRED;
-public bool plSlide;
-public float sidestep;
 public bool pExhFLAG;
 
   /// <summary>

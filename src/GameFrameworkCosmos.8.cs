@@ -4,8 +4,23 @@ using Sce.PlayStation.Core.Graphics;
 
 namespace Sce.PlayStation.Framework
 {	
-	public class GameFrameworkCosmos : GameFramework
+	public partial class GameFrameworkCosmos : GameFramework
 	{
+		public bool RENDER_COCKPIT;
+		public float angle;
+		public int collisionSHAKE;
+		public int[] collisionSHAKEtable = { 0, 3, -3, 2, -2, 1 };
+		public int[] collisionSHAKEtableVP = { 0, 6, -6, 6, -6, 5, -5, 5, -5, 5, -5, 4, -4, 4, -4, 4, -4, 3, -3, 3, -3, 3, -3, 3, -3, 2, -2, 2, -2, 2, -2, 2, -2, 2, -2, 1, -1, 1, -1, 1, -1, 1, -1, 1, -1, 0 };
+		public int collisonSHAKE_counter;
+		public float lightAngleZ;
+		public float max_RENDERt1 = 10;
+		public float max_RENDERt2 = 30;
+		public float multiplayer0;
+		public float multiplayer1;
+		public float multiplayer2;
+		public float proportion_multi = 0.5f;
+		public float radarENMred;
+
 		/// <summary>
 		/// Applies the settings for the current GameFramework.VIEW_MODE. Each mode is its own if,
 		/// and any field a mode does not assign keeps whatever the previous mode left, so modes 7,

@@ -3,20 +3,59 @@ using System;
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Graphics;
 using Sce.PlayStation.Core.Environment;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Input;
-using Sce.PlayStation.HighLevel.GameEngine2D;
-using Sce.PlayStation.HighLevel.GameEngine2D.Collision;
 using Sce.PlayStation.HighLevel.Model;
-using Sce.PlayStation.HighLevel.UI;
-using Sce.PlayStation.HighLevel.Physics2D;
 #endregion
 
 namespace Sce.PlayStation.Framework
 {
-	public class GameFrameworkCosmos: GameFramework
+	public partial class GameFrameworkCosmos: GameFramework
 	
 		{
+			public float PXx;
+			public float PYy;
+			public float VPcenterX;
+			public float VPcenterY;
+			public float lightA_X;
+			public float lightA_Y;
+			public float lightB_X;
+			public float lightB_Y;
+			public float lightC_X;
+			public float lightC_Y;
+			public int maxFFdistance;
+			public bool pCODEredSPEEDfl;
+			public float pCX1;
+			public float pCX2a;
+			public float pCX2b;
+			public float pCX2c;
+			public float pCX2d;
+			public float pCX3a;
+			public float pCX3b;
+			public float pCX3c;
+			public float pCX3d;
+			public float pCX4;
+			public float pCY1;
+			public float pCY2a;
+			public float pCY2b;
+			public float pCY2c;
+			public float pCY2d;
+			public float pCY3a;
+			public float pCY3b;
+			public float pCY3c;
+			public float pCY3d;
+			public float pCY4;
+			public int playerFIRE_FIREdist;
+			public float playerFIRE_FIREspeed;
+			public float plyENERGY_ALARM = 100;
+			public float plyENERGY_terrnCOLLSN_back = 5;
+			public float plyENERGY_terrnCOLLSN_centre = 5;
+			public float plyENERGY_terrnCOLLSN_frontM = 10;
+			public float plyENERGY_terrnCOLLSN_side = 2;
+			public float plyENERGY_terrnCOLLSN_sliderM = 10;
+			public int[] randomList = new int[400];
+			public int tempsp;
+			public int trick_shot_counter;
+
 			public void CALCULATIONS() {
 				int lf,f;
 				if(trick_shot_FL==true) {

@@ -15,14 +15,8 @@ namespace Sce.PlayStation.Framework
 		public int ASTRminSIZE;
 		public int ASTRmaxSIZE;
 		public int activeENMcounter; //number of active enemies
-		public string converter; //variable for converter
 		public float plySHOTfrequency;
 		public int carrierBOMBnumber; //number of shots to kill carrier
-		/// <summary>
-		/// Private fields, unlike the public state, are not shared outside this class; other
-		/// partial parts of the class can still use them.
-		/// </summary>
-		float OPTI_pR_rad; 
 		float OPTI_FX_global;
 		float OPTI_FY_global;
 		
@@ -39,11 +33,6 @@ namespace Sce.PlayStation.Framework
 		public float plyPUSHy;
 		public float plyPUSHangle;
 		public float plyPUSHspeed;
-		
-		// Scanline variables
-		public int view_mode_buffer;
-		public float VIEW_angle_buffer;  
-		public float cameraFineVar2_buffer;
 		public float VIEW_angle_buffer2;
 		public float cameraFineVar2_buffer2;
 		public float cameraFineVar1_buffer2;
@@ -72,15 +61,6 @@ namespace Sce.PlayStation.Framework
 		public float particAGE;
 		public float particROTATION;	
 		public int particleRENDER; //established in order to let do the calculation of plots (just one time)
-		
-		/// <summary>
-		/// Bounds and viewport angles are private working values; they keep their previous contents
-		/// between frames until reassigned.
-		/// </summary>
-		float minX;
-		float maxX;
-		float minY;
-		float maxY;
 		float VPangleP1;
 		float VPangle12;
 		float VPangleP3;

@@ -3,7 +3,6 @@ using System.Linq;
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Graphics;
 using Sce.PlayStation.Core.Input;
-using Sce.PlayStation.Framework.Graphics;
 using Sce.PlayStation.Framework;
 
 namespace Sce.PlayStation.Framework
@@ -508,18 +507,6 @@ namespace Sce.PlayStation.Framework
 
 	
 	}
-
-		public bool plyPUSHflag;
-		/// <summary>
-		/// Indexed 1 to 12 by the trigger loops.
-		/// </summary>
-		public int[] plyASTflg = new int[13];
-		public int[] plyASTtype = new int[13];
-		public int[] plyASTenrg = new int[13];		
-		public float[] plyASTfreq = new float[13];
-
-		public float inpDZleftX;
-		public float inpDZleftY;
 		
 		public bool gamePAUSE;
 		public int VIEW_MODE_PAUSE;
@@ -528,87 +515,26 @@ namespace Sce.PlayStation.Framework
 
 		public int 			AVIABLE_PLAYER_ASSETS;
 		public bool 		ALIENBASE_SUPPORT;
-
-		public float TURRET_CONTROL_X;
-		public float TURRET_CONTROL_Y;
 		public float TURRET_CONTROL_X_CELOWNIK;
 		public float TURRET_CONTROL_Y_CELOWNIK;
 		public bool TURRET_CONTROL_up;
 		public bool TURRET_CONTROL_down;
 		public bool TURRET_CONTROL_left;
 		public bool TURRET_CONTROL_right;
-		
-		public bool dockedINbase;
-		public bool readyTOdockmssg;
-		public float engloopVOL;
-		public float shieldVOL;
 		public float ASTEROIDS_MODE_ZOOM;
-
-		public int collisionDETECT_BUMPERcounter;
-
-		public double worldX;
-		public double worldY;
-
-		public float minePOSx;
-		public float minePOSy;
 
 		public int minePOSxARRAY;
 		public int minePOSyARRAY;			
 
-		public double globalX;
-		public double globalY;
-	
-
-		public int view_modeADJ;
-		public float view_modeADJ2;
-
-		public float pR;
-		public double pMv;
-		public float pCS;
-
 		public float sHr;
-		public bool plSlide;
-		public float sidestep;
 		public float sidestepX;
 		public float sidestepY;
-
-		public bool pExhFLAG;
 		public int pExhCounter;
 
-		public bool collisionDETECT;
-		public int collisionDETECTcounter;
-
-		public bool collisionDETECT_BUMPER;
-
 		public bool collisionDETECTplenergy;
-		public bool collisionDETECTsoundONLY;
-		public int collisionDETECTsoundONLYcounter;
-
-		public int plyCOLLISION;
-	
-
-		public float[,,] level;
-		
-		public int [,] enemy_level;
-
-		public int fgAmmo;
 		public int MAXFG;
 
-			
-
-		public float abSHX;
-		public float abSHY;
-
-	
-
-
-		public float bENERGY;
-
 		public bool Home_base_DESTROYED;
-
-		
-				
-		public float grid_size;
 
 		
 

@@ -9,6 +9,9 @@ using Sce.PlayStation.HighLevel.Model;
 
 namespace Sce.PlayStation.Framework {
 public partial class GameFrameworkCosmos : GameFramework {
+        public int DISPLAY_MEDUSA_HACKED_SUCCESSFULLY;
+        public bool render_starfield = true;
+
         /// <summary>
         /// Draws one frame in a fixed order: lights and fog, then the briefing screen, then the
         /// playfield, HUD, menus and countdown, and finally the base class. Anything drawn earlier

@@ -1,15 +1,10 @@
 using Sce.PlayStation.Core;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Core.Graphics;
-using Sce.PlayStation.Core.Imaging;
 using Sce.PlayStation.Core.Input;
 using Sce.PlayStation.Core.Audio;
 
 using Sce.PlayStation.HighLevel;
-using Sce.PlayStation.HighLevel.Audio;
-using Sce.PlayStation.HighLevel.GameEngine2D;
-using Sce.PlayStation.HighLevel.GameEngine2D.Base;
-using Sce.PlayStation.HighLevel.UI;
 
 using Sce.PlayStation.HighLevel.Model;
 
@@ -18,21 +13,7 @@ namespace Sce.PlayStation.Framework
 {
 public partial class GameFrameworkCosmos : GameFramework
     {
-		public bool smallALIENbase;
-		public bool alienBASEdeflector;
 		public bool RENDER_ALBASE_MDX;	
-		public float abELEVATOR ;
-		public bool abREPLICATOR;
-		public float abREPLICATORsc ;
-		public float abREPLICATORrotation ;		
-		public bool abREPLICATORflash;			
-		public float abREPLICATORflashSC ;			
-		public float eZZ;
-		
-		public int abSHflag;
-        	public float abSHZ;  	
-		public float abSHR;
-		public float abSHT;
 
 	
 /// <summary>
