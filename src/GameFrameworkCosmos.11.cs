@@ -59,19 +59,19 @@ namespace Sce.PlayStation.Framework
 
         public float sparkPULSEcounter;
         public float sparkPULSE;
-        public int[] taskTYPE;
-        public float[] taskX;
-        public float[] taskY;
+        public int[] taskTYPE = new int[taskMAX];
+        public float[] taskX = new float[taskMAX];
+        public float[] taskY = new float[taskMAX];
 
-        public int[] taskXradar;
-        public int[] taskYradar;
+        public int[] taskXradar = new int[taskMAX];
+        public int[] taskYradar = new int[taskMAX];
 
-        public bool[] taskRENDERradar;
-        public bool[] taskCONTROLL_ONradar;
+        public bool[] taskRENDERradar = new bool[taskMAX];
+        public bool[] taskCONTROLL_ONradar = new bool[taskMAX];
 
-        public int[] CONTROLLEDpointX;
-        public int[] CONTROLLEDpointY;
-        public int[] CONTROLLEDpointVALUE;
+        public int[] CONTROLLEDpointX = new int[CONTROLLEDpointMAX + 1];
+        public int[] CONTROLLEDpointY = new int[CONTROLLEDpointMAX + 1];
+        public int[] CONTROLLEDpointVALUE = new int[CONTROLLEDpointMAX + 1];
         //---------****------**---Player
         public int playerAFTER_RESPAWNtimer;
         public bool PLAYER_RENDER_ON;

@@ -12,10 +12,10 @@ namespace Sce.PlayStation.Framework
 		public int pExhMAX;
 
 		public float pSc;
-		public float[] pExarray;
-		public float[] FY;
-		public float[] FLG;
-		public float[] GDEG;
+		public float[] pExarray = new float[fmax];
+		public float[] FY = new float[fmax];
+		public float[] FLG = new float[fmax];
+		public float[] GDEG = new float[fmax];
 
 		/// <summary>
 		/// Draws either the turret aiming view or the player's craft; the manual ship and the cargo

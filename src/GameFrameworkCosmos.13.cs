@@ -28,9 +28,9 @@ namespace Sce.PlayStation.Framework {
         #endregion        
         #region Terrain variables
         public float grid_size = 0.0f;
-        public float[] TRR_BFR_Z;
-        public int[] TRR_BFR_BLX;
-        public float[] TRR_BFR_SC;
+        public float[] TRR_BFR_Z = new float[trr_bfr_bSIZE];
+        public int[] TRR_BFR_BLX = new int[trr_bfr_bSIZE];
+        public float[] TRR_BFR_SC = new float[trr_bfr_bSIZE];
         public bool BLOX_DESTROYED = false;
         #endregion
         #region Explosion sequence variables

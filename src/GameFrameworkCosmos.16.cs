@@ -22,7 +22,7 @@ namespace Sce.PlayStation.Framework
 		/// Indexed by enmSHAKEcounter values, not by enemy index, so every counter must stay below
 		/// 35.
 		/// </summary>
-		public int[] enmCLOAKtable = new int[35];
+		public int[] enmCLOAKtable = new int[61];
 		public float[] eTa = new float[88];
 		public bool[] eRENDERfl = new bool[88];
 		public bool[] eRECHARGING = new bool[88];

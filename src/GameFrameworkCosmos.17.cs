@@ -18,11 +18,11 @@ namespace Sce.PlayStation.Framework
 		public float difficultyTRIGGER1;
 		public float difficultyTRIGGER2;
 		public int agresKILL;
-		public float[] VPX;
-		public float[] VPY;
-		public int[] enmSHAKEtable;
-		public bool[] eATTACK;
-		public bool[] eESCAPE;
+		public float[] VPX = new float[5];
+		public float[] VPY = new float[5];
+		public int[] enmSHAKEtable = new int[61];
+		public bool[] eATTACK = new bool[emax];
+		public bool[] eESCAPE = new bool[emax];
 		public float targXpl;
 		public float targYpl;
 		#endregion

@@ -9,8 +9,8 @@ namespace Sce.PlayStation.Framework
 {
     public partial class GameFrameworkCosmos : GameFramework
     {
-		public int[] ENEMY_FIRE_DELAY;
-		public int[] ENEMY_FIRE_SALVO;
+		public int[] ENEMY_FIRE_DELAY = new int[emax];
+		public int[] ENEMY_FIRE_SALVO = new int[emax];
 		
 		public float targX; 
 		public float targY; 

@@ -5,8 +5,8 @@ namespace Sce.PlayStation.Framework
 {
 	public partial class GameFrameworkCosmos : GameFramework
 	{
-		public float carrierTARETcloseDISTANCE;
-		public int[] enemyRND;
+		public float carrierTARETcloseDISTANCE = 8;
+		public int[] enemyRND = new int[terrainFLASHmax];
 		public int counter2;
 		
 		/// <summary>

@@ -2,7 +2,7 @@ namespace Sce.PlayStation.Framework
 {
     public partial class GameFrameworkCosmos : GameFramework
     {
-	public int [] eDIR_SHADOW;
+	public int [] eDIR_SHADOW = new int[emax];
 
  /// <summary>
  /// Chooses the next move for enemy EN from its current heading eDIR[EN] (1 up, 2 right, 3 down, 4

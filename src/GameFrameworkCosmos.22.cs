@@ -16,11 +16,11 @@ namespace Sce.PlayStation.Framework {
         /// eSTEPfinal is truncated to int when it seeds eSTEPcount, so a value of 10.9 gives 10
         /// steps.
         /// </summary>
-        public int[] eSTEPcount;
+        public int[] eSTEPcount = new int[emax];
         private int posUP,posDW,posLF,posRT;
-        public int[] eXposSH, eYposSH;
-        public int[] eXposBUF1, eYposBUF1;  //pos plus 1 (or minus one for left and above)
-        public int[] eXposBUF2, eYposBUF2;  // right in pos (eg current position)
+        public int[] eXposSH = new int[emax], eYposSH = new int[emax];
+        public int[] eXposBUF1 = new int[emax], eYposBUF1 = new int[emax];  //pos plus 1 (or minus one for left and above)
+        public int[] eXposBUF2 = new int[emax], eYposBUF2 = new int[emax];  // right in pos (eg current position)
         /// <summary>
         /// Direction codes used throughout are 1 up, 2 right, 3 down, 4 left, and 0 means no free
         /// direction was found.

@@ -949,17 +949,17 @@ namespace Sce.PlayStation.Framework
         public float videoFXy1;
         public float videoFXx2;
         public float videoFXy2;
-        public float[] particlesX;
-        public float[] particlesY;
-        public float[] particlesZ;
-        public float[] particlesSIZE;
-        public int[] particlesSTATE;
-        public float[] particlesAGE;
-        public float[] particlesTYPE;
-        public float[] particlesSTEP;
-        public float[] particlesROTATION;
-        public int[] particleRNDx;
-        public float[] particleROTATION;
+        public float[] particlesX = new float[particlesMAX];
+        public float[] particlesY = new float[particlesMAX];
+        public float[] particlesZ = new float[particlesMAX];
+        public float[] particlesSIZE = new float[particlesMAX];
+        public int[] particlesSTATE = new int[particlesMAX];
+        public float[] particlesAGE = new float[particlesMAX];
+        public float[] particlesTYPE = new float[particlesMAX];
+        public float[] particlesSTEP = new float[particlesMAX];
+        public float[] particlesROTATION = new float[particlesMAX];
+        public int[] particleRNDx = new int[1000];
+        public float[] particleROTATION = new float[1000];
         public int partRNDcounter = 0;
         /// <summary>
         /// The write head of the particle ring buffer. It must stay below particlesMAX.

@@ -41,10 +41,10 @@ public partial class GameFrameworkCosmos : GameFramework {
         public float asterRY;
         public float bombSC;
         public int astFFmax;
-        public int[] astCOLLISION;
-        public int[] AradarX;
-        public int[] AradarY;
-        public bool[] AradarFL;
+        public int[] astCOLLISION = new int[astMAX];
+        public int[] AradarX = new int[astMAX];
+        public int[] AradarY = new int[astMAX];
+        public bool[] AradarFL = new bool[astMAX];
         public bool eFIREsoundCOLLPL;
         public float eZZ;
         public float eR1;

@@ -7,10 +7,10 @@ namespace Sce.PlayStation.Framework
     {        
         public float turTXt;
         public float turTYt;
-        public float[] turFspd;
-        public float[] turZX;
-        public float[] turZY;
-        public int[] turENMtarget;
+        public float[] turFspd = new float[turMAXFG];
+        public float[] turZX = new float[turMAXFG];
+        public float[] turZY = new float[turMAXFG];
+        public int[] turENMtarget = new int[turMAXFG];
         public int turENMt;
         //MAIN ATTACK HANDLERS
 

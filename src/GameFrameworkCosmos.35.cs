@@ -16,15 +16,15 @@ namespace Sce.PlayStation.Framework
 
 		public bool FIRST_PERSON_VP = false;
 		public int fxDISPLAY = 0;
-		public int[] explFLAG, explTYPE;
-		public float[] explX, explY,explZ,explR,explSMAX, explSIZE, explSPEED;
+		public int[] explFLAG = new int[explMAX], explTYPE = new int[explMAX];
+		public float[] explX = new float[explMAX], explY = new float[explMAX],explZ = new float[explMAX],explR = new float[explMAX],explSMAX = new float[explMAX], explSIZE = new float[explMAX], explSPEED = new float[explMAX];
 		public float explRstep = 0.1f;
-		public static int explMAX;
-		public static int turMAXFG = 0;
-		public int[] turFLG;
-		public float[] turFX, turFY;
-		public double[] turGDEG; 
-		public int[] turFF;
+		public static int explMAX = 50;
+		public static int turMAXFG = 100;
+		public int[] turFLG = new int[turMAXFG];
+		public float[] turFX = new float[turMAXFG], turFY = new float[turMAXFG];
+		public double[] turGDEG = new double[turMAXFG]; 
+		public int[] turFF = new int[turMAXFG];
 		public int turFFmax;
 		public float bSc;
 		

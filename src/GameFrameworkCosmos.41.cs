@@ -6,7 +6,7 @@ namespace Sce.PlayStation.Framework
 {
     /// <summary>
     /// Developer overlays and craft ordering for the game framework. The level arrays are 150 x
-    /// 150, and levelmid is their centre cell.
+    /// 150; levelmid is the cell of world coordinate 0, and the home base sits at cenerlevel.
     /// </summary>
     public partial class GameFrameworkCosmos : GameFramework
     {
@@ -16,7 +16,7 @@ namespace Sce.PlayStation.Framework
         public int MEDUSA_CURRENT_ASSET_ARRAY_NUM;
         public int MEDUSA_AUTOPILOT_DESTINATION;
         public int MEDUSA_AUTOPILOT_DESTINATION_X, MEDUSA_AUTOPILOT_DESTINATION_Y;
-        public int SENTRY_RESUPPLYcost, SENTRYcost, bombCOST;
+        public int SENTRY_RESUPPLYcost, SENTRYcost = 40, bombCOST = 15;
         public float pX, pY;
         public bool[,] level_topography = new bool[150,150];
 
@@ -25,7 +25,7 @@ namespace Sce.PlayStation.Framework
         public static int shift = 354, plyMaxASSET = 600;
         public static int plyMaxASSET_ALL = plyMaxASSET + 3;
         public static float pENERGY = 60000;
-        public static int levelmid = 75, fgAmmoMAX = 696;
+        public static int levelmid = 149, fgAmmoMAX = 696;
         public float[] FX= new float[200];
         public int block_number, block_angle;
         public int VPcounterDISPLAY, enmshotsDISPLAY;

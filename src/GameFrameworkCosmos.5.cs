@@ -23,14 +23,26 @@ public partial class GameFrameworkCosmos:GameFramework
 	public const int taskMAX = 10;
 	public const int terrainFLASHmax = 3000;
 	public bool terrain_RESET;
-	public int[,] enemy_level_1 = new int[levelmax, levelmax];
-	public int[,] enemy_level_2 = new int[levelmax, levelmax];
-	public int[,] enemy_level_3 = new int[levelmax, levelmax];
-	public int[,] enemy_level_5 = new int[levelmax, levelmax];
-	public int[,] enemy_level_7 = new int[levelmax, levelmax];
-	public int[,] enemy_level_8 = new int[levelmax, levelmax];
-	public int[,] enemy_level_SKYNET = new int[levelmax, levelmax];
-	public int[,] enemy_survival_1 = new int[levelmax, levelmax];
+	// The level maps, each a ring of solid blocks that keeps wandering enemies in and the cells
+	// its briefing asks for, as code, X, Y triples (see LEVEL_MAP).
+	public int[,] enemy_level_1 = LEVEL_MAP(3, 54, 74,  3, 94, 74,  3, 74, 50);
+	public int[,] enemy_level_2 = LEVEL_MAP(9, 50, 50,  9, 98, 98,  3, 74, 50,  13, 50, 98,  13, 98, 50);
+	public int[,] enemy_level_3 = LEVEL_MAP(35, 74, 120,  35, 120, 74,  3, 74, 44,  3, 44, 74,  13, 44, 44,  44, 60, 40,  44, 40, 60);
+	public int[,] enemy_level_5 = LEVEL_MAP(36, 54, 74,  36, 74, 100);
+	public int[,] enemy_level_7 = LEVEL_MAP(35, 40, 110,  3, 74, 100,  9, 50, 50,  9, 74, 120,  36, 54, 74,  36, 90, 100);
+	public int[,] enemy_level_8 = LEVEL_MAP(35, 120, 110,  3, 54, 74,  3, 94, 74,  3, 74, 100,  3, 50, 100,  36, 50, 50,  36, 100, 60,  36, 74, 124);
+	public int[,] enemy_level_SKYNET = LEVEL_MAP(36, 50, 74,  36, 74, 50);
+	public int[,] enemy_survival_1 = LEVEL_MAP();
+
+	// A levelmax x levelmax map read as map[X, Y]: code 1 on the ring of cells 10 and 139, and
+	// each given cell set to its code.
+	public static int[,] LEVEL_MAP(params int[] cells)
+	{
+		int[,] map = new int[levelmax, levelmax];
+		for (int i = 10; i < 140; i++) { map[10, i] = 1; map[139, i] = 1; map[i, 10] = 1; map[i, 139] = 1; }
+		for (int c = 0; c < cells.Length; c += 3) map[cells[c + 1], cells[c + 2]] = cells[c];
+		return map;
+	}
 
 /// <summary>
 /// Puts every subsystem back to its start state for a new mission, builds the level grid from the

@@ -13,7 +13,7 @@ public partial class GameFrameworkCosmos : GameFramework
 public bool  visualTILT;
 public float visualTILT_X;
 public float visualTILT_Y;
-public float ply_maxSIDEstep;
+public float ply_maxSIDEstep = 0.5f;
 public float inpDZleftX;
 public float inpDZrightX;
 public float inpDZleftY;
