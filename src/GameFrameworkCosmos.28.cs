@@ -63,8 +63,8 @@ namespace Sce.PlayStation.Framework
 			
 			// Deploy system
 			mapSELECTfx = (float)Math.Sin((double)rrr) * 4.0f;
-			mapX = (float)(mapGLOBALx * (int)grid_size);
-			mapY = (float)(mapGLOBALy * (int)grid_size);
+			mapX = (float)(mapGLOBALx * grid_size);
+			mapY = (float)(mapGLOBALy * grid_size);
 			int Z1; int Z2; float Zfloat;
 			float baseX = hmSHX;float baseY = hmSHY;
 			float UU; float VV;

@@ -30,6 +30,15 @@ namespace Cosmos.Tests
 			Game.Initialize();
 		}
 
+		/// The intro of the title screen, after which the menu takes the pad.
+		public const string Intro = "1400\n";
+
+		/// A button pressed `times` times, each press followed by a frame without it.
+		public static string Press(string button, int times = 1)
+		{
+			return string.Concat(Enumerable.Repeat("1 " + button + "\n1\n", times));
+		}
+
 		/// The game's own format: UTF-16 text.
 		public static void Save(string file, string value)
 		{
