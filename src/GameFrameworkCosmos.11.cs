@@ -77,7 +77,7 @@ namespace Sce.PlayStation.Framework
         public bool PLAYER_RENDER_ON;
 
 
-               public  float  agresRECHARGE;   
+               public  float  agresRECHARGE = 0.1f;  
 
         //--------------------------------
         float zoom;

@@ -11,7 +11,7 @@ namespace Sce.PlayStation.Framework
 	{
 		public int pExhMAX;
 
-		public float pSc;
+		public float pSc = 1;
 		public float[] pExarray = new float[fmax];
 		public float[] FY = new float[fmax];
 		public float[] FLG = new float[fmax];

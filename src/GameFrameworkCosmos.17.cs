@@ -17,7 +17,7 @@ namespace Sce.PlayStation.Framework
 		public float CLOSESTENEMYenginesoundDISTANCE;
 		public float difficultyTRIGGER1;
 		public float difficultyTRIGGER2;
-		public int agresKILL;
+		public int agresKILL = 100;
 		public float[] VPX = new float[5];
 		public float[] VPY = new float[5];
 		public int[] enmSHAKEtable = new int[61];

@@ -10,7 +10,7 @@ namespace Sce.PlayStation.Framework
     public partial class GameFrameworkCosmos : GameFramework
     {
 		public bool collisionSHAKE_FL;
-		public float plyPUSHslowdown;
+		public float plyPUSHslowdown = 0.01f;
 		public float explZt;
 		public float explRt;
 		public int explTYPEt;

@@ -21,7 +21,7 @@ namespace Sce.PlayStation.Framework {
 		public bool MEDUSA_DROPOFF2 = false, MEDUSA_PICKUP2 = false;
 		public float ADpTa;
 		public float inpDZrightY;
-		public float pRs;
+		public float pRs = 2.1f;
 		public bool trick_shot_FL;
 		public int ply_shot_freq;
 

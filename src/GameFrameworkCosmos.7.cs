@@ -22,7 +22,7 @@ public double worldY;
 
 public int view_modeADJ;
 public float view_modeADJ2;
-public float pMs;
+public float pMs = 0.007f;
 public bool pExhFLAG;
 
   /// <summary>
