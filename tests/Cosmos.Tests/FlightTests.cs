@@ -1,3 +1,4 @@
+using Sce.PlayStation.Framework;
 using Xunit;
 
 namespace Cosmos.Tests
@@ -42,6 +43,62 @@ namespace Cosmos.Tests
 				Assert.True(player.Game.levelSHOOTS_FIRED > 0);
 				Assert.True(player.Game.fgAmmo < ammo);
 			}
+		}
+	
+		[Fact]
+		public void DyingRespawnsAtTheBaseForAHundredBaseEnergy()
+		{
+			using (var player = Fly(0))
+			{
+				var game = player.Game;
+				player.Play("200 LeftY=-1");
+				float baseEnergy = game.bENERGY;
+				GameFrameworkCosmos.pENERGY = 0;
+				player.Play("400");
+				Assert.False(game.playerRESPAWN);
+				Assert.Equal(baseEnergy - 100, game.bENERGY);
+				Assert.Equal(game.pENERGYmax, GameFrameworkCosmos.pENERGY);
+				Assert.Equal(-game.hmSHX, game.globalX, 1);
+				Assert.Equal(5f, game.gameMANAGER);
+			}
+		}
+
+		[Fact]
+		public void PauseShowsStatsRoutesTurretPowerResumesAndQuits()
+		{
+			using (var player = Fly(0))
+			{
+				var game = player.Game;
+				Assert.Contains("GAME PAUSED", player.Show(Player.Press("L")));
+				Assert.True(game.gamePAUSE);
+				Assert.Contains("RELOAD FAST / POWER DRAIN HIGH", player.Show(Player.Press("Right")));
+				Assert.Equal(3, game.solENRGrouting);
+				player.Play(Player.Press("R"));
+				Assert.False(game.gamePAUSE);
+				player.Play(Player.Press("L") + "10 L R\n1");
+				Assert.True(game.gameMANAGER >= 6f);
+			}
+		}
+
+		[Fact]
+		public void VideoSettingsChangeSaveReadBackAndReset()
+		{
+			using (var player = Fly(0))
+			{
+				var game = player.Game;
+				Assert.Contains("AMBIENT LIGHT", player.Show(Player.Press("L") + Player.Press("Circle") + "10 Right\n1"));
+				Assert.Equal(1.1f, game.litAmbientVAR, 3);
+				player.Play(Player.Press("Cross"));
+				Assert.False(game.TOOGLE_VIDEO_SETUP_SCR);
+				player.Play(Player.Press("Triangle"));
+				Assert.False(game.VIDEO_SETTINGS);
+				foreach (string file in new[] { "litAmbientVAR", "rgbMAX12", "rgbMAX3", "rgb12", "rgb3", "litCOL12", "litCOL3", "light_spread", "light3posY", "lightAngleZ_3PV", "lightAngleZ_1PV", "light3posY_3PV", "light3posY_1PV", "source3", "render_background", "eye_level_1", "eye_level_2", "view_angle_FPV" })
+					Assert.True(File.Exists("/Documents/" + file + ".dat"), file);
+				player.Play(Player.Press("L") + Player.Press("Circle") + Player.Press("Select"));
+				Assert.Equal(1.0f, game.litAmbientVAR, 3);
+			}
+			using (var player = new Player(("litAmbientVAR.dat", "1.1")))
+				Assert.Equal(1.1f, player.Game.litAmbientVAR, 3);
 		}
 	}
 }
