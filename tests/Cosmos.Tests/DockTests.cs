@@ -1,0 +1,70 @@
+using Sce.PlayStation.Framework;
+using Xunit;
+
+namespace Cosmos.Tests
+{
+	public class DockTests
+	{
+		/// Level 1 with 350 bonus credits, docked at the home base with its menu open.
+		static Player Docked()
+		{
+			var player = new Player(("cheat4score.dat", "1500000"));
+			player.Play(Player.Intro + "1 Start\n600\n1 Triangle\n400");
+			Assert.Contains("PRESS CIRCLE TO RE-SUPPLY", player.Show("1"));
+			Assert.Contains("PRESS CIRCLE TO ENTER THE BASE", player.Show(Player.Press("Circle") + "100"));
+			Assert.Contains("HOMEBASE COSMOS ONE", player.Show(Player.Press("Circle") + "200"));
+			Assert.Equal(4, player.Game.dockingOSflag);
+			return player;
+		}
+
+		[Fact]
+		public void DockedShipRechargesBuysPlacesSellsAndUndocks()
+		{
+			using (var player = Docked())
+			{
+				var game = player.Game;
+				GameFrameworkCosmos.pENERGY = 100;
+				Assert.Contains("SOLAR CELL", player.Show(Player.Press("R", 2)));
+				Assert.True(GameFrameworkCosmos.pENERGY > 100);
+				player.Play(Player.Press("Cross") + Player.Press("Left", 2) + Player.Press("Cross"));
+				Assert.Equal(340, game.homeBASEresourceBLUE);
+				Assert.Equal(94f, game.level[72, 74, 0]);
+				player.Play(Player.Press("Square"));
+				Assert.Equal(350, game.homeBASEresourceBLUE);
+				Assert.Equal(500f, game.level[72, 74, 0]);
+				player.Play(Player.Press("Cross") + Player.Press("Triangle") + Player.Press("Triangle") + "300");
+				Assert.False(game.dockedINbase);
+				Assert.Equal(340, game.homeBASEresourceBLUE);
+				Assert.Contains(game.plyASTtype, type => type == 4);
+			}
+		}
+
+		[Fact]
+		public void PurchaseIsRefusedWhenCreditsAreShort()
+		{
+			using (var player = Docked())
+			{
+				var game = player.Game;
+				game.homeBASEresourceBLUE = 5;
+				Assert.Contains("ASSET UNAVAILABLE", player.Show(Player.Press("R", 3) + "60"));
+				player.Play(Player.Press("Cross") + Player.Press("Left", 2) + Player.Press("Cross"));
+				Assert.Equal(5, game.homeBASEresourceBLUE);
+				Assert.Equal(500f, game.level[72, 74, 0]);
+			}
+		}
+
+		[Fact]
+		public void ShipUpgradesSellASecondaryWeapon()
+		{
+			using (var player = Docked())
+			{
+				var game = player.Game;
+				Assert.Contains("TYPE X-903", player.Show(Player.Press("Square") + "10"));
+				player.Play(Player.Press("R") + Player.Press("Cross"));
+				Assert.Equal(1, game.secondaryWEAPON);
+				Assert.Equal(5, game.secondaryWEAPONcount);
+				Assert.Equal(345, game.homeBASEresourceBLUE);
+			}
+		}
+	}
+}
