@@ -33,9 +33,9 @@ public partial class GameFrameworkCosmos : GameFramework {
                   public const int ASTEROID_MODE_SHOOT103 = 103;
 
 
-                  public float ASTEROID_MODE_UFO_SIZE;
-                  public float ASTEROID_MODE_UFO_SIZE2;
-                  public float ASTEROID_MODE_UFO_BOSS_SIZE;
+                  public float ASTEROID_MODE_UFO_SIZE = 1;
+                  public float ASTEROID_MODE_UFO_SIZE2 = 1;
+                  public float ASTEROID_MODE_UFO_BOSS_SIZE = 2;
         public int halfWIDTH;
         public int enmFIREasterSOUND;
         public float asterRY;
