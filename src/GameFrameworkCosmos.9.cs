@@ -45,7 +45,7 @@ namespace Sce.PlayStation.Framework
 			public float pCY3d;
 			public float pCY4;
 			public int playerFIRE_FIREdist;
-			public float playerFIRE_FIREspeed;
+			public float playerFIRE_FIREspeed = 0.1f;
 			public float plyENERGY_ALARM = 100;
 			public float plyENERGY_terrnCOLLSN_back = 5;
 			public float plyENERGY_terrnCOLLSN_centre = 5;
