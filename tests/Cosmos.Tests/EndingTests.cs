@@ -57,7 +57,8 @@ namespace Cosmos.Tests
 				player.Play("300 LeftY=-1");
 				game.LEVEL_TASKS_LEFT = 0;
 				game.LEVEL_ENEMIES_LEFT = 0;
-				Assert.Contains("RETURN TO BASE", player.Show("10 Square"));
+				player.Play("10 Square");
+				Assert.True(game.DISPLAY_RETURNTOBASE);
 				player.Play("1000 Square");
 				Assert.True(game.playerRESPAWN || game.bENERGY < game.bENERGYmax);
 				Assert.Equal(5f, game.gameMANAGER);
