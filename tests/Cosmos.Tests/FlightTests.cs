@@ -100,5 +100,76 @@ namespace Cosmos.Tests
 			using (var player = new Player(("litAmbientVAR.dat", "1.1")))
 				Assert.Equal(1.1f, player.Game.litAmbientVAR, 3);
 		}
+	
+		[Fact]
+		public void ShotsHitAnEnemyScoreAndDestroyIt()
+		{
+			using (var player = EndingTests.Level(2))
+			{
+				var game = player.Game;
+				int enemy = Array.FindIndex(game.eENEMY, e => e >= 1);
+				float energy = game.eENERGY[enemy];
+				// Ten units behind the wanderer, facing it.
+				game.globalX = -game.eX[enemy]; game.globalY = -(game.eY[enemy] + 10); game.pR = 0;
+				player.Play("30 Select");
+				Assert.True(game.eENERGY[enemy] < energy);
+				Assert.True(game.levelSHOOTS_HITS > 0);
+				int score = game.levelSCORE;
+				Assert.True(score > 0);
+				game.eENERGY[enemy] = 1;
+				game.globalX = -game.eX[enemy]; game.globalY = -(game.eY[enemy] + 10);
+				player.Play("30 Select");
+				Assert.Equal(0, game.eENEMY[enemy]);
+				Assert.Equal(1, game.LEVEL_ENEMIES_LEFT);
+				Assert.True(game.levelSCORE >= score + 1600);
+			}
+		}
+
+		[Fact]
+		public void BoughtMinesAndAFasterRepeaterGiveTheSecondaryWeaponAndTheTrickShot()
+		{
+			using (var player = EndingTests.Level(1))
+			{
+				var game = player.Game;
+				player.Play(Player.Press("Circle") + "100\n" + Player.Press("Circle") + "200\n" + Player.Press("Square") + Player.Press("R") + Player.Press("Cross") + Player.Press("Up"));
+				Assert.Equal(5, game.secondaryWEAPONcount);
+				Assert.Equal(-7, game.plyFIRE_FREQdelay);
+				Assert.Equal(350 - 5 - 10, game.homeBASEresourceBLUE);
+				player.Play(Player.Press("Triangle", 2) + "300\n100 LeftY=-1\n" + Player.Press("Start"));
+				Assert.Equal(4, game.secondaryWEAPONcount);
+				player.Play("1 Start Select\n1");
+				Assert.True(game.trick_shot_FL);
+			}
+		}
+
+		[Fact]
+		public void SquareBrakesAndRCyclesTheView()
+		{
+			using (var player = Fly(0))
+			{
+				player.Play("100 LeftY=-1");
+				Assert.True(player.Game.pMv > 0.1);
+				player.Play("100 Square");
+				Assert.Equal(0, player.Game.pMv);
+				int view = GameFramework.VIEW_MODE;
+				player.Play(Player.Press("R"));
+				Assert.NotEqual(view, GameFramework.VIEW_MODE);
+			}
+		}
+
+		[Fact]
+		public void DyingWithNoBaseLeftEndsTheGame()
+		{
+			using (var player = Fly(0))
+			{
+				player.Game.bENERGY = 0;
+				player.Play("100");
+				Assert.True(player.Game.Home_base_DESTROYED);
+				Assert.Equal(5f, player.Game.gameMANAGER);
+				GameFrameworkCosmos.pENERGY = 0;
+				player.Play("1000");
+				Assert.True(player.Game.gameMANAGER >= 6f);
+			}
+		}
 	}
 }
