@@ -18,7 +18,7 @@ namespace Sce.PlayStation.Framework
 		public int PLAYERblueDELIVERED = 100;
 		public int[] astDXeARRAY = new int[astMAX];
 		public int[] astDYeARRAY = new int[astMAX];
-		public const int maxNUMcollisionBLOX = 80;
+		public const int maxNUMcollisionBLOX = 69;
 		public float plyENERGY_asteroidEXPLOSION = 50;
 		public float plyENERGY_asteroidPUSH = 1;
 

@@ -1,0 +1,89 @@
+using Xunit;
+
+namespace Cosmos.Tests
+{
+	public class MedusaTests
+	{
+		/// Level 8 with a Medusa craft docked at the home base, as hacking a carrier leaves it:
+		/// a player craft (type 60) waiting to resupply (move type 70) at carrier speed.
+		static Player WithMedusa()
+		{
+			var player = EndingTests.Level(8);
+			var game = player.Game;
+			int craft = Array.FindIndex(game.eENEMY, e => e == 0);
+			game.eENEMY[craft] = 1; game.eENEMYtype[craft] = 60; game.eMOVEtype[craft] = 70; game.eENERGY[craft] = 100;
+			game.eX[craft] = game.hmSHX; game.eY[craft] = game.hmSHY; game.eXpos[craft] = 74; game.eYpos[craft] = 74;
+			game.eSTEPfinal[craft] = 50; game.eSP[craft] = 4f / 50;
+			game.PLY_MEDUSA_HACKED_NUM = craft; game.PLY_OWNS_MEDUSA = true;
+			player.Play("50");
+			Assert.True(game.MEDUSA_DOCKED);
+			return player;
+		}
+
+		/// Stops the ship on a map cell and holds Square for the autopilot menu.
+		static string Order(Player player, int x, int y)
+		{
+			player.Game.globalX = (149 - x - 0.5) * 4; player.Game.globalY = (149 - y - 0.5) * 4;
+			return player.Show("10\n90 Square");
+		}
+
+		[Fact]
+		public void TheCraftBringsABombToASocketAtItsPriceOrSaysResourcesAreShort()
+		{
+			using (var player = WithMedusa())
+			{
+				var game = player.Game;
+				Assert.Contains("BRING BOMB TO THIS DESTINATION", Order(player, 54, 74));
+				game.homeBASEresourceBLUE = 5;
+				Assert.Contains("NOT ENOUGH RESOURCES", player.Show("1\n5 Down\n1\n30"));
+				Assert.Equal(5, game.homeBASEresourceBLUE);
+				player.Play(Player.Press("Cross"));
+				game.homeBASEresourceBLUE = 350;
+				Assert.Contains("BRING BOMB TO THIS DESTINATION", Order(player, 54, 74));
+				player.Play("1\n5 Down\n1");
+				Assert.Equal(340, game.homeBASEresourceBLUE);
+				Assert.Equal(5, game.LEVEL_TASKS_LEFT);
+				player.Play("1500");
+				Assert.Equal(4, game.LEVEL_TASKS_LEFT);
+				Assert.Equal(100f, game.level[54, 74, 0]);
+			}
+		}
+
+		[Fact]
+		public void TheCraftCollectsResourcesOnlyWithTheBlueBarAhead()
+		{
+			using (var player = WithMedusa())
+			{
+				var game = player.Game;
+				int x = game.minePOSxARRAY, y = game.minePOSyARRAY;
+				Assert.Contains("COLLECT RESOURCES", Order(player, x, y));
+				Assert.Contains("!!! NOT ENOUGH BLUE POINTS !!!", player.Show("1\n5 Down\n1\n30"));
+				player.Play(Player.Press("Cross"));
+				// The generator rods are held, and the blue bar has passed the red one.
+				Action holdRods = () =>
+				{
+					for (int rod = 0; rod < game.TOTAL_CONTROLLED_POINTS; rod++)
+						game.energy_level[game.CONTROLLEDpointX[rod], game.CONTROLLEDpointY[rod]] = 90;
+				};
+				holdRods();
+				game.CONTROLL_BAR_BLUE = game.CONTROLL_BAR_RED + 10;
+				Order(player, x, y);
+				Assert.Contains("DEPLOYED: COLLECTING RESOURCES", player.Show("1\n5 Down\n1"));
+				game.globalX = -game.hmSHX; game.globalY = -game.hmSHY;
+				// The craft is kept in repair: enemy fire is not what this test is about.
+				int craft = game.PLY_MEDUSA_HACKED_NUM, credits = 0;
+				bool loaded = false;
+				for (int frame = 0; frame < 30000 && !(loaded && game.PLY_MEDUSA_ASSET == 0); frame += 10)
+				{
+					loaded |= game.PLY_MEDUSA_ASSET == 20;
+					credits = game.homeBASEresourceBLUE;
+					player.Play("10");
+					holdRods();
+					game.eENERGY[craft] = 100;
+				}
+				Assert.True(loaded);
+				Assert.True(game.homeBASEresourceBLUE >= credits + game.PLAYERblueDELIVERED - 5);
+			}
+		}
+	}
+}
