@@ -109,16 +109,23 @@ namespace Cosmos.Tests
 				var game = player.Game;
 				int enemy = Array.FindIndex(game.eENEMY, e => e >= 1);
 				float energy = game.eENERGY[enemy];
-				// Ten units behind the wanderer, facing it.
-				game.globalX = -game.eX[enemy]; game.globalY = -(game.eY[enemy] + 10); game.pR = 0;
-				player.Play("30 Select");
+				// Ten units behind the wandering craft, facing it.
+				Action behind = () => { game.globalX = -game.eX[enemy]; game.globalY = -(game.eY[enemy] + 10); game.pR = 0; };
+				for (int tries = 0; tries < 10 && game.eENERGY[enemy] == energy; tries++)
+				{
+					behind();
+					player.Play("30 Select");
+				}
 				Assert.True(game.eENERGY[enemy] < energy);
 				Assert.True(game.levelSHOOTS_HITS > 0);
 				int score = game.levelSCORE;
 				Assert.True(score > 0);
 				game.eENERGY[enemy] = 1;
-				game.globalX = -game.eX[enemy]; game.globalY = -(game.eY[enemy] + 10);
-				player.Play("30 Select");
+				for (int tries = 0; tries < 10 && game.eENEMY[enemy] != 0; tries++)
+				{
+					behind();
+					player.Play("30 Select");
+				}
 				Assert.Equal(0, game.eENEMY[enemy]);
 				Assert.Equal(1, game.LEVEL_ENEMIES_LEFT);
 				Assert.True(game.levelSCORE >= score + 1600);

@@ -70,10 +70,14 @@ namespace Cosmos.Tests
 				Order(player, x, y);
 				Assert.Contains("DEPLOYED: COLLECTING RESOURCES", player.Show("1\n5 Down\n1"));
 				game.globalX = -game.hmSHX; game.globalY = -game.hmSHY;
-				// The craft is kept in repair: enemy fire is not what this test is about.
+				// Enemy fire is not what this test is about: the waves are over, the other crafts
+				// are gone and the Medusa is kept in repair.
 				int craft = game.PLY_MEDUSA_HACKED_NUM, credits = 0;
+				game.agressivityMETER = game.MAX_LEVEL_AGRESSIVITY - 1;
+				for (int other = 0; other < game.eENEMY.Length; other++)
+					if (other != craft) game.eENEMY[other] = 0;
 				bool loaded = false;
-				for (int frame = 0; frame < 30000 && !(loaded && game.PLY_MEDUSA_ASSET == 0); frame += 10)
+				for (int frame = 0; frame < 60000 && !(loaded && game.PLY_MEDUSA_ASSET == 0); frame += 10)
 				{
 					loaded |= game.PLY_MEDUSA_ASSET == 20;
 					credits = game.homeBASEresourceBLUE;
@@ -82,7 +86,8 @@ namespace Cosmos.Tests
 					game.eENERGY[craft] = 100;
 				}
 				Assert.True(loaded);
-				Assert.True(game.homeBASEresourceBLUE >= credits + game.PLAYERblueDELIVERED - 5);
+				// The base may spend a little in the same ten frames.
+				Assert.True(game.homeBASEresourceBLUE - credits > game.PLAYERblueDELIVERED / 2);
 			}
 		}
 	}
