@@ -36,6 +36,10 @@ namespace Cosmos.Tests
 				Assert.False(game.dockedINbase);
 				Assert.Equal(340, game.homeBASEresourceBLUE);
 				Assert.Contains(game.plyASTtype, type => type == 4);
+				// The solar cell charges the home base.
+				game.bENERGY = 300;
+				player.Play("100");
+				Assert.True(game.bENERGY > 300);
 			}
 		}
 
@@ -64,6 +68,26 @@ namespace Cosmos.Tests
 				Assert.Equal(1, game.secondaryWEAPON);
 				Assert.Equal(5, game.secondaryWEAPONcount);
 				Assert.Equal(345, game.homeBASEresourceBLUE);
+			}
+		}
+	
+		[Fact]
+		public void ATurretPlacedFromTheDockFiresAtANearbyEnemy()
+		{
+			using (var player = EndingTests.Level(2))
+			{
+				var game = player.Game;
+				player.Play(Player.Press("Circle") + "100\n" + Player.Press("Circle") + "200\n" + Player.Press("R", 3) + Player.Press("Cross") + Player.Press("Left", 2) + Player.Press("Cross") + Player.Press("Triangle", 2) + "300");
+				int turret = Array.IndexOf(game.plyASTtype, 1);
+				Assert.True(turret > 0);
+				// A wandering craft arrives four cells west of the turret.
+				int enemy = Array.FindIndex(game.eENEMY, e => e >= 1);
+				float energy = game.eENERGY[enemy];
+				game.eXpos[enemy] = 68; game.eYpos[enemy] = 74;
+				game.eX[enemy] = (68 - 149) * 4 + 2; game.eY[enemy] = (74 - 149) * 4 + 2; game.eINMOTION[enemy] = false;
+				player.Play("300");
+				Assert.Equal(enemy, game.plyASTtrgENEMY[turret]);
+				Assert.True(game.eENERGY[enemy] < energy);
 			}
 		}
 	}
