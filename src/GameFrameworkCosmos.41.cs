@@ -16,7 +16,7 @@ namespace Sce.PlayStation.Framework
         public int MEDUSA_CURRENT_ASSET_ARRAY_NUM;
         public int MEDUSA_AUTOPILOT_DESTINATION;
         public int MEDUSA_AUTOPILOT_DESTINATION_X, MEDUSA_AUTOPILOT_DESTINATION_Y;
-        public int SENTRY_RESUPPLYcost, SENTRYcost = 40, bombCOST = 10;
+        public int SENTRY_RESUPPLYcost = 10, SENTRYcost = 40, bombCOST = 10;
         public float pX, pY;
         public bool[,] level_topography = new bool[150,150];
 
