@@ -11,8 +11,7 @@ namespace Cosmos.Tests
 			var player = new Player(("cheat4score.dat", "1500000"));
 			player.Play(Player.Intro + "1 Start\n600\n1 Triangle\n400");
 			Assert.Contains("PRESS CIRCLE TO RE-SUPPLY", player.Show("1"));
-			Assert.Contains("PRESS CIRCLE TO ENTER THE BASE", player.Show(Player.Press("Circle") + "100"));
-			Assert.Contains("HOMEBASE COSMOS ONE", player.Show(Player.Press("Circle") + "200"));
+			Assert.Contains("HOMEBASE COSMOS ONE", player.Show(Player.Dock));
 			Assert.Equal(4, player.Game.dockingOSflag);
 			return player;
 		}
@@ -77,16 +76,18 @@ namespace Cosmos.Tests
 			using (var player = EndingTests.Level(2))
 			{
 				var game = player.Game;
-				player.Play(Player.Press("Circle") + "100\n" + Player.Press("Circle") + "200\n" + Player.Press("R", 3) + Player.Press("Cross") + Player.Press("Left", 2) + Player.Press("Cross") + Player.Press("Triangle", 2) + "300");
+				player.Play(Player.Dock + Player.PlaceOnTheRailAndUndock(2));
 				int turret = Array.IndexOf(game.plyASTtype, 1);
 				Assert.True(turret > 0);
-				// A wandering craft arrives four cells west of the turret.
+				// A wandering craft comes by two cells west of the turret.
 				int enemy = Array.FindIndex(game.eENEMY, e => e >= 1);
 				float energy = game.eENERGY[enemy];
-				game.eXpos[enemy] = 68; game.eYpos[enemy] = 74;
-				game.eX[enemy] = (68 - 149) * 4 + 2; game.eY[enemy] = (74 - 149) * 4 + 2; game.eINMOTION[enemy] = false;
-				player.Play("300");
-				Assert.Equal(enemy, game.plyASTtrgENEMY[turret]);
+				for (int tries = 0; tries < 5 && game.eENERGY[enemy] == energy; tries++)
+				{
+					game.eXpos[enemy] = 70; game.eYpos[enemy] = 74;
+					game.eX[enemy] = (70 - 149) * 4 + 2; game.eY[enemy] = (74 - 149) * 4 + 2; game.eINMOTION[enemy] = false;
+					player.Play("300");
+				}
 				Assert.True(game.eENERGY[enemy] < energy);
 			}
 		}

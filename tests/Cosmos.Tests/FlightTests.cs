@@ -138,7 +138,7 @@ namespace Cosmos.Tests
 			using (var player = EndingTests.Level(1))
 			{
 				var game = player.Game;
-				player.Play(Player.Press("Circle") + "100\n" + Player.Press("Circle") + "200\n" + Player.Press("Square") + Player.Press("R") + Player.Press("Cross") + Player.Press("Up"));
+				player.Play(Player.Dock + Player.Press("Square") + Player.Press("R") + Player.Press("Cross") + Player.Press("Up"));
 				Assert.Equal(5, game.secondaryWEAPONcount);
 				Assert.Equal(-7, game.plyFIRE_FREQdelay);
 				Assert.Equal(350 - 5 - 10, game.homeBASEresourceBLUE);

@@ -43,13 +43,13 @@ namespace Cosmos.Tests
 			using (var player = EndingTests.Level(1))
 			{
 				var game = player.Game;
-				player.Play(Player.Press("Circle") + "100\n" + Player.Press("Circle") + "200\n" + Player.Press("R") + Player.Press("Cross") + Player.Press("Left", 2) + Player.Press("Cross") + Player.Press("Triangle", 2) + "300");
+				player.Play(Player.Dock + Player.PlaceOnTheRailAndUndock(0));
 				int bomb = Array.IndexOf(game.astFLG, 13);
 				Assert.Equal(World(72), game.astFX[bomb]);
 				Assert.Equal(340, game.homeBASEresourceBLUE);
 				// Pushed next to the socket at (54, 74), with the ship beside it.
 				game.astFX[bomb] = World(54) + 1; game.astFY[bomb] = World(74) + 1;
-				game.globalX = (149 - 56.5) * 4; game.globalY = (149 - 74.5) * 4;
+				player.ShipAt(56, 74);
 				player.Play("250");
 				Assert.Equal(2, game.LEVEL_TASKS_LEFT);
 				Assert.Equal(100f, game.level[54, 74, 0]);
@@ -62,7 +62,7 @@ namespace Cosmos.Tests
 			using (var player = EndingTests.Level(2))
 			{
 				var game = player.Game;
-				game.globalX = (149 - 50.5) * 4; game.globalY = (149 - 53.5) * 4; game.pR = 0;
+				player.ShipAt(50, 53);
 				player.Play("400 Select");
 				Assert.Equal(3, game.LEVEL_TASKS_LEFT);
 				player.Play("600 Select");
@@ -77,7 +77,7 @@ namespace Cosmos.Tests
 			using (var player = EndingTests.Level(5))
 			{
 				var game = player.Game;
-				game.globalX = (149 - 54.5) * 4; game.globalY = (149 - 77.5) * 4; game.pR = 0;
+				player.ShipAt(54, 77);
 				player.Play("400 Select");
 				Assert.True(game.CONTROLLEDpointVALUE[0] >= 50);
 				Assert.True(game.alienBASEdeflector);

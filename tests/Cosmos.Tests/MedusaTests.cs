@@ -23,7 +23,7 @@ namespace Cosmos.Tests
 		/// Stops the ship on a map cell and holds Square for the autopilot menu.
 		static string Order(Player player, int x, int y)
 		{
-			player.Game.globalX = (149 - x - 0.5) * 4; player.Game.globalY = (149 - y - 0.5) * 4;
+			player.ShipAt(x, y);
 			return player.Show("10\n90 Square");
 		}
 

@@ -39,6 +39,22 @@ namespace Cosmos.Tests
 			return string.Concat(Enumerable.Repeat("1 " + button + "\n1\n", times));
 		}
 
+		/// From a stop at the home base into the docked menu.
+		public static readonly string Dock = Press("Circle") + "100\n" + Press("Circle") + "200\n";
+
+		/// From the docked menu: the asset `index` (0 the BB-1 bomb, 1 the solar cell, 2 TR-1,
+		/// ...) placed on the rail two cells west of the base, then undocked.
+		public static string PlaceOnTheRailAndUndock(int index)
+		{
+			return Press("R", index + 1) + Press("Cross") + Press("Left", 2) + Press("Cross") + Press("Triangle", 2) + "300";
+		}
+
+		/// Puts the ship at the centre of map cell (x, y), facing up the map.
+		public void ShipAt(int x, int y)
+		{
+			Game.globalX = (149 - x - 0.5) * 4; Game.globalY = (149 - y - 0.5) * 4; Game.pR = 0;
+		}
+
 		/// The game's own format: UTF-16 text.
 		public static void Save(string file, string value)
 		{

@@ -52,6 +52,25 @@ namespace Cosmos.Tests
 		}
 
 		[Fact]
+		public void TheLevelIsWonWhenTheLastWaveIsClearedAndLostWithTheBase()
+		{
+			using (var player = Level3())
+			{
+				var game = player.Game;
+				game.ASTEROIDS_MODE_STEP_COUNTER = 7;
+				game.ASTEROIDS_MODE_UFO_COUNT = 0;
+				Assert.Contains("LEVEL COMPLETED", player.Show("10"));
+				Assert.Equal(5.1f, game.gameMANAGER);
+			}
+			using (var player = Level3())
+			{
+				player.Game.bENERGY = 0;
+				player.Play("1000");
+				Assert.True(player.Game.gameMANAGER >= 6f);
+			}
+		}
+
+		[Fact]
 		public void ADestroyedMineralRockPaysItsScoreAndCredits()
 		{
 			using (var player = Level3())
