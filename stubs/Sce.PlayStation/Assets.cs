@@ -4,7 +4,7 @@ using System.IO;
 
 namespace Sce.PlayStation.Core
 {
-	public static class Assets
+	static class Assets
 	{
 		public static void Open(string path)
 		{

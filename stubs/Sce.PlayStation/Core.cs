@@ -27,7 +27,7 @@ namespace Sce.PlayStation.Core
 	{
 		public float M11, M12, M13, M14, M21, M22, M23, M24, M31, M32, M33, M34, M41, M42, M43, M44;
 
-		public static Matrix4 Identity
+		static Matrix4 Identity
 		{
 			get { Matrix4 m = new Matrix4(); m.M11 = m.M22 = m.M33 = m.M44 = 1; return m; }
 		}
@@ -69,7 +69,7 @@ namespace Sce.PlayStation.Core
 			return m;
 		}
 
-		public static Matrix4 RotationX(float angle)
+		static Matrix4 RotationX(float angle)
 		{
 			Matrix4 m = Identity;
 			float c = (float)Math.Cos(angle), s = (float)Math.Sin(angle);
@@ -85,7 +85,7 @@ namespace Sce.PlayStation.Core
 			return m;
 		}
 
-		public static Matrix4 RotationZ(float angle)
+		static Matrix4 RotationZ(float angle)
 		{
 			Matrix4 m = Identity;
 			float c = (float)Math.Cos(angle), s = (float)Math.Sin(angle);
