@@ -73,7 +73,7 @@ namespace Cosmos.Tests
 		[Fact]
 		public void ATurretPlacedFromTheDockFiresAtANearbyEnemy()
 		{
-			using (var player = EndingTests.Level(2))
+			using (var player = Player.AtLevel(2))
 			{
 				var game = player.Game;
 				player.Play(Player.Dock + Player.PlaceOnTheRailAndUndock(2));
@@ -85,7 +85,7 @@ namespace Cosmos.Tests
 				for (int tries = 0; tries < 5 && game.eENERGY[enemy] == energy; tries++)
 				{
 					game.eXpos[enemy] = 70; game.eYpos[enemy] = 74;
-					game.eX[enemy] = (70 - 149) * 4 + 2; game.eY[enemy] = (74 - 149) * 4 + 2; game.eINMOTION[enemy] = false;
+					game.eX[enemy] = Player.World(70); game.eY[enemy] = Player.World(74); game.eINMOTION[enemy] = false;
 					player.Play("300");
 				}
 				Assert.True(game.eENERGY[enemy] < energy);

@@ -4,17 +4,6 @@ namespace Cosmos.Tests
 {
 	public class EndingTests
 	{
-		/// A level started from the level-select cheat, past its briefing.
-		public static Player Level(int level, params (string, string)[] documents)
-		{
-			var saved = documents.Concat(new[] { ("cheat4score.dat", "1500000"), ("startLEVELcheat.dat", level.ToString()) }).ToArray();
-			var player = new Player(saved);
-			player.Play(Player.Intro + Player.Press("Down", 4) + Player.Press("Up", 4) + "1 Cross\n600\n1 Triangle\n400");
-			Assert.Equal(level, player.Game.CURRENT_LEVEL);
-			Assert.Equal(5f, player.Game.gameMANAGER);
-			return player;
-		}
-
 		/// L+R held in the pause ends the game; Cross moves the game-over scenes on to the score
 		/// screen, whose text is returned, and from there to the title.
 		static string QuitToTitle(Player player)
@@ -32,7 +21,7 @@ namespace Cosmos.Tests
 		[Fact]
 		public void MetObjectivesAndDockingCompleteTheLevelAndLeadToTheNext()
 		{
-			using (var player = Level(2))
+			using (var player = Player.AtLevel(2))
 			{
 				var game = player.Game;
 				game.LEVEL_TASKS_LEFT = 0;
@@ -51,7 +40,7 @@ namespace Cosmos.Tests
 		[Fact]
 		public void MissingTheReturnCountdownKillsThePlayer()
 		{
-			using (var player = Level(2))
+			using (var player = Player.AtLevel(2))
 			{
 				var game = player.Game;
 				player.Play("300 LeftY=-1");
@@ -68,7 +57,7 @@ namespace Cosmos.Tests
 		[Fact]
 		public void GameOverShowsTheScoreAddsItToTheCheatScoreAndKeepsABeatenHighScore()
 		{
-			using (var player = Level(2, ("highscore.dat", "100"), ("runONCE.dat", "1")))
+			using (var player = Player.AtLevel(2, ("highscore.dat", "100"), ("runONCE.dat", "1")))
 			{
 				var game = player.Game;
 				game.levelSCORE = 1234; game.levelSHOOTS_FIRED = 10; game.levelSHOOTS_HITS = 4;
@@ -80,7 +69,7 @@ namespace Cosmos.Tests
 				Assert.Equal("1234", Player.Read("highscore.dat"));
 				Assert.Contains(" 1234", player.Show("1"));
 			}
-			using (var player = Level(2, ("highscore.dat", "5000")))
+			using (var player = Player.AtLevel(2, ("highscore.dat", "5000")))
 			{
 				player.Game.levelSCORE = 1234;
 				QuitToTitle(player);
@@ -91,7 +80,7 @@ namespace Cosmos.Tests
 		[Fact]
 		public void AContinueFundOfFiveHundredRestartsTheLastLevelWithItsBudget()
 		{
-			using (var player = Level(4))
+			using (var player = Player.AtLevel(4))
 			{
 				var game = player.Game;
 				game.continueFUND = 620;
@@ -106,7 +95,7 @@ namespace Cosmos.Tests
 		[Fact]
 		public void DestroyingTheAlienBaseOnLevelTenWinsTheGame()
 		{
-			using (var player = Level(10))
+			using (var player = Player.AtLevel(10))
 			{
 				var game = player.Game;
 				game.alienbaseENERGY = 0;

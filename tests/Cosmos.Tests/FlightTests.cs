@@ -104,7 +104,7 @@ namespace Cosmos.Tests
 		[Fact]
 		public void ShotsHitAnEnemyScoreAndDestroyIt()
 		{
-			using (var player = EndingTests.Level(2))
+			using (var player = Player.AtLevel(2))
 			{
 				var game = player.Game;
 				int enemy = Array.FindIndex(game.eENEMY, e => e >= 1);
@@ -135,7 +135,7 @@ namespace Cosmos.Tests
 		[Fact]
 		public void BoughtMinesAndAFasterRepeaterGiveTheSecondaryWeaponAndTheTrickShot()
 		{
-			using (var player = EndingTests.Level(1))
+			using (var player = Player.AtLevel(1))
 			{
 				var game = player.Game;
 				player.Play(Player.Dock + Player.Press("Square") + Player.Press("R") + Player.Press("Cross") + Player.Press("Up"));

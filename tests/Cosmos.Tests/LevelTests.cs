@@ -4,9 +4,6 @@ namespace Cosmos.Tests
 {
 	public class LevelTests
 	{
-		/// The world coordinate of a map cell's centre.
-		static float World(int cell) { return (cell - 149) * 4 + 2; }
-
 		static string Cells(IEnumerable<(float x, float y)> cells)
 		{
 			return string.Join(" ", cells.Select(c => (int)c.x + "," + (int)c.y).OrderBy(c => c));
@@ -22,7 +19,7 @@ namespace Cosmos.Tests
 		[InlineData(10, "", "50,74 74,50", 0)]
 		public void EachLevelPlacesItsTasksRodsAndEnemiesAndIsNotCompleteAtOnce(int level, string tasks, string rods, int enemies)
 		{
-			using (var player = EndingTests.Level(level))
+			using (var player = Player.AtLevel(level))
 			{
 				var game = player.Game;
 				var taskCells = Enumerable.Range(0, Sce.PlayStation.Framework.GameFrameworkCosmos.taskMAX).Where(k => game.taskTYPE[k] == 1 || game.taskTYPE[k] == 2 || game.taskTYPE[k] == 3)
@@ -40,15 +37,15 @@ namespace Cosmos.Tests
 		[Fact]
 		public void ABombBoughtAtTheDockAndBroughtIntoASocketCompletesItsTask()
 		{
-			using (var player = EndingTests.Level(1))
+			using (var player = Player.AtLevel(1))
 			{
 				var game = player.Game;
 				player.Play(Player.Dock + Player.PlaceOnTheRailAndUndock(0));
 				int bomb = Array.IndexOf(game.astFLG, 13);
-				Assert.Equal(World(72), game.astFX[bomb]);
+				Assert.Equal(Player.World(72), game.astFX[bomb]);
 				Assert.Equal(340, game.homeBASEresourceBLUE);
 				// Pushed next to the socket at (54, 74), with the ship beside it.
-				game.astFX[bomb] = World(54) + 1; game.astFY[bomb] = World(74) + 1;
+				game.astFX[bomb] = Player.World(54) + 1; game.astFY[bomb] = Player.World(74) + 1;
 				player.ShipAt(56, 74);
 				player.Play("250");
 				Assert.Equal(2, game.LEVEL_TASKS_LEFT);
@@ -59,7 +56,7 @@ namespace Cosmos.Tests
 		[Fact]
 		public void ARadarStationShotToAHundredIsDestroyed()
 		{
-			using (var player = EndingTests.Level(2))
+			using (var player = Player.AtLevel(2))
 			{
 				var game = player.Game;
 				player.ShipAt(50, 53);
@@ -74,7 +71,7 @@ namespace Cosmos.Tests
 		[Fact]
 		public void RodsTakenAtFiftyDropTheDeflectorAndBombsBringTheAlienBaseDown()
 		{
-			using (var player = EndingTests.Level(5))
+			using (var player = Player.AtLevel(5))
 			{
 				var game = player.Game;
 				player.ShipAt(54, 77);

@@ -8,7 +8,7 @@ namespace Cosmos.Tests
 		/// a player craft (type 60) waiting to resupply (move type 70) at carrier speed.
 		static Player WithMedusa()
 		{
-			var player = EndingTests.Level(8);
+			var player = Player.AtLevel(8);
 			var game = player.Game;
 			int craft = Array.FindIndex(game.eENEMY, e => e == 0);
 			game.eENEMY[craft] = 1; game.eENEMYtype[craft] = 60; game.eMOVEtype[craft] = 70; game.eENERGY[craft] = 100;

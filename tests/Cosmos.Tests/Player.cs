@@ -1,6 +1,7 @@
 using System.IO;
 using Sce.PlayStation.Core.Environment;
 using Sce.PlayStation.Framework;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -49,10 +50,32 @@ namespace Cosmos.Tests
 			return Press("R", index + 1) + Press("Cross") + Press("Left", 2) + Press("Cross") + Press("Triangle", 2) + "300";
 		}
 
+		/// A level started from the level-select cheat, at its briefing.
+		public static Player Briefing(int level, params (string, string)[] documents)
+		{
+			var saved = documents.Concat(new[] { ("cheat4score.dat", "1500000"), ("startLEVELcheat.dat", level.ToString()) }).ToArray();
+			var player = new Player(saved);
+			player.Play(Intro + Press("Down", 4) + Press("Up", 4) + "1 Cross\n600");
+			Assert.Equal(level, player.Game.CURRENT_LEVEL);
+			return player;
+		}
+
+		/// A level started from the level-select cheat, past its briefing.
+		public static Player AtLevel(int level, params (string, string)[] documents)
+		{
+			var player = Briefing(level, documents);
+			player.Play("1 Triangle\n400");
+			Assert.Equal(5f, player.Game.gameMANAGER);
+			return player;
+		}
+
+		/// The world coordinate of a map cell's centre.
+		public static float World(int cell) { return (cell - 149) * 4 + 2; }
+
 		/// Puts the ship at the centre of map cell (x, y), facing up the map.
 		public void ShipAt(int x, int y)
 		{
-			Game.globalX = (149 - x - 0.5) * 4; Game.globalY = (149 - y - 0.5) * 4; Game.pR = 0;
+			Game.globalX = -World(x); Game.globalY = -World(y); Game.pR = 0;
 		}
 
 		/// The game's own format: UTF-16 text.

@@ -7,8 +7,8 @@ namespace Cosmos.Tests
 		/// Level 3 started from the level-select cheat, past its briefing.
 		static Player Level3()
 		{
-			var player = new Player(("cheat4score.dat", "1500000"), ("startLEVELcheat.dat", "3"));
-			Assert.Contains("DEFEND THE HOMEBASE", player.Show(Player.Intro + Player.Press("Down", 4) + Player.Press("Up", 4) + "1 Cross\n600"));
+			var player = Player.Briefing(3);
+			Assert.Contains("DEFEND THE HOMEBASE", player.Show("1"));
 			player.Play("1 Triangle\n400");
 			Assert.True(player.Game.TURRET_CONTROL);
 			Assert.Equal(5f, player.Game.gameMANAGER);
