@@ -11,7 +11,7 @@ namespace Sce.PlayStation.Framework
 	public partial class GameFrameworkCosmos : Sce.PlayStation.Framework.GameFramework
 	{
 		public float agresSHOT = 10;
-		public float rocketDAMAGE = 100;
+		public float rocketDAMAGE = 30;
 		public int turret1DAMAGE = 5;
 		public int turret2DAMAGE = 10;
 		public int turret3DAMAGE = 20;

@@ -20,6 +20,24 @@ namespace Cosmos.Tests
 			return player;
 		}
 
+		[Fact]
+		public void TheEmpRocketTakesOverACarrierAndLeavesItAliveOnNormal()
+		{
+			using (var player = Player.AtLevel(5))
+			{
+				var game = player.Game;
+				// The level's carrier comes down and gets its energy as it lands.
+				player.Play("200");
+				int carrier = Array.FindIndex(game.eENEMYtype, type => type == 20);
+				Assert.True(game.eENERGY[carrier] > 0 && Math.Abs(game.eZ[carrier]) < 0.3f);
+				game.secondaryWEAPON = 5; game.secondaryWEAPONcount = 1;
+				game.globalX = -game.eX[carrier]; game.globalY = -game.eY[carrier];
+				player.Play(Player.Press("Start") + "10");
+				Assert.Equal(carrier, game.PLY_MEDUSA_HACKED_NUM);
+				Assert.True(game.eENERGY[carrier] > 0);
+			}
+		}
+
 		/// Stops the ship on a map cell and holds Square for the autopilot menu.
 		static string Order(Player player, int x, int y)
 		{
