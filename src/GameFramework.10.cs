@@ -1657,6 +1657,7 @@ namespace Sce.PlayStation.Framework {
 						// The stopwatch was reset above and is started only after Play. Elapsed
 						// time therefore counts from the start of the song.
 						stopwatchGAME.Start();
+						playSELECTOR = menuSELECTOR2;
 					
 					} // end if
 					

@@ -115,6 +115,8 @@ namespace Cosmos.Tests
 				player.Play(Row(7) + Player.Press("Cross") + "10" + "\n" + Player.Press("Down") + Player.Press("Cross") + "10");
 				Assert.Equal("/Application/Audio/music_track1.mp3", player.Game.bgmPlayer.Bgm.Path);
 				Assert.True(player.Game.bgmPlayer.Playing);
+				player.Play(Player.Press("Triangle") + "10\n" + Player.Press("Cross") + "10");
+				Assert.Equal(1, player.Game.menuSELECTOR2);
 				player.Play(Player.Press("Square"));
 				Assert.False(player.Game.bgmPlayer.Playing);
 				player.Play(Player.Press("Down", 6) + Player.Press("Cross") + "10");
