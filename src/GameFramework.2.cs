@@ -141,12 +141,11 @@ namespace Sce.PlayStation.Framework
                     }
                     // Every setting file is read as UTF-16 little-endian text, matching
                     // Encoding.Unicode on the write side. An ASCII file would decode to wrong
-                    // characters and make the Convert call throw.
+                    // characters and fail to parse.
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    // Convert.ToInt32 throws FormatException on empty or non-numeric text and
-                    // OverflowException on values outside int range. Nothing here catches those,
-                    // so one bad file stops Initialize.
-                    cheat4score = System.Convert.ToInt32(recoveredSTR);
+                    // TryParse fails on empty or damaged text, such as a rewrite cut short, and
+                    // each setting below then keeps its current value.
+                    cheat4score = int.TryParse(recoveredSTR, out int stored) ? stored : cheat4score;
                     System.Console.WriteLine((String.Format("RECOVERED CHEAT SCORE = {0,6:N}" + "\t\t", cheat4score)));
                 }
             }
@@ -173,7 +172,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    startLEVELcheat = System.Convert.ToInt32(recoveredSTR);
+                    startLEVELcheat = int.TryParse(recoveredSTR, out int stored) ? stored : startLEVELcheat;
                     System.Console.WriteLine((String.Format("RECOVERED HIGHIEST COMPLETED LEVEL = {0,6:N}" + "\t\t", startLEVELcheat)));
 
                     // This check only sees a cheat4score loaded above, so the cheat score file
@@ -210,7 +209,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    languageSELECT = System.Convert.ToInt32(recoveredSTR);
+                    languageSELECT = int.TryParse(recoveredSTR, out int stored) ? stored : languageSELECT;
                     System.Console.WriteLine((String.Format("RECOVERED LANGUAGE SELECTION = {0,6:N}" + "\t\t", languageSELECT)));
                 }
             }
@@ -239,7 +238,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    HIGH_SCORE = System.Convert.ToInt32(recoveredSTR);
+                    HIGH_SCORE = int.TryParse(recoveredSTR, out int stored) ? stored : HIGH_SCORE;
                     System.Console.WriteLine((String.Format("RECOVERED HIGH SCORE = {0,6:N}" + "\t\t", HIGH_SCORE)));
                 }
             }
@@ -274,7 +273,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    runONCE = System.Convert.ToInt32(recoveredSTR);
+                    runONCE = int.TryParse(recoveredSTR, out int stored) ? stored : runONCE;
                     System.Console.WriteLine((String.Format("RECOVERED runONCE = {0,6:N}" + "\t\t", runONCE)));
                 }
             }
@@ -352,7 +351,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    INPUTselect = System.Convert.ToInt32(recoveredSTR);
+                    INPUTselect = int.TryParse(recoveredSTR, out int stored) ? stored : INPUTselect;
                     System.Console.WriteLine((String.Format("RECOVERED INPUTselect = {0,6:N}" + "\t\t", INPUTselect)));
                 }
             }
@@ -380,7 +379,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    litAmbientVAR = (float)System.Convert.ToDouble(recoveredSTR);
+                    litAmbientVAR = double.TryParse(recoveredSTR, out double stored) ? (float)stored : litAmbientVAR;
                     System.Console.WriteLine((String.Format("LOADED litAmbientVAR = {0,6:N}" + "\t\t", litAmbientVAR)));
                 }
             }
@@ -406,7 +405,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    rgbMAX12 = (float)System.Convert.ToDouble(recoveredSTR);
+                    rgbMAX12 = double.TryParse(recoveredSTR, out double stored) ? (float)stored : rgbMAX12;
                     System.Console.WriteLine((String.Format("LOADED rgbMAX12 = {0,6:N}" + "\t\t", rgbMAX12)));
                 }
             }
@@ -432,7 +431,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    rgbMAX3 = (float)System.Convert.ToDouble(recoveredSTR);
+                    rgbMAX3 = double.TryParse(recoveredSTR, out double stored) ? (float)stored : rgbMAX3;
                     System.Console.WriteLine((String.Format("LOADED rgbMAX3 = {0,6:N}" + "\t\t", rgbMAX3)));
                 }
             }
@@ -460,7 +459,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    rgb12 = (float)System.Convert.ToDouble(recoveredSTR);
+                    rgb12 = double.TryParse(recoveredSTR, out double stored) ? (float)stored : rgb12;
                     System.Console.WriteLine((String.Format("LOADED rgb12 = {0,6:N}" + "\t\t", rgb12)));
                 }
             }
@@ -486,7 +485,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    rgb3 = (float)System.Convert.ToDouble(recoveredSTR);
+                    rgb3 = double.TryParse(recoveredSTR, out double stored) ? (float)stored : rgb3;
                     System.Console.WriteLine((String.Format("LOADED rgb3 = {0,6:N}" + "\t\t", rgb3)));
                 }
             }
@@ -516,7 +515,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    litCOL12 = (float)System.Convert.ToDouble(recoveredSTR);
+                    litCOL12 = double.TryParse(recoveredSTR, out double stored) ? (float)stored : litCOL12;
                     System.Console.WriteLine((String.Format("LOADED litCOL12 = {0,6:N}" + "\t\t", litCOL12)));
                 }
             }
@@ -542,7 +541,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    litCOL3 = (float)System.Convert.ToDouble(recoveredSTR);
+                    litCOL3 = double.TryParse(recoveredSTR, out double stored) ? (float)stored : litCOL3;
                     System.Console.WriteLine((String.Format("LOADED litCOL3 = {0,6:N}" + "\t\t", litCOL3)));
                 }
             }
@@ -570,7 +569,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    light_spread = (float)System.Convert.ToDouble(recoveredSTR);
+                    light_spread = double.TryParse(recoveredSTR, out double stored) ? (float)stored : light_spread;
                     System.Console.WriteLine((String.Format("LOADED light_spread = {0,6:N}" + "\t\t", light_spread)));
                 }
             }
@@ -596,7 +595,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    light3posY = (float)System.Convert.ToDouble(recoveredSTR);
+                    light3posY = double.TryParse(recoveredSTR, out double stored) ? (float)stored : light3posY;
                     System.Console.WriteLine((String.Format("LOADED light3posY = {0,6:N}" + "\t\t", light3posY)));
                 }
             }
@@ -624,7 +623,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    lightAngleZ_3PV = (float)System.Convert.ToDouble(recoveredSTR);
+                    lightAngleZ_3PV = double.TryParse(recoveredSTR, out double stored) ? (float)stored : lightAngleZ_3PV;
                     System.Console.WriteLine((String.Format("LOADED lightAngleZ_3PV = {0,6:N}" + "\t\t", lightAngleZ_3PV)));
                 }
             }
@@ -650,7 +649,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    lightAngleZ_1PV = (float)System.Convert.ToDouble(recoveredSTR);
+                    lightAngleZ_1PV = double.TryParse(recoveredSTR, out double stored) ? (float)stored : lightAngleZ_1PV;
                     System.Console.WriteLine((String.Format("LOADED lightAngleZ_1PV = {0,6:N}" + "\t\t", lightAngleZ_1PV)));
                 }
             }
@@ -677,7 +676,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    light3posY_3PV = (float)System.Convert.ToDouble(recoveredSTR);
+                    light3posY_3PV = double.TryParse(recoveredSTR, out double stored) ? (float)stored : light3posY_3PV;
                     System.Console.WriteLine((String.Format("LOADED light3posY_3PV = {0,6:N}" + "\t\t", light3posY_3PV)));
                 }
             }
@@ -703,7 +702,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    light3posY_1PV = (float)System.Convert.ToDouble(recoveredSTR);
+                    light3posY_1PV = double.TryParse(recoveredSTR, out double stored) ? (float)stored : light3posY_1PV;
                     System.Console.WriteLine((String.Format("LOADED light3posY_1PV = {0,6:N}" + "\t\t", light3posY_1PV)));
                 }
             }
@@ -731,7 +730,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    source3 = System.Convert.ToInt32(recoveredSTR);
+                    source3 = int.TryParse(recoveredSTR, out int stored) ? stored : source3;
                     System.Console.WriteLine((String.Format("LOADED source3 = {0,6:N}" + "\t\t", source3)));
                 }
             }
@@ -765,9 +764,9 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    // Convert.ToBoolean accepts only "True" or "False" in any case, with
-                    // surrounding spaces allowed; other text throws.
-                    render_background = System.Convert.ToBoolean(recoveredSTR);
+                    // bool.TryParse accepts only "True" or "False" in any case, with
+                    // surrounding spaces allowed.
+                    render_background = bool.TryParse(recoveredSTR, out bool stored) ? stored : render_background;
                     System.Console.WriteLine((String.Format("LOADED render_background = {0,6:N}" + "\t\t", render_background)));
                 }
             }
@@ -798,7 +797,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    eye_level_1 = (float)System.Convert.ToDouble(recoveredSTR);
+                    eye_level_1 = double.TryParse(recoveredSTR, out double stored) ? (float)stored : eye_level_1;
                     System.Console.WriteLine((String.Format("LOADED eye_level_1 = {0,6:N}" + "\t\t", eye_level_1)));
                 }
             }
@@ -831,7 +830,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    eye_level_2 = (float)System.Convert.ToDouble(recoveredSTR);
+                    eye_level_2 = double.TryParse(recoveredSTR, out double stored) ? (float)stored : eye_level_2;
                     System.Console.WriteLine((String.Format("LOADED eye_level_2 = {0,6:N}" + "\t\t", eye_level_2)));
                 }
             }
@@ -859,7 +858,7 @@ namespace Sce.PlayStation.Framework
 
                     }
                     string recoveredSTR = System.Text.Encoding.Unicode.GetString(inputData);
-                    view_angle_FPV = (float)System.Convert.ToDouble(recoveredSTR);
+                    view_angle_FPV = double.TryParse(recoveredSTR, out double stored) ? (float)stored : view_angle_FPV;
                     System.Console.WriteLine((String.Format("LOADED view_angle_FPV = {0,6:N}" + "\t\t", view_angle_FPV)));
                 }
             }

@@ -17,6 +17,12 @@ namespace Cosmos.Tests
 				Assert.Equal(4, player.Game.languageSELECT);
 				Assert.True(File.Exists("/Documents/runONCE.dat"));
 			}
+			// An empty or damaged saved file keeps the setting's default.
+			using (var player = new Player(("highscore.dat", ""), ("lang_select.dat", "4x")))
+			{
+				Assert.Contains("START", player.Show("1400"));
+				Assert.Equal(1, player.Game.languageSELECT);
+			}
 		}
 
 		[Fact]
