@@ -426,8 +426,8 @@ namespace Sce.PlayStation.Framework {
       MenuField.Dispose ();
       MenuSelect.Dispose ();
       Turret.Dispose ();
-      TurretBase2.Dispose ();
-      TurretBase3.Dispose ();
+      Turret2.Dispose ();
+      Turret3.Dispose ();
       TurretBase4.Dispose ();
       SolarPanel.Dispose ();
       HomeBaseMount.Dispose ();
