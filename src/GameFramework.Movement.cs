@@ -862,11 +862,11 @@ namespace Sce.PlayStation.Framework
 
             if (bENERGY <= 0)
             {
-                // hmSHZ goes up while the test checks > -10, so the else branch is never reached
-                // from 0 by this code.
+                // The home base sinks 0.02 per frame until it passes -10. Then state 6 takes
+                // over.
                 if (hmSHZ > -10f)
                 {
-                    hmSHZ += 0.02f;
+                    hmSHZ -= 0.02f;
                     hmSHR += 0.009f;
                 }
 
