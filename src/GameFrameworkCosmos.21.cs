@@ -46,7 +46,7 @@ namespace Sce.PlayStation.Framework
 	    }
 	}
 
-	if(eDIR[EN] == (int)(2))
+	else if(eDIR[EN] == (int)(2))
 	{
 		
 	    // For horizontal headings the split is on targY, not targX, so the turn chosen is toward
@@ -67,7 +67,7 @@ namespace Sce.PlayStation.Framework
 	    }
 	}
 
-	if(eDIR[EN] == (int)(3))
+	else if(eDIR[EN] == (int)(3))
 	{
 		
 	    if(targX <= 0){
@@ -86,7 +86,7 @@ namespace Sce.PlayStation.Framework
 	    }
 	}
 
-	if(eDIR[EN] == (int)(4))
+	else if(eDIR[EN] == (int)(4))
 	{
 
 	    if(targY <= 0){
@@ -139,7 +139,7 @@ namespace Sce.PlayStation.Framework
 	    }
 	}
 
-	if(eDIR[EN] == 2)
+	else if(eDIR[EN] == 2)
 	{
 		
 	    if(targY <= 0){
@@ -158,7 +158,7 @@ namespace Sce.PlayStation.Framework
 	    }
 	}
 
-	if(eDIR[EN] == 3)
+	else if(eDIR[EN] == 3)
 	{
 		
 	    if(targX <= 0){
@@ -177,7 +177,7 @@ namespace Sce.PlayStation.Framework
 	    }
 	}
 
-	if(eDIR[EN] == 4)
+	else if(eDIR[EN] == 4)
 	{
 
 	    if(targY <= 0){
