@@ -394,10 +394,10 @@ if (enmFF[enmNUM]<(enmFFmax*4)) {
 					astZX[ASTi]+=(float)(Math.Sin(R)*asr);
 					astZY[ASTi]+=(float)(Math.Cos(R)*asr);
 					explXt=rX; explYt=rY; explZt=0; explTYPEt=9; explMINt=0; explMAXt=1; explSPDt=0.1f; explRt=R; EXPLOSION_INIT();
-					// This return ends the whole update for the frame, so the slots after this one
-					// are not moved this frame. Each contact also takes 1 energy, so the bullet
+					// This break leaves the asteroid loop, so no further asteroids are tested for
+					// this bullet this frame. Each contact also takes 1 energy, so the bullet
 					// grinds through the asteroid over several frames.
-					return;
+					break;
 				}
 			}
 		}
@@ -412,8 +412,7 @@ if (enmFF[enmNUM]<(enmFFmax*4)) {
 				if ((enmFY[enmNUM]<(rY+rad))&&(enmFY[enmNUM]>(rY-rad))) {
 					enmFLG[enmNUM]=16;
 					eFIREsoundCOLLPL=true;
-					// Also returns rather than continues, skipping all remaining slots this frame.
-					return;
+					break;
 				}
 			}
 		}
@@ -494,7 +493,7 @@ if (enmFF[enmNUM]<(enmFFmax*4)) {
 					astZX[ASTi]+=(float)(Math.Sin(R)*asr);
 					astZY[ASTi]+=(float)(Math.Cos(R)*asr);
 					explXt=rX; explYt=rY; explZt=0; explTYPEt=9; explMINt=0; explMAXt=1; explSPDt=0.1f; explRt=R; EXPLOSION_INIT();
-					return;
+					break;
 				}
 			}
 		} 
@@ -509,7 +508,7 @@ if (enmFF[enmNUM]<(enmFFmax*4)) {
 				if ((enmFY[enmNUM]<(rY+rad))&&(enmFY[enmNUM]>(rY-rad))) {
 					enmFLG[enmNUM]=20;
 					eFIREsoundCOLLPL=true;
-					return;
+					break;
 				}
 			}
 		}
@@ -569,7 +568,7 @@ if (enmFF[enmNUM]<HVYCNDfACTOR) {
 					astZX[ASTi]+=(float)(Math.Sin(R)*asr);
 					astZY[ASTi]+=(float)(Math.Cos(R)*asr);
 					explXt=rX; explYt=rY; explZt=0; explTYPEt=9; explMINt=0; explMAXt=1; explSPDt=0.1f; explRt=R; EXPLOSION_INIT();
-					return;
+					break;
 				}
 			}
 		} 
@@ -584,7 +583,7 @@ if (enmFF[enmNUM]<HVYCNDfACTOR) {
 				if ((enmFY[enmNUM]<(rY+rad))&&(enmFY[enmNUM]>(rY-rad))) {
 					enmFLG[enmNUM]=20;
 					eFIREsoundCOLLPL=true;
-					return;
+					break;
 				}
 			}
 		}
