@@ -52,10 +52,10 @@ namespace Sce.PlayStation.Framework
 				
 				player_RENDER = false;
 				
-				// Death path: timer jumps to 641 so the 160, 320 and 321 steps are skipped; it
+				// Death path: timer jumps to 322 so the 160, 320 and 321 steps are skipped; it
 				// then counts up to the 641 branch, which resets the scene (VIEW_MODE 3,
 				// gameMANAGER 6). Respawn without death starts at 0 and walks 1..320.
-				playerRESPAWNtimer = (320 * 2) + 1;
+				playerRESPAWNtimer = 320 + 2;
 
 				pTa = 0;
 				pZ = 0f;

@@ -75,6 +75,16 @@ namespace Cosmos.Tests
 				QuitToTitle(player);
 				Assert.Equal("5000", Player.Read("highscore.dat"));
 			}
+			// A ship lost after its base plays the death sequence before the game ends.
+			using (var player = Player.AtLevel(2))
+			{
+				player.Game.bENERGY = 0;
+				Sce.PlayStation.Framework.GameFrameworkCosmos.pENERGY = 0;
+				player.Play("100");
+				Assert.Equal(5f, player.Game.gameMANAGER);
+				player.Play("300");
+				Assert.True(player.Game.gameMANAGER >= 6f);
+			}
 		}
 
 		[Fact]
