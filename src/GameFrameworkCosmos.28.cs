@@ -86,8 +86,8 @@ namespace Sce.PlayStation.Framework
 					{	
 						// Scans slots from plyMaxASSET down to 1 and keeps the last free one seen,
 						// so the lowest free index wins. Slot 0 is never chosen. If no slot is
-						// free, plyASTdeplCounter keeps its previous value and that slot is
-						// overwritten.
+						// free, plyASTdeplCounter stays 0 and nothing is placed.
+						plyASTdeplCounter = 0;
 						jj = plyMaxASSET;
 						while(jj > 0)
 						{
@@ -100,7 +100,7 @@ namespace Sce.PlayStation.Framework
 											
 						// The credit check above came first, but credits are only taken if the
 						// cell is also free, so pressing Cross on an occupied cell costs nothing.
-						if (GRIDCURSORvalue == 500f)
+						if ((GRIDCURSORvalue == 500f) && (plyASTdeplCounter > 0))
 						{
 							// The grid code (94 here) is what the render loop and the cancel
 							// branch match on; it must stay in step with the plyASTtype given
@@ -137,6 +137,7 @@ namespace Sce.PlayStation.Framework
 				{	
 					if ((PadData.ButtonsDown & Sce.PlayStation.Core.Input.GamePadButtons.Cross) != 0)
 					{	
+						plyASTdeplCounter = 0;
 						jj = plyMaxASSET;
 						while(jj > 0)
 						{
@@ -147,7 +148,7 @@ namespace Sce.PlayStation.Framework
 							jj--;
 						}					
 											
-						if (GRIDCURSORvalue == 500f)
+						if ((GRIDCURSORvalue == 500f) && (plyASTdeplCounter > 0))
 						{
 							level[GRIDCURSOR_X,GRIDCURSOR_Y,0] = 91f; // DEACTIVATED; OTHERWISE WOULD REINITIALIZE CYCLE
 							plyASTflg[plyASTdeplCounter] = 1;
@@ -190,6 +191,7 @@ namespace Sce.PlayStation.Framework
 				{	
 					if ((PadData.ButtonsDown & Sce.PlayStation.Core.Input.GamePadButtons.Cross) != 0)
 					{	
+						plyASTdeplCounter = 0;
 						jj = plyMaxASSET;
 						while(jj > 0)
 						{
@@ -200,7 +202,7 @@ namespace Sce.PlayStation.Framework
 							jj--;
 						}					
 											
-						if (GRIDCURSORvalue == 500f)
+						if ((GRIDCURSORvalue == 500f) && (plyASTdeplCounter > 0))
 						{
 							level[GRIDCURSOR_X,GRIDCURSOR_Y,0] = 92f; // DEACTIVATED; OTHERWISE WOULD REINITIALIZE CYCLE
 							plyASTflg[plyASTdeplCounter] = 1;
@@ -243,6 +245,7 @@ namespace Sce.PlayStation.Framework
 				{	
 					if ((PadData.ButtonsDown & Sce.PlayStation.Core.Input.GamePadButtons.Cross) != 0)
 					{	
+						plyASTdeplCounter = 0;
 						jj = plyMaxASSET;
 						while(jj > 0)
 						{
@@ -253,7 +256,7 @@ namespace Sce.PlayStation.Framework
 							jj--;
 						}					
 											
-						if (GRIDCURSORvalue == 500f)
+						if ((GRIDCURSORvalue == 500f) && (plyASTdeplCounter > 0))
 						{
 							level[GRIDCURSOR_X,GRIDCURSOR_Y,0] = 93f; // DEACTIVATED; OTHERWISE WOULD REINITIALIZE CYCLE
 							plyASTflg[plyASTdeplCounter] = 1;
@@ -294,6 +297,7 @@ namespace Sce.PlayStation.Framework
 				{
 					if ((PadData.ButtonsDown & Sce.PlayStation.Core.Input.GamePadButtons.Cross) != 0)
 					{	
+						plyASTdeplCounter = 0;
 						jj = plyMaxASSET;
 						while(jj > 0)
 						{
@@ -304,7 +308,7 @@ namespace Sce.PlayStation.Framework
 							jj--;
 						}					
 											
-						if (GRIDCURSORvalue == 500f)
+						if ((GRIDCURSORvalue == 500f) && (plyASTdeplCounter > 0))
 						{
 							level[GRIDCURSOR_X,GRIDCURSOR_Y,0] = 95f; // DEACTIVATED; OTHERWISE WOULD REINITIALIZE CYCLE
 							plyASTflg[plyASTdeplCounter] = 1;
