@@ -445,7 +445,7 @@ namespace Sce.PlayStation.Framework
                 }
                 else { if (MEDUSA_AUTOPILOT_DESTINATION != 0) { MEDUSA_AUTOPILOT_MENU = false; return; } }
             }
-            if ((PadData.ButtonsUp & GamePadButtons.Up) != 0)
+            if (((PadData.ButtonsUp & GamePadButtons.Up) != 0) && (MEDUSA_AUTOPILOT_DESTINATION == 0))
             {
                 // With fewer than two assets, Up only confirms and closes; the bomb needs at least
                 // 2.
