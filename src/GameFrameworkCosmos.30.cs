@@ -1106,7 +1106,7 @@ namespace Sce.PlayStation.Framework
 									astEN [y] -= 3.0f;
 								}else {}
 							}else {
-								if (level [bombXint, bombYint, 0] >= 0.0f  && level [bombXint, bombYint, 0] <= maxNUMcollisionBLOX  ) {
+								if (level [bombXint, bombYint, 0] > 0.0f  && level [bombXint, bombYint, 0] <= maxNUMcollisionBLOX   ||  level [bombXint, bombYint, 0] > 100.0f  && level [bombXint, bombYint, 0] <= 104.0f) {
 
 									MOVang = (float)Math.Atan2 (bombX, bombY);
 									MOVspeed = 0.0100f;
