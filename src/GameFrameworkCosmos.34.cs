@@ -204,14 +204,14 @@ namespace Sce.PlayStation.Framework
 						continue;
 					}else{ // BLOX TESTING			
 					if( level[(int)collisionX, (int)collisionY, 0] == 102 || level[(int)collisionX, (int)collisionY, 0] == 103 ){
-						enmFLG[control]= 9;
+						turFLG[control]= 9;
 						continue;
 					}else{
 					if( level[(int)collisionX, (int)collisionY, 0] == 104 ){
 						// Cell value 104 is a reactor and gains turret4REACTOROD_DAMAGE in
 						// energy_level for that cell.
 						energy_level[(int)collisionX, (int)collisionY] += turret4REACTOROD_DAMAGE; // REACTOR DAMAGE
-						enmFLG[control]= 9;
+						turFLG[control]= 9;
 						continue;
 					}else{
 
