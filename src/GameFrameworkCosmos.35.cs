@@ -258,7 +258,7 @@ namespace Sce.PlayStation.Framework
             			    {
 							zz = explZ[i];
    							matrixA = Matrix4.Translation(new Vector3(x, zz, y)) * Matrix4.RotationXyz(0.0f, explR [i]-3.14f, 0.0f);
-        					bBB.SetPositionOffset(0.0f,0.0f,0.0f,explSIZE[i]*grid_scale);
+        					bBB.SetPositionOffset(0.0f,0.0f,0.0f,0.5f*explSIZE[i]*grid_scale);
 							GameFramework.Explosion1.SetWorldMatrix(ref matrixA);
 							GameFramework.Explosion1.Update();
 							GameFramework.Explosion1.Draw(graphics, GameFramework.program);
