@@ -800,7 +800,7 @@ namespace Sce.PlayStation.Framework
 			{
 				// When _calc is under 100, the speed drops by 0.05 per call but never goes below
 				// 0.2 or under.
-				float _calc = (abSHX - abSHXend * abSHX - abSHXend) + (abSHY - abSHYend * abSHY - abSHYend);
+				float _calc = ((abSHX - abSHXend) * (abSHX - abSHXend)) + ((abSHY - abSHYend) * (abSHY - abSHYend));
 				if(_calc < 100)
 				{
 					if(abSHtrSPEED > 0.2f)
