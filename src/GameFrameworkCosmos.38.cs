@@ -906,8 +906,12 @@ namespace Sce.PlayStation.Framework
 						{
 							//more agressivity message more ENEMIES are targeted at the same time.
 							actualENEMIESnumberSPANNER = (int)(-agressivityMETER/1000+3);
-							// The range is the base energy divided by 10, and draws start at 1.
+							// The range is the base energy divided by 10, never below 1, and draws start at 1.
 							int max_RNDsents = (int)(alienbaseENERGY/10);
+							if (max_RNDsents < 1)
+							{
+								max_RNDsents = 1;
+							}
 							int maxSPAN1 = (int)(actualENEMIESnumberSPANNER * 0.7f);							// part of the total enemies spanned by the first distribution
 							int maxSPAN2 = actualENEMIESnumberSPANNER-maxSPAN1;									// spawns the rest of ENEMIES with remain of methode above
 
