@@ -304,8 +304,11 @@ if(r2==2) {offsetX=+4*grid_scale;}
 if(r2==3) {offsetY=-4*grid_scale;}
 if(r2==4) {offsetY=+4*grid_scale;}
 
+if(count>0)
+{
 enemyTARGETx[repENM]=CONTROLLEDpointXfine[r]+offsetX;
 enemyTARGETy[repENM]=CONTROLLEDpointYfine[r]+offsetY;
+}else {enemyTARGETx[repENM]=hmSHX+offsetX; enemyTARGETy[repENM]=hmSHY+offsetY;}
 
 
 enemyTARGETxBUFFER[repENM]=enemyTARGETx[repENM];
