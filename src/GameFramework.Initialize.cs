@@ -131,7 +131,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -163,7 +163,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -200,7 +200,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -229,7 +229,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -264,7 +264,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -342,7 +342,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -370,7 +370,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -396,7 +396,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -422,7 +422,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -450,7 +450,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -476,7 +476,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -506,7 +506,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -532,7 +532,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -560,7 +560,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -586,7 +586,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -614,7 +614,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -640,7 +640,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -667,7 +667,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -693,7 +693,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -721,7 +721,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -755,7 +755,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -788,7 +788,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -821,7 +821,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);
@@ -849,7 +849,7 @@ namespace Sce.PlayStation.Framework
                         // determine byte count in file
                         long inSizeBytes = fs.Length;
                         // allocate enough space to hold the text
-                        inputData = (byte[])(new byte[inSizeBytes]);
+                        inputData = new byte[inSizeBytes];
                         // Transfer bytes from file to buffer
                         fs.Read(inputData, 0, (int)inSizeBytes);
                         inputDataSize = ((int)inSizeBytes);

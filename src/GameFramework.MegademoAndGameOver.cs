@@ -418,7 +418,7 @@ namespace Sce.PlayStation.Framework
 				
 				// The backdrop slides down by alienZ, while the starfield below drops five times
 				// as fast (3000 + alienZ*5), which gives parallax.
-				Matrix4 PlaneMatrix = Matrix4.Translation(new Vector3(0.0f, (float)-100f-(float)alienZ,400f)) * Matrix4.RotationXyz(FMath.Radians(-35f), (float)earthR,FMath.Radians(0));
+				Matrix4 PlaneMatrix = Matrix4.Translation(new Vector3(0.0f, -100f-(float)alienZ,400f)) * Matrix4.RotationXyz(FMath.Radians(-35f), (float)earthR,FMath.Radians(0));
 				param.SetPositionOffset(0.0f, 0.0f,0f, 70f);
 				BackGround.SetWorldMatrix(ref PlaneMatrix);
 				BackGround.Update();
@@ -441,18 +441,18 @@ namespace Sce.PlayStation.Framework
 				// Every enemy ship shares one world matrix, so the formation moves as a block.
 				// Each ship's place in the formation comes only from its position offset.
 				Matrix4 BackPlaneMatrix = Matrix4.Translation(new Vector3(1f, -alienZ/3f,-45f+alienZ)) * Matrix4.RotationXyz(0.2f, alienR, 0.0f);//java3d RotationXYZ
-				param.SetPositionOffset((float)-30f,(float)10f,14f,7);
+				param.SetPositionOffset(-30f,10f,14f,7);
 				Ufo2.SetWorldMatrix(ref BackPlaneMatrix);
 				Ufo2.Update();
 				Ufo2.Draw(graphics, program);
 
-				param.SetPositionOffset((float)10f,(float)-0f,10f,7);
+				param.SetPositionOffset(10f,-0f,10f,7);
 				Ufo2.SetWorldMatrix(ref BackPlaneMatrix);
 				Ufo2.Update();
 				Ufo2.Draw(graphics, program);
 
 
-				param.SetPositionOffset((float)-13f,(float)-13f,30f,7);
+				param.SetPositionOffset(-13f,-13f,30f,7);
 				Ufo5.SetWorldMatrix(ref BackPlaneMatrix);
 				Ufo5.Update();
 				Ufo5.Draw(graphics, program);
@@ -463,58 +463,58 @@ namespace Sce.PlayStation.Framework
 				// The bomb stays still in the formation until alienZ passes 28, then drifts along
 				// Z by the excess.
 				if(alienZ > 28){zTemp = alienZ-28;}
-				param.SetPositionOffset((float)-13f,(float)-13f, 49f+zTemp,13.5f);
+				param.SetPositionOffset(-13f,-13f, 49f+zTemp,13.5f);
 				Bomb.SetWorldMatrix(ref BackPlaneMatrix);
 				Bomb.Update();
 				Bomb.Draw(graphics, program);
 				
 				
-				param.SetPositionOffset((float)0f,(float)40f,20f,7);
+				param.SetPositionOffset(0f,40f,20f,7);
 				Ufo4.SetWorldMatrix(ref BackPlaneMatrix);
 				Ufo4.Update();
 				Ufo4.Draw(graphics, program);
 
 				
-				param.SetPositionOffset((float)20f,(float)70f,0f,7);
+				param.SetPositionOffset(20f,70f,0f,7);
 				Ufo2.SetWorldMatrix(ref BackPlaneMatrix);
 				Ufo2.Update();
 				Ufo2.Draw(graphics, program);
 
 
-				param.SetPositionOffset((float)-10f,(float)80f,20f,5);
+				param.SetPositionOffset(-10f,80f,20f,5);
 				Ufo4.SetWorldMatrix(ref BackPlaneMatrix);
 				Ufo4.Update();
 				Ufo4.Draw(graphics, program);
 
-				param.SetPositionOffset((float)15f,(float)110f,30f,7);
+				param.SetPositionOffset(15f,110f,30f,7);
 				Ufo4.SetWorldMatrix(ref BackPlaneMatrix);
 				Ufo4.Update();
 				Ufo4.Draw(graphics, program);
 				
 				
-				param.SetPositionOffset((float)-10f,(float)120f,10f,6);
+				param.SetPositionOffset(-10f,120f,10f,6);
 				Ufo2.SetWorldMatrix(ref BackPlaneMatrix);
 				Ufo2.Update();
 				Ufo2.Draw(graphics, program);
 				
-				param.SetPositionOffset((float)-10f,(float)100f,110f,27);
+				param.SetPositionOffset(-10f,100f,110f,27);
 				Ufo6.SetWorldMatrix(ref BackPlaneMatrix);
 				Ufo6.Update();
 				Ufo6.Draw(graphics, program);
 
-				param.SetPositionOffset((float)20f,(float)133f,-10f,7);
+				param.SetPositionOffset(20f,133f,-10f,7);
 				Ufo2.SetWorldMatrix(ref BackPlaneMatrix);
 				Ufo2.Update();
 				Ufo2.Draw(graphics, program);
 
 
 
-				param.SetPositionOffset((float)-40f,(float)140f,0f,7);
+				param.SetPositionOffset(-40f,140f,0f,7);
 				Ufo4.SetWorldMatrix(ref BackPlaneMatrix);
 				Ufo4.Update();
 				Ufo4.Draw(graphics, program);
 
-				param.SetPositionOffset((float)-10f,(float)164f,10f,7);
+				param.SetPositionOffset(-10f,164f,10f,7);
 				Ufo4.SetWorldMatrix(ref BackPlaneMatrix);
 				Ufo4.Update();
 				Ufo4.Draw(graphics, program);

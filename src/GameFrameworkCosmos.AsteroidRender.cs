@@ -167,13 +167,13 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT13) {
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)1.6f*grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), 1.6f*grid_scale);
                 matT = Matrix4.Translation(new Vector3 (+x, 0.0f, +y));
                   matrixRX = Matrix4.RotationXyz(0.0f, asterRY, asterRY); matrixWorld = matT * matrixRX;
                 GameFramework.Bomb.SetWorldMatrix (ref matrixWorld);
                 GameFramework.Bomb.Update();
                 GameFramework.Bomb.Draw(graphics, GameFramework.program);
-				if (astCOLLISION[i] > 0) {pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)1.6f*grid_scale - astCOLLISION[i] * 0.1f);	//explosion
+				if (astCOLLISION[i] > 0) {pp.SetPositionOffset((0.0f), (0.0f), (0.0f), 1.6f*grid_scale - astCOLLISION[i] * 0.1f);	//explosion
 			        GameFramework.Explosion15.SetWorldMatrix (ref matT);
 			        GameFramework.Explosion15.Update();
 			        GameFramework.Explosion15.Draw(graphics, GameFramework.program);astCOLLISION[i]--;}

@@ -1041,8 +1041,8 @@ namespace Sce.PlayStation.Framework
 							// 100 falls in the solid (100, 104] range that the terrain probes use.
 							// The worm slot is freed here, but the rest of this block still runs
 							// this frame with flag 0 already set.
-							level [astDXeARRAY[y], astDYeARRAY[y], 0] = (float)(100.0f);
-							level [astDXeARRAY[y], astDYeARRAY[y], 1] = (float)(0.0f);
+							level [astDXeARRAY[y], astDYeARRAY[y], 0] = 100.0f;
+							level [astDXeARRAY[y], astDYeARRAY[y], 1] = 0.0f;
 							astFLG [y] = 0;
 							enemy_level[astDXeARRAY[y], astDYeARRAY[y]] = 1;
 							explSEQXt=astFX[y]; explSEQYt=astFY[y]; explSEQZt=0.0f; explSEQRt=explRAUTO; explSEQTYPEt=9; EXPLOSION_SEQ_INIT();

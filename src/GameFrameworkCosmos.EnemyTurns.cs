@@ -20,10 +20,10 @@ namespace Sce.PlayStation.Framework
 	if(targDISTx < targDISTmode1 && targDISTy < targDISTmode1)
 	{
 	    if(eDIR[EN] == 0)
-	    {eMOVEfl[EN] = (int)(0);}
+	    {eMOVEfl[EN] = 0;}
         }
 
-	if(eDIR[EN] == (int)(1))
+	if(eDIR[EN] == 1)
 	{
 	    // A sign test includes zero on both sides (<= 0 and >= 0). When targX is exactly 0, both
 	    // blocks run in order, and the second one sees whatever enmDIR and eDIR the first one left
@@ -46,7 +46,7 @@ namespace Sce.PlayStation.Framework
 	    }
 	}
 
-	else if(eDIR[EN] == (int)(2))
+	else if(eDIR[EN] == 2)
 	{
 		
 	    // For horizontal headings the split is on targY, not targX, so the turn chosen is toward
@@ -67,7 +67,7 @@ namespace Sce.PlayStation.Framework
 	    }
 	}
 
-	else if(eDIR[EN] == (int)(3))
+	else if(eDIR[EN] == 3)
 	{
 		
 	    if(targX <= 0){
@@ -86,7 +86,7 @@ namespace Sce.PlayStation.Framework
 	    }
 	}
 
-	else if(eDIR[EN] == (int)(4))
+	else if(eDIR[EN] == 4)
 	{
 
 	    if(targY <= 0){
@@ -272,7 +272,7 @@ namespace Sce.PlayStation.Framework
 	    eDIR[EN] = enmDIR;
 	    // The step counter is reloaded from eSTEPfinal, truncated to int, each time a move starts.
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
 	else {
@@ -280,16 +280,16 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 2 && posRT == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
 		// All candidates are blocked. enmDIR 0 with eMOVEfl 3 leaves the enemy waiting in place.
-		if (enmDIR == 4 && posLF >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+		if (enmDIR == 4 && posLF >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 4 && posLF == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -305,7 +305,7 @@ namespace Sce.PlayStation.Framework
         if (enmDIR == 1 && posUP == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
 	else {
@@ -313,15 +313,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 4 && posLF == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-		if (enmDIR == 2 && posRT >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+		if (enmDIR == 2 && posRT >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 2 && posRT == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -338,7 +338,7 @@ namespace Sce.PlayStation.Framework
         if (enmDIR == 2 && posRT == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
 	else {
@@ -346,15 +346,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 3 && posDW == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-		if (enmDIR == 1 && posUP >= 1) {enmDIR = 4; eMOVEfl[EN] = (int)(3);}
+		if (enmDIR == 1 && posUP >= 1) {enmDIR = 4; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 1 && posUP == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -370,7 +370,7 @@ namespace Sce.PlayStation.Framework
         if (enmDIR == 2 && posRT == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
 	else {
@@ -378,15 +378,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 1 && posUP == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-		if (enmDIR == 3 && posDW >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+		if (enmDIR == 3 && posDW >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 3 && posDW == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -402,7 +402,7 @@ namespace Sce.PlayStation.Framework
         if (enmDIR == 3 && posDW == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
 	else {
@@ -410,15 +410,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 4 && posLF == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-		if (enmDIR == 2 && posRT >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+		if (enmDIR == 2 && posRT >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 2 && posRT == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -434,7 +434,7 @@ namespace Sce.PlayStation.Framework
         if (enmDIR == 3 && posDW == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
 	else {
@@ -442,15 +442,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 2 && posRT == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-		if (enmDIR == 4 && posLF >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+		if (enmDIR == 4 && posLF >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 4 && posLF == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -466,7 +466,7 @@ namespace Sce.PlayStation.Framework
         if (enmDIR == 4 && posLF == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
 	else {
@@ -474,15 +474,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 1 && posUP == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-		if (enmDIR == 3 && posDW >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+		if (enmDIR == 3 && posDW >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 3 && posDW == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -498,7 +498,7 @@ namespace Sce.PlayStation.Framework
         if (enmDIR == 4 && posLF == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
 	else {
@@ -506,15 +506,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 3 && posDW == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-		if (enmDIR == 1 && posUP >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+		if (enmDIR == 1 && posUP >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 1 && posUP == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -528,7 +528,7 @@ namespace Sce.PlayStation.Framework
  /// </summary>
  public void ENMDIR1_R_U_MODE2()
  {
-    if (enmDIR == 2 && posUP == 0) {eDIR[EN] = 1; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=(bool)true; SET_ENMLEV_SHADOW();}
+    if (enmDIR == 2 && posUP == 0) {eDIR[EN] = 1; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=true; SET_ENMLEV_SHADOW();}
     else {
 	// Assigning enmDIR its own value changes nothing. Blocked-up simply falls through to the
 	// straight-on test.
@@ -537,7 +537,7 @@ namespace Sce.PlayStation.Framework
     	if (enmDIR == 2 && posRT == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
     	else {
@@ -545,15 +545,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 3 && posDW == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-	    	if (enmDIR == 4 && posLF >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+	    	if (enmDIR == 4 && posLF >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 4 && posLF == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -566,14 +566,14 @@ namespace Sce.PlayStation.Framework
  /// </summary>
  public void ENMDIR1_R_D_MODE2()
  {	
-    if (enmDIR == 2 && posDW == 0) {eDIR[EN] = 3; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=(bool)true; SET_ENMLEV_SHADOW();}
+    if (enmDIR == 2 && posDW == 0) {eDIR[EN] = 3; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=true; SET_ENMLEV_SHADOW();}
     else {
 	if (enmDIR == 2 && posDW >= 1) {enmDIR = 2; }
 	if (enmDIR == 2 && posRT >= 1) {enmDIR = 1; }
     	if (enmDIR == 2 && posRT == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
     	else {
@@ -581,15 +581,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 1 && posUP == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-	    	if (enmDIR == 4 && posLF >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+	    	if (enmDIR == 4 && posLF >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 4 && posLF == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -602,14 +602,14 @@ namespace Sce.PlayStation.Framework
  /// </summary>
  public void ENMDIR1_L_U_MODE2()
  {	
-    if (enmDIR == 4 && posUP == 0) {eDIR[EN] = 1; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=(bool)true; SET_ENMLEV_SHADOW();}
+    if (enmDIR == 4 && posUP == 0) {eDIR[EN] = 1; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=true; SET_ENMLEV_SHADOW();}
     else {
 	if (enmDIR == 4 && posUP >= 1) {enmDIR = 4; }
 	if (enmDIR == 4 && posLF >= 1) {enmDIR = 3; }
     	if (enmDIR == 4 && posLF == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
     	else {
@@ -617,15 +617,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 3 && posDW == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-	    	if (enmDIR == 2 && posRT >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+	    	if (enmDIR == 2 && posRT >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 2 && posRT == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -638,14 +638,14 @@ namespace Sce.PlayStation.Framework
  /// </summary>
  public void ENMDIR1_L_D_MODE2()
  {	
-    if (enmDIR == 4 && posDW == 0) {eDIR[EN] = 3; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=(bool)true; SET_ENMLEV_SHADOW();}
+    if (enmDIR == 4 && posDW == 0) {eDIR[EN] = 3; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=true; SET_ENMLEV_SHADOW();}
     else {
 	if (enmDIR == 4 && posDW >= 1) {enmDIR = 4; }
 	if (enmDIR == 4 && posLF >= 1) {enmDIR = 1; }
     	if (enmDIR == 4 && posLF == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
     	else {
@@ -653,15 +653,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 1 && posUP == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-	    	if (enmDIR == 2 && posRT >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+	    	if (enmDIR == 2 && posRT >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 2 && posRT == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -675,14 +675,14 @@ namespace Sce.PlayStation.Framework
  /// </summary>
  public void ENMDIR1_U_L_MODE2()
  {
-    if (enmDIR == 1 && posLF == 0) {eDIR[EN] = 4; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=(bool)true; SET_ENMLEV_SHADOW();}
+    if (enmDIR == 1 && posLF == 0) {eDIR[EN] = 4; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=true; SET_ENMLEV_SHADOW();}
     else {
 	if (enmDIR == 1 && posLF >= 1) {enmDIR = 1; }
 	if (enmDIR == 1 && posUP >= 1) {enmDIR = 2; }
     	if (enmDIR == 1 && posUP == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
     	else {
@@ -690,15 +690,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 2 && posRT == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-		if (enmDIR == 3 && posDW >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+		if (enmDIR == 3 && posDW >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 3 && posDW == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -711,14 +711,14 @@ namespace Sce.PlayStation.Framework
  /// </summary>
  public void ENMDIR1_U_R_MODE2()
  {
-    if (enmDIR == 1 && posRT == 0) {eDIR[EN] = 2; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=(bool)true; SET_ENMLEV_SHADOW();}
+    if (enmDIR == 1 && posRT == 0) {eDIR[EN] = 2; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=true; SET_ENMLEV_SHADOW();}
     else {
 	if (enmDIR == 1 && posRT >= 1) {enmDIR = 1; }
 	if (enmDIR == 1 && posUP >= 1) {enmDIR = 4; }
     	if (enmDIR == 1 && posUP == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
     	else {
@@ -726,16 +726,16 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 4 && posLF == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 
 	    }
 	    else {
-		if (enmDIR == 3 && posDW >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+		if (enmDIR == 3 && posDW >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 3 && posDW == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -748,14 +748,14 @@ namespace Sce.PlayStation.Framework
  /// </summary>
  public void ENMDIR1_D_L_MODE2()
  {
-    if (enmDIR == 3 && posLF == 0) {eDIR[EN] = 4; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=(bool)true; SET_ENMLEV_SHADOW();}
+    if (enmDIR == 3 && posLF == 0) {eDIR[EN] = 4; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=true; SET_ENMLEV_SHADOW();}
     else {
 	if (enmDIR == 3 && posLF >= 1) {enmDIR = 3; }
 	if (enmDIR == 3 && posDW >= 1) {enmDIR = 2; }
     	if (enmDIR == 3 && posDW == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
     	else {
@@ -763,15 +763,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 2 && posRT == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-		if (enmDIR == 1 && posUP >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+		if (enmDIR == 1 && posUP >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 1 && posUP == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -784,14 +784,14 @@ namespace Sce.PlayStation.Framework
  /// </summary>
  public void ENMDIR1_D_R_MODE2()
  {
-    if (enmDIR == 3 && posRT == 0) {eDIR[EN] = 2; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=(bool)true; SET_ENMLEV_SHADOW();}
+    if (enmDIR == 3 && posRT == 0) {eDIR[EN] = 2; eSTEPcount[EN] = (int)eSTEPfinal[EN]; eINMOTION[EN]=true; SET_ENMLEV_SHADOW();}
     else {
 	if (enmDIR == 3 && posRT >= 1) {enmDIR = 3; }
 	if (enmDIR == 3 && posDW >= 1) {enmDIR = 4; }
     	if (enmDIR == 3 && posDW == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_ENMLEV_SHADOW();
 	}
     	else {
@@ -799,15 +799,15 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 4 && posLF == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_ENMLEV_SHADOW();
 	    }
 	    else {
-		if (enmDIR == 1 && posUP >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+		if (enmDIR == 1 && posUP >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 	    	if (enmDIR == 1 && posUP == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_ENMLEV_SHADOW();
 		}
     	    }
@@ -827,7 +827,7 @@ namespace Sce.PlayStation.Framework
         if (enmDIR == 1 && enemy_level [eXpos[EN],(eYpos[EN] - 1)] == 0) {
 	    eDIR[EN] = enmDIR;
 	    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-	    eINMOTION[EN]=(bool)true;
+	    eINMOTION[EN]=true;
 	    SET_UP_ENMLEV_SHADOW();
 	}
 	else {
@@ -835,7 +835,7 @@ namespace Sce.PlayStation.Framework
 	    if (enmDIR == 2 && enemy_level [(eXpos[EN] + 1),eYpos[EN]] == 0) {
 		eDIR[EN] = enmDIR;
 		eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		eINMOTION[EN]=(bool)true;
+		eINMOTION[EN]=true;
 		SET_RIGHT_ENMLEV_SHADOW();
 	    }
 	    else {
@@ -843,17 +843,17 @@ namespace Sce.PlayStation.Framework
 	    	if (enmDIR == 4 && enemy_level [(eXpos[EN] - 1),eYpos[EN]] == 0) {
 		    eDIR[EN] = enmDIR;
 		    eSTEPcount[EN] = (int)eSTEPfinal[EN];
-		    eINMOTION[EN]=(bool)true;
+		    eINMOTION[EN]=true;
 		    SET_LEFT_ENMLEV_SHADOW();
 		}
 		else {
 		    // Only the fourth and last candidate sets enmDIR to 0 and eMOVEfl to 3. The earlier
 		    // blocked tests just hand over to the next direction.
-		    if (enmDIR == 3 && enemy_level [eXpos[EN],(eYpos[EN] + 1)] >= 1) {enmDIR = 0; eMOVEfl[EN] = (int)(3);}
+		    if (enmDIR == 3 && enemy_level [eXpos[EN],(eYpos[EN] + 1)] >= 1) {enmDIR = 0; eMOVEfl[EN] = 3;}
 		    if (enmDIR == 3 && enemy_level [eXpos[EN],(eYpos[EN] + 1)] == 0) {
 			eDIR[EN] = enmDIR;
 			eSTEPcount[EN] = (int)eSTEPfinal[EN];
-			eINMOTION[EN]=(bool)true;
+			eINMOTION[EN]=true;
 		    	SET_DOWN_ENMLEV_SHADOW();
 		    }
 		}

@@ -56,7 +56,7 @@ namespace Sce.PlayStation.Framework
 						ZX[i] = PXx;
 						ZY[i] = PYy;
 						GDEG[i] = OPTI_pR_rad;
-						FF[i] = (float) 0;
+						FF[i] = 0;
 														
 						plyshotVOL = 0.120f;
 						fgAmmo--;
@@ -79,21 +79,21 @@ namespace Sce.PlayStation.Framework
 						
 				if (FLG[i]==1)
 				{						
-					viewPortCORRECT = (float) 0.2f;
+					viewPortCORRECT = 0.2f;
 					
 					// The muzzle particle is placed ahead of the shot along its direction, by 0.2
 					// of the direction vector.
 					particINIx  = (float) (FX[i] - globalX + ZX[i]*viewPortCORRECT);
 					particINIy  = (float) (FY[i] - globalY + ZY[i]*viewPortCORRECT);
 		
-					particSIZE   = (float) 0.1f;
-					particTYPE  = (float) 5;
+					particSIZE   = 0.1f;
+					particTYPE  = 5;
 					particSTEP  = (float) 0.01*1;
-					particAGE = (float) 0.02f;
+					particAGE = 0.02f;
 		
 					particleINIT = true;					
 
-					particRNDmagn= (float) 0;
+					particRNDmagn= 0;
 						
 					FLG[i] = 2;
 				}
@@ -114,7 +114,7 @@ namespace Sce.PlayStation.Framework
 					//overlimit
 					if (DX < 0)
 					{
-						DX = (float) 0;
+						DX = 0;
 					}
 					else if (DX > levelmax-1)
 					{
@@ -122,7 +122,7 @@ namespace Sce.PlayStation.Framework
 					}
 					if (DY < 0)
 					{
-						DY = (float) 0;
+						DY = 0;
 					}
 					else if (DY > levelmax-1)
 					{
@@ -166,53 +166,53 @@ namespace Sce.PlayStation.Framework
 
 							if (VIEW_MODE == 2)
 							{
-								viewPortCORRECT = (float) 0.17f;
-								particRNDmagn= (float) 0.6f;
-								particSIZE = (float) 2; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.17f;
+								particRNDmagn= 0.6f;
+								particSIZE = 2; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 							}
 							if (VIEW_MODE == 3)
 							{
-								viewPortCORRECT = (float) 0.4f;
-								particRNDmagn= (float) 0.6f;
-								particSIZE = (float) 2; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.4f;
+								particRNDmagn= 0.6f;
+								particSIZE = 2; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 								
 							}
 							if (VIEW_MODE == 4)
 							{
-								viewPortCORRECT = (float) 0.4f;
-								particRNDmagn= (float) 0.6f;
-								particSIZE = (float) 2; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.4f;
+								particRNDmagn= 0.6f;
+								particSIZE = 2; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 							}
 							if (VIEW_MODE == 5)
 							{
-								viewPortCORRECT = (float) 0.4f;
-								particRNDmagn= (float) 0.6f;
-								particSIZE = (float) 2; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.4f;
+								particRNDmagn= 0.6f;
+								particSIZE = 2; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 							}
 							// First-person settings override any VIEW_MODE values assigned just
 							// above, because this check comes last.
 							if (FIRST_PERSON_VP == true)
 							{
-								viewPortCORRECT = (float) 0.2f;
-								particRNDmagn= (float) 0.3f;
-								particSIZE = (float) 1.8f; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.2f;
+								particRNDmagn= 0.3f;
+								particSIZE = 1.8f; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 							}
 
 							particINIx  = (float)(pX-globalX) + ZX[i]*viewPortCORRECT;
 							particINIy  = (float)(pY-globalY) + ZY[i]*viewPortCORRECT;
-							particTYPE  = (float) 1;
+							particTYPE  = 1;
 							particleINIT = true;
-							particROTATION = (float) 1; 
+							particROTATION = 1; 
 							FLG[i]=0;	
 
 
@@ -243,51 +243,51 @@ namespace Sce.PlayStation.Framework
 
 							if (VIEW_MODE == 2)
 							{
-								viewPortCORRECT = (float) 0.17f;
-								particRNDmagn= (float) 0.6f;
-								particSIZE = (float) 3; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.17f;
+								particRNDmagn= 0.6f;
+								particSIZE = 3; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 							}
 							if (VIEW_MODE == 3)
 							{
-								viewPortCORRECT = (float) 0.4f;
-								particRNDmagn= (float) 0.6f;
-								particSIZE = (float) 3; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.4f;
+								particRNDmagn= 0.6f;
+								particSIZE = 3; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 								
 							}
 							if (VIEW_MODE == 4)
 							{
-								viewPortCORRECT = (float) 0.4f;
-								particRNDmagn= (float) 0.6f;
-								particSIZE = (float) 3; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.4f;
+								particRNDmagn= 0.6f;
+								particSIZE = 3; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 							}
 							if (VIEW_MODE == 5)
 							{
-								viewPortCORRECT = (float) 0.4f;
-								particRNDmagn= (float) 0.6f;
-								particSIZE = (float) 3; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.4f;
+								particRNDmagn= 0.6f;
+								particSIZE = 3; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 							}
 							if (FIRST_PERSON_VP == true)
 							{
-								viewPortCORRECT = (float) 0.46f;
-								particRNDmagn= (float) 0.3f;
-								particSIZE = (float) 2.8f; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.46f;
+								particRNDmagn= 0.3f;
+								particSIZE = 2.8f; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 							}
 
 							particINIx  = (float)(pX-globalX) + ZX[i]*viewPortCORRECT;
 							particINIy  = (float)(pY-globalY) + ZY[i]*viewPortCORRECT;
-							particTYPE  = (float) 1;
+							particTYPE  = 1;
 							particleINIT = true;
-							particROTATION = (float) 1;
+							particROTATION = 1;
 							FLG[i]=0;				
 							
 							exploopVOL = 0.2f;
@@ -307,50 +307,50 @@ namespace Sce.PlayStation.Framework
 							//blok hit
 							if (VIEW_MODE == 2)
 							{
-								viewPortCORRECT = (float) 0.17f;
-								particRNDmagn= (float) 0.6f;
-								particSIZE = (float) 2; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.17f;
+								particRNDmagn= 0.6f;
+								particSIZE = 2; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 							}
 							if (VIEW_MODE == 3)
 							{
-								viewPortCORRECT = (float) 0.4f;
-								particRNDmagn= (float) 0.6f;
-								particSIZE = (float) 2; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.4f;
+								particRNDmagn= 0.6f;
+								particSIZE = 2; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 								
 							}
 							if (VIEW_MODE == 4)
 							{
-								viewPortCORRECT = (float) 0.4f;
-								particRNDmagn= (float) 0.6f;
-								particSIZE = (float) 2; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.4f;
+								particRNDmagn= 0.6f;
+								particSIZE = 2; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 							}
 							if (VIEW_MODE == 5)
 							{
-								viewPortCORRECT = (float) 0.4f;
-								particRNDmagn= (float) 0.6f;
-								particSIZE = (float) 2; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.4f;
+								particRNDmagn= 0.6f;
+								particSIZE = 2; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 							}
 							if (FIRST_PERSON_VP == true)
 							{
-								viewPortCORRECT = (float) 0.5f;
-								particRNDmagn= (float) 0.3f;
-								particSIZE = (float) 2f; 				
-								particSTEP = (float) -0.1f;
-								particAGE = (float) 0.1f;
+								viewPortCORRECT = 0.5f;
+								particRNDmagn= 0.3f;
+								particSIZE = 2f; 				
+								particSTEP = -0.1f;
+								particAGE = 0.1f;
 							}
 							particINIx  = (float)(pX-globalX) + ZX[i]*viewPortCORRECT;
 							particINIy  = (float)(pY-globalY) + ZY[i]*viewPortCORRECT;
-							particTYPE  = (float) 1;
+							particTYPE  = 1;
 							particleINIT = true;
-							particROTATION = (float) 1;
+							particROTATION = 1;
 							FLG[i]=0;			
 							
 							exploopVOL = 0.2f;
@@ -364,40 +364,40 @@ namespace Sce.PlayStation.Framework
 						// distance test.
 						if (VIEW_MODE == 2)
 						{
-							viewPortCORRECT = (float) 0.17f;							
-							particSIZE = (float) 1; 				
-							particAGE = (float) 0.2f;
+							viewPortCORRECT = 0.17f;							
+							particSIZE = 1; 				
+							particAGE = 0.2f;
 						}
 						if (VIEW_MODE == 3)
 						{
-							viewPortCORRECT = (float) 0.43f;							
-							particSIZE = (float) 1; 				
-							particAGE = (float) 0.2f;							
+							viewPortCORRECT = 0.43f;							
+							particSIZE = 1; 				
+							particAGE = 0.2f;							
 						}
 						if (VIEW_MODE == 4)
 						{
-							viewPortCORRECT = (float) 0.43f;							
-							particSIZE = (float) 1; 				
-							particAGE = (float) 0.2f;
+							viewPortCORRECT = 0.43f;							
+							particSIZE = 1; 				
+							particAGE = 0.2f;
 						}
 						if (VIEW_MODE == 5)
 						{
-							viewPortCORRECT = (float) 0.45f;							
-							particSIZE = (float) 1; 				
-							particAGE = (float) 0.2f;
+							viewPortCORRECT = 0.45f;							
+							particSIZE = 1; 				
+							particAGE = 0.2f;
 						}
 						if (FIRST_PERSON_VP == true)
 						{
-							viewPortCORRECT = (float) 0.2f;							
-							particSIZE = (float) 0.5f; 				
-							particAGE = (float) 0.1f;
+							viewPortCORRECT = 0.2f;							
+							particSIZE = 0.5f; 				
+							particAGE = 0.1f;
 						}
 						particINIx  = (float)(OPTI_FX_global) + ZX[i]*viewPortCORRECT;
 						particINIy  = (float)(OPTI_FY_global) + ZY[i]*viewPortCORRECT;
-						particTYPE  = (float) 1;						
-						particSTEP = (float) -0.05f;
+						particTYPE  = 1;						
+						particSTEP = -0.05f;
 						particleINIT = true;
-						particRNDmagn= (float) 0;
+						particRNDmagn= 0;
 						FLG[i]=0;
 											
 						hitVOL = 0.4f;
@@ -446,40 +446,40 @@ namespace Sce.PlayStation.Framework
 					{
 						if (VIEW_MODE == 2)
 						{
-							viewPortCORRECT = (float) 0.17f;							
-							particSIZE = (float) 1; 				
-							particAGE = (float) 0.2f;
+							viewPortCORRECT = 0.17f;							
+							particSIZE = 1; 				
+							particAGE = 0.2f;
 						}
 						if (VIEW_MODE == 3)
 						{
-							viewPortCORRECT = (float) 0.43f;							
-							particSIZE = (float) 0.8f; 				
-							particAGE = (float) 0.2f;							
+							viewPortCORRECT = 0.43f;							
+							particSIZE = 0.8f; 				
+							particAGE = 0.2f;							
 						}
 						if (VIEW_MODE == 4)
 						{
-							viewPortCORRECT = (float) 0.43f;							
-							particSIZE = (float) 1; 				
-							particAGE = (float) 0.2f;
+							viewPortCORRECT = 0.43f;							
+							particSIZE = 1; 				
+							particAGE = 0.2f;
 						}
 						if (VIEW_MODE == 5)
 						{
-							viewPortCORRECT = (float) 0.45f;							
-							particSIZE = (float) 1; 				
-							particAGE = (float) 0.2f;
+							viewPortCORRECT = 0.45f;							
+							particSIZE = 1; 				
+							particAGE = 0.2f;
 						}
 						if (FIRST_PERSON_VP == true)
 						{
-							viewPortCORRECT = (float) 0.2f;							
-							particSIZE = (float) 0.6f; 				
-							particAGE = (float) 0.1f;
+							viewPortCORRECT = 0.2f;							
+							particSIZE = 0.6f; 				
+							particAGE = 0.1f;
 						}
 						particINIx  = (float)(OPTI_FX_global) + ZX[i]*viewPortCORRECT;
 						particINIy  = (float)(OPTI_FY_global) + ZY[i]*viewPortCORRECT;
-						particTYPE  = (float) 1;						
-						particSTEP = (float) -0.05f;
+						particTYPE  = 1;						
+						particSTEP = -0.05f;
 						particleINIT = true;
-						particRNDmagn= (float) 0;
+						particRNDmagn= 0;
 						FLG[i]=0;
 											
 						hitVOL = 0.4f;
@@ -522,45 +522,45 @@ namespace Sce.PlayStation.Framework
 
 									if (VIEW_MODE == 2)
 									{
-										viewPortCORRECT = (float) 0.17f;
-										particTYPE = (float) 1;
-										particSIZE = (float) 1; 				
-										particAGE = (float) 0.1f;
+										viewPortCORRECT = 0.17f;
+										particTYPE = 1;
+										particSIZE = 1; 				
+										particAGE = 0.1f;
 									}
 									if (VIEW_MODE == 3)
 									{
-										viewPortCORRECT = (float) 0.5f;
-										particTYPE = (float) 1;
-										particSIZE = (float) 1; 				
-										particAGE = (float) 0.1f;
+										viewPortCORRECT = 0.5f;
+										particTYPE = 1;
+										particSIZE = 1; 				
+										particAGE = 0.1f;
 										
 									}
 									if (VIEW_MODE == 4)
 									{
-										viewPortCORRECT = (float) 0.5f;
-										particTYPE = (float) 1;
-										particSIZE = (float) 1; 				
-										particAGE = (float) 0.1f;
+										viewPortCORRECT = 0.5f;
+										particTYPE = 1;
+										particSIZE = 1; 				
+										particAGE = 0.1f;
 									}
 									if (VIEW_MODE == 5)
 									{
-										viewPortCORRECT = (float) 0.5f;
-										particTYPE = (float) 1;
-										particSIZE = (float) 1; 				
-										particAGE = (float) 0.1f;
+										viewPortCORRECT = 0.5f;
+										particTYPE = 1;
+										particSIZE = 1; 				
+										particAGE = 0.1f;
 									}
 									if (FIRST_PERSON_VP == true)
 									{
-										viewPortCORRECT = (float) 0.2f;
-										particTYPE = (float) 5;
-										particSIZE = (float) 0.7f; 				
-										particAGE = (float) 0.05f;
+										viewPortCORRECT = 0.2f;
+										particTYPE = 5;
+										particSIZE = 0.7f; 				
+										particAGE = 0.05f;
 									}
 									particINIx  	= (float)(enmFX[ii]) + ZX[i]*viewPortCORRECT;
 									particINIy  	= (float)(enmFY[ii]) + ZY[i]*viewPortCORRECT;
-									particSTEP 		= (float) -0.05f;
+									particSTEP 		= -0.05f;
 									particleINIT	= true;
-									particRNDmagn	= (float) 0;							
+									particRNDmagn	= 0;							
 									NFG = true;
 
 									return;
@@ -598,44 +598,44 @@ namespace Sce.PlayStation.Framework
 
 								if (VIEW_MODE == 2)
 								{
-									viewPortCORRECT = (float) 0.17f;
-									particTYPE = (float) 1;
+									viewPortCORRECT = 0.17f;
+									particTYPE = 1;
 									particSIZE = (float) 1.2; 				
-									particAGE = (float) 0.1f;
+									particAGE = 0.1f;
 								}
 								if (VIEW_MODE == 3)
 								{
-									viewPortCORRECT = (float) 0.35f;
-									particTYPE = (float) 1;
-									particSIZE = (float) 1.2f; 				
-									particAGE = (float) 0.1f;									
+									viewPortCORRECT = 0.35f;
+									particTYPE = 1;
+									particSIZE = 1.2f; 				
+									particAGE = 0.1f;									
 								}
 								if (VIEW_MODE == 4)
 								{
-									viewPortCORRECT = (float) 0.5f;
-									particTYPE = (float) 1;
-									particSIZE = (float) 1.2f; 				
-									particAGE = (float) 0.1f;
+									viewPortCORRECT = 0.5f;
+									particTYPE = 1;
+									particSIZE = 1.2f; 				
+									particAGE = 0.1f;
 								}
 								if (VIEW_MODE == 5)
 								{
-									viewPortCORRECT = (float) 0.5f;
-									particTYPE = (float) 1;
-									particSIZE = (float) 1.2f; 				
-									particAGE = (float) 0.1f;
+									viewPortCORRECT = 0.5f;
+									particTYPE = 1;
+									particSIZE = 1.2f; 				
+									particAGE = 0.1f;
 								}
 								if (FIRST_PERSON_VP == true)
 								{
-									viewPortCORRECT = (float) 0.2f;
-									particTYPE = (float) 5;
-									particSIZE = (float) 0.9f; 				
-									particAGE = (float) 0.05f;
+									viewPortCORRECT = 0.2f;
+									particTYPE = 5;
+									particSIZE = 0.9f; 				
+									particAGE = 0.05f;
 								}
 								particINIx  	= (float)(enmFX[ii]) + ZX[i]*viewPortCORRECT;
 								particINIy  	= (float)(enmFY[ii]) + ZY[i]*viewPortCORRECT;
-								particSTEP 		= (float) -0.05f;
+								particSTEP 		= -0.05f;
 								particleINIT	= true;
-								particRNDmagn	= (float) 0.1f;							
+								particRNDmagn	= 0.1f;							
 								NFG = true;
 
 								return;
@@ -714,50 +714,50 @@ namespace Sce.PlayStation.Framework
 
 									if (VIEW_MODE == 2)
 									{
-										viewPortCORRECT = (float) 0.17f;
-										particRNDmagn= (float) 0.6f;
-										particSIZE = (float) 2.2f; 				
-										particSTEP = (float) -0.05f;
-										particAGE = (float) 0.05f;
+										viewPortCORRECT = 0.17f;
+										particRNDmagn= 0.6f;
+										particSIZE = 2.2f; 				
+										particSTEP = -0.05f;
+										particAGE = 0.05f;
 									}
 									if (VIEW_MODE == 3)
 									{
-										viewPortCORRECT = (float) 0.5f;
-										particRNDmagn= (float) 0.6f;
-										particSIZE = (float) 2.2f; 				
-										particSTEP = (float) -0.05f;
-										particAGE = (float) 0.05f;
+										viewPortCORRECT = 0.5f;
+										particRNDmagn= 0.6f;
+										particSIZE = 2.2f; 				
+										particSTEP = -0.05f;
+										particAGE = 0.05f;
 										
 									}
 									if (VIEW_MODE == 4)
 									{
-										viewPortCORRECT = (float) 0.5f;
-										particRNDmagn= (float) 0.6f;
-										particSIZE = (float) 2.2f; 				
-										particSTEP = (float) -0.05f;
-										particAGE = (float) 0.05f;
+										viewPortCORRECT = 0.5f;
+										particRNDmagn= 0.6f;
+										particSIZE = 2.2f; 				
+										particSTEP = -0.05f;
+										particAGE = 0.05f;
 									}
 									if (VIEW_MODE == 5)
 									{
-										viewPortCORRECT = (float) 0.5f;
-										particRNDmagn= (float) 0.6f;
-										particSIZE = (float) 2.2f; 				
-										particSTEP = (float) -0.05f;
-										particAGE = (float) 0.05f;
+										viewPortCORRECT = 0.5f;
+										particRNDmagn= 0.6f;
+										particSIZE = 2.2f; 				
+										particSTEP = -0.05f;
+										particAGE = 0.05f;
 									}
 									if (FIRST_PERSON_VP == true)
 									{
-										viewPortCORRECT = (float) 0.2f;
-										particRNDmagn= (float) 0.3f;
-										particSIZE = (float) 2.2f; 				
-										particSTEP = (float) -0.05f;
-										particAGE = (float) 0.1f;
+										viewPortCORRECT = 0.2f;
+										particRNDmagn= 0.3f;
+										particSIZE = 2.2f; 				
+										particSTEP = -0.05f;
+										particAGE = 0.1f;
 									}
 									particINIx  	= (float)(eX[ii]) + ZX[i]*viewPortCORRECT;
 									particINIy  	= (float)(eY[ii]) + ZY[i]*viewPortCORRECT;
-									particTYPE  	= (float) 1;
+									particTYPE  	= 1;
 									particleINIT 	= true;
-									particROTATION 	= (float) 1; 
+									particROTATION 	= 1; 
 									NFG = true;
 
 									return;
@@ -814,11 +814,11 @@ namespace Sce.PlayStation.Framework
 									//explotion
 									explXt	= (float) pX;
 									explYt	= (float) pY;
-									explZt	= (float) 0;
+									explZt	= 0;
 									explTYPEt = (int) 9;
 									explMINt = (int) 0;
 									explMAXt = (int) 1;
-									explSPDt = (float) 0.1f;
+									explSPDt = 0.1f;
 									explRt	= (float) angleCALC;
 									EXPLOSION_INIT();
 
@@ -852,11 +852,11 @@ namespace Sce.PlayStation.Framework
 									//explotion
 									explXt	= (float) pX;
 									explYt	= (float) pY;
-									explZt	= (float) 0;
+									explZt	= 0;
 									explTYPEt = (int) 9;
 									explMINt = (int) 0;
 									explMAXt = (int) 1;
-									explSPDt = (float) 0.1f;
+									explSPDt = 0.1f;
 									explRt	= (float) angleCALC;
 									EXPLOSION_INIT();
 											
@@ -894,11 +894,11 @@ namespace Sce.PlayStation.Framework
 									//explotion
 									explXt	= (float) pX;
 									explYt	= (float) pY;
-									explZt	= (float) 0;
+									explZt	= 0;
 									explTYPEt = (int) 9;
 									explMINt = (int) 0;
 									explMAXt = (int) 1;
-									explSPDt = (float) 0.1f;
+									explSPDt = 0.1f;
 									explRt	= (float) angleCALC;
 									EXPLOSION_INIT();
 												
@@ -935,11 +935,11 @@ namespace Sce.PlayStation.Framework
 
 									explXt	= (float) pX;
 									explYt	= (float) pY;
-									explZt	= (float) 0;
+									explZt	= 0;
 									explTYPEt = (int) 9;
 									explMINt = (int) 0;
 									explMAXt = (int) 1;
-									explSPDt = (float) 0.1f;
+									explSPDt = 0.1f;
 									explRt	= (float) angleCALC;
 									EXPLOSION_INIT();
 												
@@ -973,11 +973,11 @@ namespace Sce.PlayStation.Framework
 
 									explXt	= (float) pX;
 									explYt	= (float) pY;
-									explZt	= (float) 0;
+									explZt	= 0;
 									explTYPEt = (int) 9;
 									explMINt = (int) 0;
 									explMAXt = (int) 1;
-									explSPDt = (float) 0.1f;
+									explSPDt = 0.1f;
 									explRt	= (float) angleCALC;
 									EXPLOSION_INIT();
 											
@@ -1005,11 +1005,11 @@ namespace Sce.PlayStation.Framework
 									levelSHOOTS_HITS++;
 									explXt	= (float) pX;
 									explYt	= (float) pY;
-									explZt	= (float) 0;
+									explZt	= 0;
 									explTYPEt = (int) 9;
 									explMINt = (int) 0;
 									explMAXt = (int) 1;
-									explSPDt = (float) 0.1f;
+									explSPDt = 0.1f;
 									explRt	= (float) angleCALC;
 									EXPLOSION_INIT();
 											
@@ -1042,50 +1042,50 @@ namespace Sce.PlayStation.Framework
 														
 								if (VIEW_MODE == 2)
 								{
-									viewPortCORRECT = (float) 0.17f;
-									particRNDmagn= (float) 0.3f;
-									particSIZE = (float) 2.2f; 				
-									particSTEP = (float) -0.05f;
-									particAGE = (float) 0.05f;
+									viewPortCORRECT = 0.17f;
+									particRNDmagn= 0.3f;
+									particSIZE = 2.2f; 				
+									particSTEP = -0.05f;
+									particAGE = 0.05f;
 								}
 								if (VIEW_MODE == 3)
 								{
-									viewPortCORRECT = (float) 0.5f;
-									particRNDmagn= (float) 0.3f;									
-									particSIZE = (float) 2.2f; 				
-									particSTEP = (float) -0.05f;
-									particAGE = (float) 0.05f;
+									viewPortCORRECT = 0.5f;
+									particRNDmagn= 0.3f;									
+									particSIZE = 2.2f; 				
+									particSTEP = -0.05f;
+									particAGE = 0.05f;
 									
 								}
 								if (VIEW_MODE == 4)
 								{
-									viewPortCORRECT = (float) 0.5f;
-									particRNDmagn= (float) 0.3f;
-									particSIZE = (float) 2.2f; 				
-									particSTEP = (float) -0.05f;
-									particAGE = (float) 0.05f;
+									viewPortCORRECT = 0.5f;
+									particRNDmagn= 0.3f;
+									particSIZE = 2.2f; 				
+									particSTEP = -0.05f;
+									particAGE = 0.05f;
 								}
 								if (VIEW_MODE == 5)
 								{
-									viewPortCORRECT = (float) 0.5f;
-									particRNDmagn= (float) 0.3f;
-									particSIZE = (float) 2.2f; 				
-									particSTEP = (float) -0.05f;
-									particAGE = (float) 0.05f;
+									viewPortCORRECT = 0.5f;
+									particRNDmagn= 0.3f;
+									particSIZE = 2.2f; 				
+									particSTEP = -0.05f;
+									particAGE = 0.05f;
 								}
 								if (FIRST_PERSON_VP == true)
 								{
-									viewPortCORRECT = (float) 0.2f;
-									particRNDmagn= (float) 0.3f;
-									particSIZE = (float) 2.2f; 				
-									particSTEP = (float) -0.05f;
-									particAGE = (float) 0.1f;
+									viewPortCORRECT = 0.2f;
+									particRNDmagn= 0.3f;
+									particSIZE = 2.2f; 				
+									particSTEP = -0.05f;
+									particAGE = 0.1f;
 								}
 								particINIx  	= (float)(plyASTx[ii]) + ZX[i]*viewPortCORRECT;
 								particINIy  	= (float)(plyASTy[ii]) + ZY[i]*viewPortCORRECT;
-								particTYPE  	= (float) 1;
+								particTYPE  	= 1;
 								particleINIT 	= true;
-								particROTATION 	= (float) 1; 
+								particROTATION 	= 1; 
 								NFG = true;
 								return;
 							
@@ -1107,42 +1107,42 @@ namespace Sce.PlayStation.Framework
 				{
 					if (VIEW_MODE == 2)
 					{
-						viewPortCORRECT = (float) 0.17f;							
-						particSIZE = (float) 1; 				
-						particAGE = (float) 0.2f;
+						viewPortCORRECT = 0.17f;							
+						particSIZE = 1; 				
+						particAGE = 0.2f;
 					}
 					if (VIEW_MODE == 3)
 					{
-						viewPortCORRECT = (float) 0.25f;							
-						particSIZE = (float) 1; 				
-						particAGE = (float) 0.2f;							
+						viewPortCORRECT = 0.25f;							
+						particSIZE = 1; 				
+						particAGE = 0.2f;							
 					}
 					if (VIEW_MODE == 4)
 					{
-						viewPortCORRECT = (float) 0.25f;							
-						particSIZE = (float) 1; 				
-						particAGE = (float) 0.2f;
+						viewPortCORRECT = 0.25f;							
+						particSIZE = 1; 				
+						particAGE = 0.2f;
 					}
 					if (VIEW_MODE == 5)
 					{
-						viewPortCORRECT = (float) 0.25f;							
-						particSIZE = (float) 1; 				
-						particAGE = (float) 0.2f;
+						viewPortCORRECT = 0.25f;							
+						particSIZE = 1; 				
+						particAGE = 0.2f;
 					}
 					if (FIRST_PERSON_VP == true)
 					{
-						viewPortCORRECT = (float) 0.2f;							
-						particSIZE = (float) 0.5f; 				
-						particAGE = (float) 0.1f;
+						viewPortCORRECT = 0.2f;							
+						particSIZE = 0.5f; 				
+						particAGE = 0.1f;
 					}
 					// This uses OPTI_FX_global and OPTI_FY_global, which are updated only by a
 					// flying shot. The values left from the last shot processed are used.
 					particINIx  = (float)(OPTI_FX_global) + ZX[i]*viewPortCORRECT;
 					particINIy  = (float)(OPTI_FY_global) + ZY[i]*viewPortCORRECT;
-					particTYPE  = (float) 1;						
-					particSTEP = (float) -0.05f;
+					particTYPE  = 1;						
+					particSTEP = -0.05f;
 					particleINIT = true;
-					particRNDmagn= (float) 0;
+					particRNDmagn= 0;
 					FLG[i]=0;
 						
 				}

@@ -401,7 +401,7 @@ namespace Sce.PlayStation.Framework
 								if (astFF[zz1] < astFFmax-3)
 								{
 									// RENDER the bomb
-									p.SetPositionOffset(0.0f,0.0f,0.0f,1.6f*(int)grid_scale);
+									p.SetPositionOffset(0.0f,0.0f,0.0f,1.6f*grid_scale);
 									Matrix4 matW9 = Matrix4.Translation(new Vector3(UU,0.0f,VV)) *  Matrix4.RotationXyz(0.0f, asterRY, asterRY);
 									Bomb.SetWorldMatrix(ref matW9);
 									Bomb.Update();	
@@ -491,7 +491,7 @@ namespace Sce.PlayStation.Framework
 					//BASE BASTER
 					if (ID0 == 96.0f) //MODEL IS (192,192,3)*asSC //sizeMOD [ X, Y, Z ]
 					{
-						p.SetPositionOffset(0.0f,0.0f,0.0f,asSC*(int)grid_scale);
+						p.SetPositionOffset(0.0f,0.0f,0.0f,asSC*grid_scale);
 		        	    	Matrix4 matW = Matrix4.Translation(new Vector3(UU,assetZflat,VV)) * Matrix4.RotationXyz(tAv, FMath.Radians(ID1), 0.0f);
 						Bomb.SetWorldMatrix(ref matW);
 						Bomb.Update();	
@@ -500,7 +500,7 @@ namespace Sce.PlayStation.Framework
 					//SOLAR PANEL2 (sc-100) modified
 					if (ID0 == 95.0f) //MODEL IS (192,192,3)*asSC //sizeMOD [ X, Y, Z ]
 					{
-						p.SetPositionOffset(0.0f,0.0f,0.0f,asSC*(int)grid_scale);
+						p.SetPositionOffset(0.0f,0.0f,0.0f,asSC*grid_scale);
 		        	    	// Solar models are turned back by 270 degrees from the stored cell
 		        	    	// angle; turrets and the bomb use the angle as stored.
 		        	    	Matrix4 matW = Matrix4.Translation(new Vector3(UU,assetZflat,VV)) * Matrix4.RotationXyz(tAv, FMath.Radians(ID1-270.0f), 0.0f);
@@ -511,7 +511,7 @@ namespace Sce.PlayStation.Framework
 					//SOLAR PANEL (sc-50) modified
 					if (ID0 == 94.0f) //MODEL IS (192,192,3)*asSC //sizeMOD [ X, Y, Z ]
 					{
-						p.SetPositionOffset(0.0f,0.0f,0.0f,asSC*(int)grid_scale);
+						p.SetPositionOffset(0.0f,0.0f,0.0f,asSC*grid_scale);
 		        	    	Matrix4 matW = Matrix4.Translation(new Vector3(UU,assetZflat,VV)) * Matrix4.RotationXyz(tAv, FMath.Radians(ID1-270.0f), 0.0f);
 						SolarPanel.SetWorldMatrix(ref matW);
 						SolarPanel.Update();	
@@ -520,7 +520,7 @@ namespace Sce.PlayStation.Framework
 					//TURRET3 (no change in scaling) modified
 					if (ID0 == 93.0f) //MODEL IS (192,192,53)*trSC //sizeMOD [ X, Y, Z ]
 					{
-						p.SetPositionOffset(0.0f,0.0f,0.0f,trSC*(int)grid_scale);
+						p.SetPositionOffset(0.0f,0.0f,0.0f,trSC*grid_scale);
 		        	    	Matrix4 matW = Matrix4.Translation(new Vector3(UU,turretZ,VV)) * Matrix4.RotationXyz(tAv, FMath.Radians(ID1), 0.0f); 
 						Turret3.SetWorldMatrix(ref matW);
 						Turret3.Update();	
@@ -528,7 +528,7 @@ namespace Sce.PlayStation.Framework
 						
 						// The base is drawn a second time with a z offset of 0.5 under the turret
 						// head at the same angle.
-						p.SetPositionOffset(0.0f,0.0f,0.5f,trSC*(int)grid_scale); //fixed for ship-related turrets - only y-axis rotation
+						p.SetPositionOffset(0.0f,0.0f,0.5f,trSC*grid_scale); //fixed for ship-related turrets - only y-axis rotation
 					Matrix4 matW2 = Matrix4.Translation(new Vector3(UU,turretZ,VV)) * Matrix4.RotationXyz(tAv, FMath.Radians(ID1), 0.0f); 
 						TurretBase.SetWorldMatrix(ref matW2);
 						TurretBase.Update();	
@@ -537,13 +537,13 @@ namespace Sce.PlayStation.Framework
 					//TURRET2 (no change in scaling) modified
 					if (ID0 == 92.0f) //MODEL IS (192,192,53)*trSC //sizeMOD [ X, Y, Z ]
 					{
-						p.SetPositionOffset(0.0f,0.0f,0.0f,trSC*(int)grid_scale);
+						p.SetPositionOffset(0.0f,0.0f,0.0f,trSC*grid_scale);
 		        	    	Matrix4 matW = Matrix4.Translation(new Vector3(UU,turretZ,VV)) * Matrix4.RotationXyz(tAv, FMath.Radians(ID1), 0.0f); 
 						Turret.SetWorldMatrix(ref matW);
 						Turret.Update();	
 						Turret.Draw(graphics,program);
 						
-						p.SetPositionOffset(0.0f,0.0f,0.5f,trSC*(int)grid_scale); //fixed for ship-related turrets - only y-axis rotation
+						p.SetPositionOffset(0.0f,0.0f,0.5f,trSC*grid_scale); //fixed for ship-related turrets - only y-axis rotation
 						Matrix4 matW2 = Matrix4.Translation(new Vector3(UU,turretZ,VV)) * Matrix4.RotationXyz(tAv, FMath.Radians(ID1), 0.0f);
 						TurretBase.SetWorldMatrix(ref matW2); 
 						TurretBase.Update();	
@@ -552,13 +552,13 @@ namespace Sce.PlayStation.Framework
 					//TURRET1 (no change in scaling) modified
 					if (ID0 == 91.0f) //MODEL IS (192,192,53)*trSC //sizeMOD [ X, Y, Z ]
 					{
-						p.SetPositionOffset(0.0f,0.0f,0.0f,trSC*(int)grid_scale);
+						p.SetPositionOffset(0.0f,0.0f,0.0f,trSC*grid_scale);
 		        	    	Matrix4 matW = Matrix4.Translation(new Vector3(UU,turretZ,VV)) * Matrix4.RotationXyz(tAv, FMath.Radians(ID1), 0.0f); 
 						Turret4.SetWorldMatrix(ref matW);
 						Turret4.Update();	
 						Turret4.Draw(graphics,program);
 						
-						p.SetPositionOffset(0.0f,0.0f,0.5f,trSC*(int)grid_scale); //fixed for ship-related turrets - only y-axis rotation
+						p.SetPositionOffset(0.0f,0.0f,0.5f,trSC*grid_scale); //fixed for ship-related turrets - only y-axis rotation
 						Matrix4 matW2 = Matrix4.Translation(new Vector3(UU,turretZ,VV)) * Matrix4.RotationXyz(tAv, FMath.Radians(ID1), 0.0f);
 						TurretBase.SetWorldMatrix(ref matW2); 
 						TurretBase.Update();	
@@ -566,26 +566,26 @@ namespace Sce.PlayStation.Framework
 					}
 				}
 				//HOME BASE
-				p.SetPositionOffset(0.0f,0.0f,0.0f,3.0f*(int)grid_scale);
-				Matrix4 matW1 = Matrix4.Translation(new Vector3(baseX+mapGLOBALx,(-1.7f)*(int)grid_scale,baseY+mapGLOBALy)) * Matrix4.RotationXyz(FMath.Radians(180.0f), FMath.Radians(0.0f), FMath.Radians(0.0f)); 
+				p.SetPositionOffset(0.0f,0.0f,0.0f,3.0f*grid_scale);
+				Matrix4 matW1 = Matrix4.Translation(new Vector3(baseX+mapGLOBALx,(-1.7f)*grid_scale,baseY+mapGLOBALy)) * Matrix4.RotationXyz(FMath.Radians(180.0f), FMath.Radians(0.0f), FMath.Radians(0.0f)); 
 				Homebase.SetWorldMatrix(ref matW1);
 				Homebase.Update();	
 				Homebase.Draw(graphics,program);
 				
-				Matrix4 matW10 = Matrix4.Translation(new Vector3(baseX+mapGLOBALx,-2*(int)grid_scale,baseY+mapGLOBALy)) * Matrix4.RotationXyz(FMath.Radians(0.0f), FMath.Radians(0.0f), FMath.Radians(0.0f));
-				p.SetPositionOffset(0.0f,0.0f,0.0f,3.7f*(int)grid_scale); //fixed pivot to produce deep circular slot for asset mount
+				Matrix4 matW10 = Matrix4.Translation(new Vector3(baseX+mapGLOBALx,-2*grid_scale,baseY+mapGLOBALy)) * Matrix4.RotationXyz(FMath.Radians(0.0f), FMath.Radians(0.0f), FMath.Radians(0.0f));
+				p.SetPositionOffset(0.0f,0.0f,0.0f,3.7f*grid_scale); //fixed pivot to produce deep circular slot for asset mount
 				HomeBaseMount.SetWorldMatrix(ref matW10);
 				HomeBaseMount.Update();	
 				HomeBaseMount.Draw(graphics,program);						
 				//------------------
-				p.SetPositionOffset(0.0f,0.0f,6.0f,8.8f*(int)grid_scale); //intermediate asset mount disc
+				p.SetPositionOffset(0.0f,0.0f,6.0f,8.8f*grid_scale); //intermediate asset mount disc
 				homebaseINTER.SetWorldMatrix(ref matW10);
 				homebaseINTER.Update();	
 				homebaseINTER.Draw(graphics,program);								
 						
 				//HOME BASE2 (TOP PLANE)
 				Matrix4 matW3 = Matrix4.Translation(new Vector3(baseX+mapGLOBALx,-2.0f,baseY+mapGLOBALy)) * Matrix4.RotationXyz(FMath.Radians(180.0f), FMath.Radians(0.0f), FMath.Radians(0.0f)); 
-				p.SetPositionOffset(0.0f,0.0f,-2.2f,pSc*2.0f*(int)grid_scale);
+				p.SetPositionOffset(0.0f,0.0f,-2.2f,pSc*2.0f*grid_scale);
 				HomebaseTOP.SetWorldMatrix(ref matW3);
 				HomebaseTOP.Update();	
 				HomebaseTOP.Draw(graphics,program);
