@@ -193,25 +193,25 @@ public void italianSHORT ()
 
 			textSHIFT=76;
 			textxx = 425;
-			SampleDraw.DrawText("Sommario:", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 130 - textSHIFT );
-			SampleDraw.DrawText("-Il Radar è essenziale per completare i livelli, tutte le posizioni importanti sono contrassegnati!", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 - 90 - textSHIFT );
-			SampleDraw.DrawText("-Torrette montate su rotaia sono alimentati dalla Homebase ed il loro consumo di corrente", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 - 70 - textSHIFT );
-			SampleDraw.DrawText("  dipende da danni che possono arrecare.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 - 50 - textSHIFT );
-			SampleDraw.DrawText("-Base del nemico deflettore può essere disattivato tenendo tutti Generatore Aste spento!.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 - 30 - textSHIFT );
-			SampleDraw.DrawText("-Mantenere Generatore Aste off consentirà Medusa Craft miniera per l'accesso alle risorse.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 - 10 - textSHIFT );
-			SampleDraw.DrawText("  Medusa verranno automaticamente spediti quando il giocatore si accumulano 50 punti", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 10 - textSHIFT );
-			SampleDraw.DrawText("  (barra blu) sul nemico (barra rossa).", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 30 - textSHIFT );
-			SampleDraw.DrawText("-Dirottato Medusa da diporto può prendere ordini - premere e tenere premuto QUADRATO", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 50 - textSHIFT );
-			SampleDraw.DrawText("  quando disponibile.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 70 - textSHIFT );
-			SampleDraw.DrawText("-Quando la distribuzione Sentry torrette con Medusa Craft solo punti di massa possono", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 90 - textSHIFT );
-			SampleDraw.DrawText("  essere selezionati - area di sfondo sotto lettera 'M' in Meduse Craft barra di energia diventa", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 110 - textSHIFT );
-			SampleDraw.DrawText("  verde o il menu per l'ordine non verrà visualizzato.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 130 - textSHIFT );
-			SampleDraw.DrawText("-Medusa dell'artigianato si auto-rifornimento Sentry torrette quando si esauriscono le", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 150 - textSHIFT );
-			SampleDraw.DrawText("  munizioni.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 170 - textSHIFT );
-			SampleDraw.DrawText("-Se il livello contiene Generatore Aste e altri dispositivi, come nemico, i Radar Bomba prese o", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 190 - textSHIFT );
-			SampleDraw.DrawText("  Gravità Amplificatori, questi devono essere trattati prima del nemico deflettore potrebbe", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 210 - textSHIFT );
-			SampleDraw.DrawText("  essere disattivata!", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 230 - textSHIFT );
-			SampleDraw.DrawText("-Una volta un'opzione o l'aggiornamento è disponibile, sarà affidato al livello successivo.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 250 - textSHIFT );
+			SampleDraw.DrawText("Sommario:", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 130 - textSHIFT );
+			SampleDraw.DrawText("-Il Radar è essenziale per completare i livelli, tutte le posizioni importanti sono contrassegnati!", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 - 90 - textSHIFT );
+			SampleDraw.DrawText("-Torrette montate su rotaia sono alimentati dalla Homebase ed il loro consumo di corrente", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 - 70 - textSHIFT );
+			SampleDraw.DrawText("  dipende da danni che possono arrecare.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 - 50 - textSHIFT );
+			SampleDraw.DrawText("-Base del nemico deflettore può essere disattivato tenendo tutti Generatore Aste spento!.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 - 30 - textSHIFT );
+			SampleDraw.DrawText("-Mantenere Generatore Aste off consentirà Medusa Craft miniera per l'accesso alle risorse.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 - 10 - textSHIFT );
+			SampleDraw.DrawText("  Medusa verranno automaticamente spediti quando il giocatore si accumulano 50 punti", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 10 - textSHIFT );
+			SampleDraw.DrawText("  (barra blu) sul nemico (barra rossa).", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 30 - textSHIFT );
+			SampleDraw.DrawText("-Dirottato Medusa da diporto può prendere ordini - premere e tenere premuto QUADRATO", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 50 - textSHIFT );
+			SampleDraw.DrawText("  quando disponibile.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 70 - textSHIFT );
+			SampleDraw.DrawText("-Quando la distribuzione Sentry torrette con Medusa Craft solo punti di massa possono", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 90 - textSHIFT );
+			SampleDraw.DrawText("  essere selezionati - area di sfondo sotto lettera 'M' in Meduse Craft barra di energia diventa", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 110 - textSHIFT );
+			SampleDraw.DrawText("  verde o il menu per l'ordine non verrà visualizzato.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 130 - textSHIFT );
+			SampleDraw.DrawText("-Medusa dell'artigianato si auto-rifornimento Sentry torrette quando si esauriscono le", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 150 - textSHIFT );
+			SampleDraw.DrawText("  munizioni.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 170 - textSHIFT );
+			SampleDraw.DrawText("-Se il livello contiene Generatore Aste e altri dispositivi, come nemico, i Radar Bomba prese o", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 190 - textSHIFT );
+			SampleDraw.DrawText("  Gravità Amplificatori, questi devono essere trattati prima del nemico deflettore potrebbe", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 210 - textSHIFT );
+			SampleDraw.DrawText("  essere disattivata!", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 230 - textSHIFT );
+			SampleDraw.DrawText("-Una volta un'opzione o l'aggiornamento è disponibile, sarà affidato al livello successivo.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx-mainmenupolar, graphics.Screen.Height/2 + 250 - textSHIFT );
 		}
 
 		if (showPLANETnum == 30)
@@ -230,28 +230,28 @@ public void italianSHORT ()
 			SampleDraw.FillRect(0x220000CC, graphics.Screen.Width/2 - menu1var*2 + gbarcolor2, graphics.Screen.Height/2 - menu1var - 20 + gbarcolor2 + gbarcolor, menu1var*4 - gbarcolor2*2, menu1var*2 - gbarcolor2*2 + 40);
 			SampleDraw.FillRect(0x99000000, graphics.Screen.Width/2 - menu1var*2 + gbarcolor3, graphics.Screen.Height/2 - menu1var - 20 + gbarcolor3 + gbarcolor, menu1var*4 - gbarcolor3*2, menu1var*2 - gbarcolor3*2 + 40);
 
-			SampleDraw.DrawText("I livelli degli obiettivi:", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 150 - textSHIFT );
-			SampleDraw.DrawText("LIVELLO UNO: Distribuire 3 bombe a posizioni indicate sul radar.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 110 - textSHIFT );
-			SampleDraw.DrawText("                    Tutti i nemici devono essere distrutte.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 90 - textSHIFT );
-			SampleDraw.DrawText("LIVELLO DUE: Distruggere 2 Stazioni Radar, distribuire 1 Bomba.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 70 - textSHIFT );
-			SampleDraw.DrawText("                    Tutti i nemici devono essere distrutte. ", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 50 - textSHIFT );
-			SampleDraw.DrawText("LIVELLO TRE: Base livello di difesa.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 30 - textSHIFT );
-			SampleDraw.DrawText("LIVELLO QUATTRO: Distruggi 2 Gravità Amplificatori e consegnare 2 Bombe.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 10 - textSHIFT );
-			SampleDraw.DrawText("LIVELLO CINQUE: Controllo 2 Generatori, distruggere Base nemica.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 10 - textSHIFT );
-			SampleDraw.DrawText("LIVELLO SEI: Base livello di difesa.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 30 - textSHIFT );
-			SampleDraw.DrawText("LIVELLO SETTE: Distruggi 1 Amplificatore Gravity , 1 Radar e distribuire 1 Bomba.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 50 - textSHIFT );
-			SampleDraw.DrawText("                    Controllo 2 Generatori, distruggere Base nemica.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 70 - textSHIFT );
-			SampleDraw.DrawText("LIVELLO OTTO: Distruggere Gravità Amplificatore, offrono 4 Bombe.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 90 - textSHIFT );
-			SampleDraw.DrawText("                    Controllo 3 Generatori, distruggere Base nemica.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 110 - textSHIFT );
-			SampleDraw.DrawText("LIVELLO NOVE: Base livello di difesa.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 130 - textSHIFT);
-			SampleDraw.DrawText("LIVELLO DIECI: LA VOSTRA ESPERIENZA VI POTRÀ AIUTARE QUI!", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 150 - textSHIFT);
-			SampleDraw.DrawText("__________________________________________________________________________________", (uint)0xFF00FF00, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 170 - textSHIFT);
-			SampleDraw.DrawText("", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 190 - textSHIFT);
-			SampleDraw.DrawText("                                   Grazie per aver acquistato il gioco.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 210 - textSHIFT );
-			SampleDraw.DrawText("        Non esitare a contattarmi per eventuali problemi, domande o suggerimenti.", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 230 - textSHIFT );
-			SampleDraw.DrawText("    Un sacco di duro lavoro è andato nella creazione di questo gioco e se vi piace e", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 250 - textSHIFT );
-			SampleDraw.DrawText("    trovare un minuto di tempo libero, si prega. Grazie ancora per il vostro sostegno!", (uint)0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 270 - textSHIFT );
-			SampleDraw.DrawText("__________________________________________________________________________________ ", (uint)0xFF00FF00, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 290 - textSHIFT);
+			SampleDraw.DrawText("I livelli degli obiettivi:", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 150 - textSHIFT );
+			SampleDraw.DrawText("LIVELLO UNO: Distribuire 3 bombe a posizioni indicate sul radar.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 110 - textSHIFT );
+			SampleDraw.DrawText("                    Tutti i nemici devono essere distrutte.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 90 - textSHIFT );
+			SampleDraw.DrawText("LIVELLO DUE: Distruggere 2 Stazioni Radar, distribuire 1 Bomba.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 70 - textSHIFT );
+			SampleDraw.DrawText("                    Tutti i nemici devono essere distrutte. ", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 50 - textSHIFT );
+			SampleDraw.DrawText("LIVELLO TRE: Base livello di difesa.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 30 - textSHIFT );
+			SampleDraw.DrawText("LIVELLO QUATTRO: Distruggi 2 Gravità Amplificatori e consegnare 2 Bombe.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 - 10 - textSHIFT );
+			SampleDraw.DrawText("LIVELLO CINQUE: Controllo 2 Generatori, distruggere Base nemica.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 10 - textSHIFT );
+			SampleDraw.DrawText("LIVELLO SEI: Base livello di difesa.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 30 - textSHIFT );
+			SampleDraw.DrawText("LIVELLO SETTE: Distruggi 1 Amplificatore Gravity , 1 Radar e distribuire 1 Bomba.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 50 - textSHIFT );
+			SampleDraw.DrawText("                    Controllo 2 Generatori, distruggere Base nemica.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 70 - textSHIFT );
+			SampleDraw.DrawText("LIVELLO OTTO: Distruggere Gravità Amplificatore, offrono 4 Bombe.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 90 - textSHIFT );
+			SampleDraw.DrawText("                    Controllo 3 Generatori, distruggere Base nemica.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 110 - textSHIFT );
+			SampleDraw.DrawText("LIVELLO NOVE: Base livello di difesa.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 130 - textSHIFT);
+			SampleDraw.DrawText("LIVELLO DIECI: LA VOSTRA ESPERIENZA VI POTRÀ AIUTARE QUI!", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 150 - textSHIFT);
+			SampleDraw.DrawText("__________________________________________________________________________________", 0xFF00FF00, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 170 - textSHIFT);
+			SampleDraw.DrawText("", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 190 - textSHIFT);
+			SampleDraw.DrawText("                                   Grazie per aver acquistato il gioco.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 210 - textSHIFT );
+			SampleDraw.DrawText("        Non esitare a contattarmi per eventuali problemi, domande o suggerimenti.", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 230 - textSHIFT );
+			SampleDraw.DrawText("    Un sacco di duro lavoro è andato nella creazione di questo gioco e se vi piace e", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 250 - textSHIFT );
+			SampleDraw.DrawText("    trovare un minuto di tempo libero, si prega. Grazie ancora per il vostro sostegno!", 0xFFFFFFFF, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 270 - textSHIFT );
+			SampleDraw.DrawText("__________________________________________________________________________________ ", 0xFF00FF00, graphics.Screen.Width/2 - textxx, graphics.Screen.Height/2 + 290 - textSHIFT);
 		}
 
 }

@@ -69,31 +69,31 @@ namespace Sce.PlayStation.Framework
             if (!RELEASE_MODE)
             {
                 str = ((int)agressivityMETER).ToString();
-                SampleDraw.DrawText(str, (uint)0xFF3333FF, 4, graphics.Screen.Height - 22);
+                SampleDraw.DrawText(str, 0xFF3333FF, 4, graphics.Screen.Height - 22);
                 // Each text sprite is removed right after it is drawn, so changing numbers do not
                 // keep a sprite for every value shown.
                 SampleDraw.RemoveSprite(str);
 
                 str = enemyBASEresourceBLUE.ToString();
-                SampleDraw.DrawText(str, (uint)0xFFFFFFFF, 80, 0);
+                SampleDraw.DrawText(str, 0xFFFFFFFF, 80, 0);
                 SampleDraw.RemoveSprite(str);
 
                 // ASTEROIDS MODE
                 if (TURRET_CONTROL)
                 {
                     str = ASTEROIDS_MODE_STEP_COUNTER.ToString();
-                    SampleDraw.DrawText(str, (uint)0xFFFFFFFF, graphics.Screen.Width / 2, 5);
+                    SampleDraw.DrawText(str, 0xFFFFFFFF, graphics.Screen.Width / 2, 5);
                     SampleDraw.RemoveSprite(str);
                 }
                 else
                 {
                     // RED
                     str = LEVEL_ENEMIES_LEFT.ToString();
-                    SampleDraw.DrawText(str, (uint)0xFFFF0000, (graphics.Screen.Width / 2) + 20, 20);
+                    SampleDraw.DrawText(str, 0xFFFF0000, (graphics.Screen.Width / 2) + 20, 20);
                     SampleDraw.RemoveSprite(str);
                     //BLUE
                     str = LEVEL_TASKS_LEFT.ToString();
-                    SampleDraw.DrawText(str, (uint)0xFF0000FF, (graphics.Screen.Width / 2) - 35, 20);
+                    SampleDraw.DrawText(str, 0xFF0000FF, (graphics.Screen.Width / 2) - 35, 20);
                     SampleDraw.RemoveSprite(str);
                 }
             }
@@ -134,21 +134,21 @@ namespace Sce.PlayStation.Framework
             // WEAPONS LOADOUT
             if (secondaryWEAPONcount > 0)
             {
-                if (secondaryWEAPON == 1) SampleDraw.DrawText("M1:", (uint)0xFF3333FF, (graphics.Screen.Width - 57) - nK, 0);
-                if (secondaryWEAPON == 2) SampleDraw.DrawText("M2: ", (uint)0xFF3333FF, (graphics.Screen.Width - 57) - nK, 0);
-                if (secondaryWEAPON == 3) SampleDraw.DrawText("M3:  ", (uint)0xFF3333FF, (graphics.Screen.Width - 57) - nK, 0);
+                if (secondaryWEAPON == 1) SampleDraw.DrawText("M1:", 0xFF3333FF, (graphics.Screen.Width - 57) - nK, 0);
+                if (secondaryWEAPON == 2) SampleDraw.DrawText("M2: ", 0xFF3333FF, (graphics.Screen.Width - 57) - nK, 0);
+                if (secondaryWEAPON == 3) SampleDraw.DrawText("M3:  ", 0xFF3333FF, (graphics.Screen.Width - 57) - nK, 0);
                 // Each label width differs, so the x offsets keep the count at Width-18 lined up
                 // after the label.
-                if (secondaryWEAPON == 4) SampleDraw.DrawText("R:", (uint)0xFF3333FF, (graphics.Screen.Width - 43) - nK, 0);
+                if (secondaryWEAPON == 4) SampleDraw.DrawText("R:", 0xFF3333FF, (graphics.Screen.Width - 43) - nK, 0);
 
                 // Weapon 5 shows only the "EMP" label, with no count.
                 if (secondaryWEAPON != 5)
                 {
                     str = secondaryWEAPONcount.ToString();
-                    SampleDraw.DrawText(str, (uint)0xFF3333FF, (graphics.Screen.Width - 18) - nK, 0);
+                    SampleDraw.DrawText(str, 0xFF3333FF, (graphics.Screen.Width - 18) - nK, 0);
                 }
 
-                if (secondaryWEAPON == 5) SampleDraw.DrawText("EMP", (uint)0xFF33FF33, (graphics.Screen.Width - 47) - nK, 0);
+                if (secondaryWEAPON == 5) SampleDraw.DrawText("EMP", 0xFF33FF33, (graphics.Screen.Width - 47) - nK, 0);
             }
 
 
@@ -259,8 +259,8 @@ namespace Sce.PlayStation.Framework
                 {
                     // Switching between white and red text depending on eR2 makes the warning
                     // flash.
-                    if (eR2 > 2) SampleDraw.DrawText("WARNING:  FORCE FIELD DETECTED, GRAVITY STABILISER DEACTIVATED!!!", (uint)0xFFFFFFFF, halfWIDTH - 380, graphics.Screen.Height - 30);
-                    else SampleDraw.DrawText("WARNING:  FORCE FIELD DETECTED, GRAVITY STABILISER DEACTIVATED!!! ", (uint)0xFFFF0000, halfWIDTH - 380, graphics.Screen.Height - 30);
+                    if (eR2 > 2) SampleDraw.DrawText("WARNING:  FORCE FIELD DETECTED, GRAVITY STABILISER DEACTIVATED!!!", 0xFFFFFFFF, halfWIDTH - 380, graphics.Screen.Height - 30);
+                    else SampleDraw.DrawText("WARNING:  FORCE FIELD DETECTED, GRAVITY STABILISER DEACTIVATED!!! ", 0xFFFF0000, halfWIDTH - 380, graphics.Screen.Height - 30);
                 }
             }
 
@@ -398,7 +398,7 @@ namespace Sce.PlayStation.Framework
                         SampleDraw.FillRect(0xAA0000FF, fwxFLOW1 + 0, fwyFLOW1 - 2 + 100 - plyENERGY, 10, plyENERGY);
                         plyENERGY = plyASTpwrlev[plyMaxASSET + 1];
                         SampleDraw.FillRect(0xAAFF0000, fwxFLOW1 + 12, fwyFLOW1 - 2 + 100 - plyENERGY, 10, plyENERGY);
-                        SampleDraw.DrawText("1  ", (uint)0xFFFFFFFF, fwxFLOW1 + 1 * 3, fwyFLOW1 + 99);
+                        SampleDraw.DrawText("1  ", 0xFFFFFFFF, fwxFLOW1 + 1 * 3, fwyFLOW1 + 99);
                     }
 
                     // ROCKET XP+
@@ -410,7 +410,7 @@ namespace Sce.PlayStation.Framework
                         SampleDraw.FillRect(0xAA0000FF, fwxFLOW1 + 0, fwyFLOW1 - 2 + 100 - plyENERGY, 10, plyENERGY);
                         plyENERGY = plyASTpwrlev[plyMaxASSET + 2];
                         SampleDraw.FillRect(0xAAFF0000, fwxFLOW1 + 12, fwyFLOW1 - 2 + 100 - plyENERGY, 10, plyENERGY);
-                        SampleDraw.DrawText("2  ", (uint)0xFFFFFFFF, fwxFLOW1 + 1 * 4, fwyFLOW1 + 99);
+                        SampleDraw.DrawText("2  ", 0xFFFFFFFF, fwxFLOW1 + 1 * 4, fwyFLOW1 + 99);
                     }
 
                     // ROCKET EMP
@@ -422,7 +422,7 @@ namespace Sce.PlayStation.Framework
                         SampleDraw.FillRect(0xAA0000FF, fwxFLOW1 + 0, fwyFLOW1 - 2 + 100 - plyENERGY, 10, plyENERGY);
                         plyENERGY = plyASTpwrlev[plyMaxASSET + 3];
                         SampleDraw.FillRect(0xAAFF0000, fwxFLOW1 + 12, fwyFLOW1 - 2 + 100 - plyENERGY, 10, plyENERGY);
-                        SampleDraw.DrawText("3  ", (uint)0xFFFFFFFF, fwxFLOW1 + 1 * 4, fwyFLOW1 + 99);
+                        SampleDraw.DrawText("3  ", 0xFFFFFFFF, fwxFLOW1 + 1 * 4, fwyFLOW1 + 99);
                     }
                 }
             }

@@ -1,3 +1,4 @@
+using Sce.PlayStation.Framework;
 using Xunit;
 
 namespace Cosmos.Tests
@@ -23,7 +24,7 @@ namespace Cosmos.Tests
 			{
 				var game = player.Game;
 				var taskCells = Enumerable.Range(0, Sce.PlayStation.Framework.GameFrameworkCosmos.taskMAX).Where(k => game.taskTYPE[k] == 1 || game.taskTYPE[k] == 2 || game.taskTYPE[k] == 3)
-					.Select(k => ((game.taskX[k] - 2) / 4 + 149, (game.taskY[k] - 2) / 4 + 149));
+					.Select(k => ((game.taskX[k] - 2) / 4 + GameFrameworkCosmos.levelmid, (game.taskY[k] - 2) / 4 + GameFrameworkCosmos.levelmid));
 				Assert.Equal(tasks, Cells(taskCells));
 				Assert.Equal(tasks == "" ? 0 : tasks.Split(' ').Length, game.LEVEL_TASKS_LEFT);
 				var rodCells = Enumerable.Range(0, rods == "" ? 0 : game.TOTAL_CONTROLLED_POINTS)

@@ -70,7 +70,7 @@ namespace Cosmos.Tests
 		}
 
 		/// The world coordinate of a map cell's centre.
-		public static float World(int cell) { return (cell - 149) * 4 + 2; }
+		public static float World(int cell) { return (cell - GameFrameworkCosmos.levelmid) * 4 + 2; }
 
 		/// Puts the ship at the centre of map cell (x, y), facing up the map.
 		public void ShipAt(int x, int y)
