@@ -1258,7 +1258,6 @@ namespace Sce.PlayStation.Framework
 										astCOLLISION[y]=6;
 										collisionDETECTsoundONLY = true;
 
-										MOVang = (float)MOVang;
 										MOVspeed = 0.0300f;
 										astZX[y] = (float)(Math.Sin (MOVang) * MOVspeed);
 										astZY[y] = (float)(Math.Cos (MOVang) * MOVspeed);
@@ -1431,7 +1430,6 @@ namespace Sce.PlayStation.Framework
 								astCOLLISION[y]=6;
 								collisionDETECT = true;
 								
-								MOVang = (float)MOVang;
 								MOVspeed = 0.0300f;
 								astZX[y] = (float)(Math.Sin (MOVang) * MOVspeed);
 								astZY[y] = (float)(Math.Cos (MOVang) * MOVspeed);
@@ -1575,7 +1573,6 @@ namespace Sce.PlayStation.Framework
 								astCOLLISION[y]=6;
 								collisionDETECT = true;
 									
-								MOVang = (float)MOVang;
 								MOVspeed = 0.0300f;
 								astZX[y] = (float)(Math.Sin (MOVang) * MOVspeed);
 								astZY[y] = (float)(Math.Cos (MOVang) * MOVspeed);
@@ -1786,7 +1783,6 @@ namespace Sce.PlayStation.Framework
 								if (plyASTx[z] < collOUTx + collDist && plyASTx[z] > collOUTx - collDist && plyASTy[z] < collOUTy + collDist && plyASTy[z] > collOUTy - collDist) {
 									astCOLLISION[y]=6;
 									collisionDETECTsoundONLY = true;
-									MOVang = (float)MOVang;
 									MOVspeed = 0.0100f;
 									astZX[y] = (float)(Math.Sin(MOVang) * MOVspeed);
 									astZY[y] = (float)(Math.Cos(MOVang) * MOVspeed);
@@ -1825,7 +1821,6 @@ namespace Sce.PlayStation.Framework
 									astCOLLISION[y]=6;
 									collisionDETECTsoundONLY = true;
 									
-									MOVang = (float)MOVang;
 									MOVspeed = 0.0100f;
 									astZX[y] = (float)(Math.Sin (MOVang) * MOVspeed);
 									astZY[y] = (float)(Math.Cos (MOVang) * MOVspeed);
@@ -1980,7 +1975,6 @@ namespace Sce.PlayStation.Framework
 								astCOLLISION[y]=6;
 								collisionDETECT = true;
 									
-								MOVang = (float)MOVang;
 								MOVspeed = 0.0300f;
 								astZX[y] = (float)(Math.Sin (MOVang) * MOVspeed);
 								astZY[y] = (float)(Math.Cos (MOVang) * MOVspeed);

@@ -65,7 +65,7 @@ namespace Sce.PlayStation.Framework
 			mapSELECTfx = (float)Math.Sin((double)rrr) * 4.0f;
 			mapX = (float)(mapGLOBALx * grid_size);
 			mapY = (float)(mapGLOBALy * grid_size);
-			int Z1; int Z2; float Zfloat;
+			int Z1; int Z2;
 			float baseX = hmSHX;float baseY = hmSHY;
 			float UU; float VV;
 			
