@@ -141,7 +141,7 @@ namespace Sce.PlayStation.Framework
 					// makes outer copies spin faster, which fakes a layered starfield from one
 					// model.
 					Matrix4 PlaneMatrix1 = TopWorldMatrix * Matrix4.RotationXyz(0.0f, earthR*i*0.1f+i*i, i*0.1f);//y, earth rotation x/2
-					param.SetPositionOffset(0.0f, 0.0f,(float)i, bigplanets+(i*0.1f));
+					param.SetPositionOffset(0.0f, 0.0f, i, bigplanets+(i*0.1f));
 					StarField.SetWorldMatrix(ref PlaneMatrix1);
 					StarField.Update();
 					StarField.Draw(graphics, program);
@@ -177,7 +177,7 @@ namespace Sce.PlayStation.Framework
 				for(int i = 1; i < 50; i++)
 				{
 					Matrix4 PlaneMatrix1 = TopWorldMatrix * Matrix4.RotationXyz(0.0f, earthR*i*0.1f+i*i, i*0.1f);//y, earth rotation x/2
-					param.SetPositionOffset(0.0f, 0.0f,(float)i, bigplanets+(i*0.1f));
+					param.SetPositionOffset(0.0f, 0.0f, i, bigplanets+(i*0.1f));
 					StarField.SetWorldMatrix(ref PlaneMatrix1);
 					StarField.Update();
 					StarField.Draw(graphics, program);
@@ -418,7 +418,7 @@ namespace Sce.PlayStation.Framework
 				
 				// The backdrop slides down by alienZ, while the starfield below drops five times
 				// as fast (3000 + alienZ*5), which gives parallax.
-				Matrix4 PlaneMatrix = Matrix4.Translation(new Vector3(0.0f, -100f-(float)alienZ,400f)) * Matrix4.RotationXyz(FMath.Radians(-35f), (float)earthR,FMath.Radians(0));
+				Matrix4 PlaneMatrix = Matrix4.Translation(new Vector3(0.0f, -100f- alienZ, 400f)) * Matrix4.RotationXyz(FMath.Radians(-35f), earthR, FMath.Radians(0));
 				param.SetPositionOffset(0.0f, 0.0f,0f, 70f);
 				BackGround.SetWorldMatrix(ref PlaneMatrix);
 				BackGround.Update();
@@ -430,7 +430,7 @@ namespace Sce.PlayStation.Framework
 				for(int i = 1; i < 50; i++)
 				{
 					Matrix4 PlaneMatrix1 = TopWorldMatrix * Matrix4.RotationXyz(0.0f, i*0.1f+i*i, i*0.1f);//y, earth rotation x/2
-					param.SetPositionOffset(0.0f, 0.0f,(float)i, 14.5f+(i*0.1f));
+					param.SetPositionOffset(0.0f, 0.0f, i, 14.5f+(i*0.1f));
 					StarField.SetWorldMatrix(ref PlaneMatrix1);
 					StarField.Update();
 					StarField.Draw(graphics, program);
@@ -587,11 +587,11 @@ namespace Sce.PlayStation.Framework
 					
 					gameover3counter += 0.001f;
 					float zTempBigPlanets = 3000f;
-					Matrix4 TopWorldMatrix = Matrix4.Translation(new Vector3(0.0f, -zTempBigPlanets,0f)) * Matrix4.RotationXyz(0.0f, gameover3counter, (float)Math.Sin((double)0)*0.2f);
+					Matrix4 TopWorldMatrix = Matrix4.Translation(new Vector3(0.0f, -zTempBigPlanets,0f)) * Matrix4.RotationXyz(0.0f, gameover3counter, (float)Math.Sin(0) *0.2f);
 					for(int i = 1; i < 20; i++)
 					{
 						Matrix4 PlaneMatrix1 = TopWorldMatrix * Matrix4.RotationXyz(0.0f, i*0.1f+i*i, i*0.1f);//y, earth rotation x/2
-						param.SetPositionOffset(0.0f, 0.0f,(float)i, 14.5f+(i*0.1f));
+						param.SetPositionOffset(0.0f, 0.0f, i, 14.5f+(i*0.1f));
 						StarField.SetWorldMatrix(ref PlaneMatrix1);
 						StarField.Update();
 						StarField.Draw(graphics, program);
@@ -608,7 +608,7 @@ namespace Sce.PlayStation.Framework
 					
 					gameover2counter += 0.008f;
 					
-					Matrix4 WalrusBackPlaneMatrix1 = Matrix4.Translation(new Vector3(0f-(float)-Math.Cos((double)gameover2counter)*40f,13,-10)) * Matrix4.RotationXyz(FMath.Radians(-360), (float)-Math.Sin((double)gameover1counter)*0f,0f);//java3d RotationXYZ
+					Matrix4 WalrusBackPlaneMatrix1 = Matrix4.Translation(new Vector3(0f-(float)-Math.Cos(gameover2counter) *40f,13,-10)) * Matrix4.RotationXyz(FMath.Radians(-360), (float)-Math.Sin(gameover1counter) *0f,0f);//java3d RotationXYZ
 					param.SetPositionOffset(0,0,0,3);
 					Gameover.SetWorldMatrix(ref WalrusBackPlaneMatrix1);
 					Gameover.Update();
@@ -627,12 +627,12 @@ namespace Sce.PlayStation.Framework
 					
 					if(alienZ < 0.01f)
 					{
-						alienZ = (float)Math.Sin((double)gameover1counter)/100;
+						alienZ = (float)Math.Sin(gameover1counter) /100;
 					}
 					gameover1counter	 += 0.02f;
 				}
 				
-				Matrix4 alienB22 = Matrix4.Translation(new Vector3((float)(250-Math.Cos((double)colorR)*250.1f+Math.Sin((double)alienR)*27.1f),-20+(float)Math.Cos((double)(1f+alienR*2))*20.0f,-23f+(float)Math.Cos((double)(alienR+2f))*12.1f)) * Matrix4.RotationXyz(FMath.Radians(-360), 0f,(float)Math.Sin((double)(alienR*7))*0.1f);//java3d RotationXYZ
+				Matrix4 alienB22 = Matrix4.Translation(new Vector3((float)(250-Math.Cos(colorR) *250.1f+Math.Sin(alienR) *27.1f),-20+(float)Math.Cos((double)(1f+alienR*2))*20.0f,-23f+(float)Math.Cos((double)(alienR+2f))*12.1f)) * Matrix4.RotationXyz(FMath.Radians(-360), 0f,(float)Math.Sin((double)(alienR*7))*0.1f);//java3d RotationXYZ
 				param.SetPositionOffset(0,0,0,45);
 				Alienface.SetWorldMatrix(ref alienB22);
 				Alienface.Update();
@@ -661,7 +661,7 @@ namespace Sce.PlayStation.Framework
 				for(int i = 1; i < 50; i++)
 				{
 					Matrix4 PlaneMatrix1 = TopWorldMatrix *  Matrix4.RotationXyz(0.0f, (gameover3counter*i*0.1f)+i*i, i*0.1f);//y, earth rotation x/2
-					param.SetPositionOffset(0.0f, 0.0f,(float)i, 14.5f+(i*0.1f));
+					param.SetPositionOffset(0.0f, 0.0f, i, 14.5f+(i*0.1f));
 					StarField.SetWorldMatrix(ref PlaneMatrix1);
 					StarField.Update();
 					StarField.Draw(graphics, program);
@@ -733,7 +733,7 @@ namespace Sce.PlayStation.Framework
 			float percF = 0f;
 			// Guard against dividing by zero when no shots were fired. The result is truncated, so
 			// 2 hits from 3 shots shows 66.
-			if(totalSHOOTS_FIRED > 0){ percF = ((float)totalSHOOTS_HITS / (float)totalSHOOTS_FIRED)*100; }
+			if(totalSHOOTS_FIRED > 0){ percF = (totalSHOOTS_HITS / (float)totalSHOOTS_FIRED)*100; }
 			perc	 = (int)percF;
 			
 			histo = perc.ToString();

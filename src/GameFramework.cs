@@ -49,10 +49,10 @@ namespace Sce.PlayStation.Framework
 		/// <summary>
 		/// These four bytes start at zero and are public, so any part of the game may set them.
 		/// </summary>
-		public byte colorBYTE1= (byte)(0);
-        public byte colorBYTE2= (byte)(0);
-        public byte colorBYTE3= (byte)(0);
-        public byte colorBYTE4= (byte)(0);
+		public byte colorBYTE1= 0;
+        public byte colorBYTE2= 0;
+        public byte colorBYTE3= 0;
+        public byte colorBYTE4= 0;
 
         /// <summary>
         /// inputData and inputDataSize are static, so all instances share one buffer and its

@@ -215,7 +215,7 @@ public bool pExhFLAG;
         {
             // Abs keeps the volume positive when pMv is negative, for example while reversing out
             // of backward motion.
-            engloopVOL = (float) System.Math.Abs((float) pMv * 1.00f + 0.04f);
+            engloopVOL = System.Math.Abs((float)pMv * 1.00f + 0.04f);
             if(pMv < 0.2f * grid_scale)
             {
                 // The stick's Y value is negative when pushed forward, so subtracting it raises
@@ -368,7 +368,7 @@ public bool pExhFLAG;
 					{
         if(pENERGY > plCodeRED)
         {
-            engloopVOL = (float) System.Math.Abs((float) pMv * 1.00f + 0.04f);
+            engloopVOL = System.Math.Abs((float)pMv * 1.00f + 0.04f);
             if(pMv < 0.1f * grid_scale)
             {
                 pMv -= inputAnalogLeftY * 0.0070f;
@@ -586,7 +586,7 @@ public void ANALOG_DIGITAL_MODIFIED2()
 					{
         if(pENERGY > plCodeRED)
         {
-            engloopVOL = (float) System.Math.Abs((float) pMv * 1.00f + 0.04f);
+            engloopVOL = System.Math.Abs((float)pMv * 1.00f + 0.04f);
             if(pMv < 0.1f * grid_scale)
             {
                 pMv -= inputAnalogLeftY * 0.0070f;

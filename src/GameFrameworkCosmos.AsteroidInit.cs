@@ -245,7 +245,7 @@ namespace Sce.PlayStation.Framework
                 astCOUNTER1[counter] = 0;
                 // Unlike the neighbouring spawns, this one keeps the fraction; for example, an
                 // orbit of 1.7 gives 5.7.
-                astCOUNTER2[counter] = (float)(astORBITt + 4f);
+                astCOUNTER2[counter] = astORBITt + 4f;
 
                 ASTEROIDS_MODE_UFO_COUNT += 1;
             }
@@ -330,7 +330,7 @@ namespace Sce.PlayStation.Framework
                 astORBIT[counter] = 3.14f;
                 astDISTANCE[counter] = 60f;
                 astCOUNTER1[counter] = 0;
-                astCOUNTER2[counter] = (float)(0);
+                astCOUNTER2[counter] = 0;
 
                 ASTEROIDS_MODE_UFO_COUNT += 1;
             }

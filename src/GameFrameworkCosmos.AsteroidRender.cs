@@ -91,7 +91,7 @@ public partial class GameFrameworkCosmos : GameFramework {
                                 // before each model or explosion. Otherwise a draw inherits the
                                 // size of the previous one.
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)bombSC * grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), bombSC * grid_scale);
                 matT = Matrix4.Translation(new Vector3 (+x, 0.0f, +y));
                   matrixRX = Matrix4.RotationXyz(0.0f, asterRY, asterRY); matrixWorld = matT * matrixRX;
                 GameFramework.Bomb.SetWorldMatrix (ref matrixWorld);
@@ -100,7 +100,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 				// The flash shrinks the scale by 0.1 per remaining count, so it grows as
 				// astCOLLISION runs down. For example, with bombSC*grid_scale = 2, a count of 10
 				// draws at 1.0 and a count of 1 draws at 1.9. Each drawn frame uses up one count.
-				if (astCOLLISION[i] > 0) {pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)bombSC * grid_scale - astCOLLISION[i] * 0.1f);	//explosion
+				if (astCOLLISION[i] > 0) {pp.SetPositionOffset((0.0f), (0.0f), (0.0f), bombSC * grid_scale - astCOLLISION[i] * 0.1f);	//explosion
 			        // The explosion uses matT, not matrixWorld, so it sits at the object position
 			        // without taking the object spin.
 			        GameFramework.Explosion15.SetWorldMatrix (ref matT);
@@ -127,7 +127,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT3) {
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), grid_scale);
 	                        matT = Matrix4.Translation(new Vector3 (+x, 0.0f, +y));
 				  matrixRX = Matrix4.RotationXyz(0.0f, asterRY, asterRY); matrixWorld = matT * matrixRX;
 				GameFramework.Bluerock.SetWorldMatrix (ref matrixWorld);
@@ -147,7 +147,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT4) {//effect	
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)bombSC * grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), bombSC * grid_scale);
                 matT = Matrix4.Translation(new Vector3 (+x, 0.0f, +y));
                   // The SHOOT4 bomb turns with mconvert and eR1 instead of asterRY, so all SHOOT4
                   // bombs turn together, in step with the other objects that use eR1.
@@ -155,7 +155,7 @@ public partial class GameFrameworkCosmos : GameFramework {
                 GameFramework.Bomb.SetWorldMatrix (ref matrixWorld);
                 GameFramework.Bomb.Update();
                 GameFramework.Bomb.Draw(graphics, GameFramework.program);
-				if (astCOLLISION[i] > 0) {pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)bombSC * grid_scale - astCOLLISION[i] * 0.1f);	//explosion
+				if (astCOLLISION[i] > 0) {pp.SetPositionOffset((0.0f), (0.0f), (0.0f), bombSC * grid_scale - astCOLLISION[i] * 0.1f);	//explosion
 			        GameFramework.Explosion15.SetWorldMatrix (ref matT);
 			        GameFramework.Explosion15.Update();
 			        GameFramework.Explosion15.Draw(graphics, GameFramework.program);astCOLLISION[i]--;}
@@ -199,7 +199,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 				// example, eZZ = 20 lowers the barrel by 2 units and rolls it by 2 radians.
 				mconvertEZZ = 0.1f*eZZ;
 
-				pp.SetPositionOffset(0.0f, +0.0f, (float)mconvertEZZ, (float)bombSC * grid_scale);
+				pp.SetPositionOffset(0.0f, +0.0f, (float)mconvertEZZ, bombSC * grid_scale);
 
                 matT = Matrix4.Translation(new Vector3 (+x, -mconvertEZZ, +y));
 				matrixRX = Matrix4.RotationXyz(0.0f, abSHR, mconvertEZZ);
@@ -210,7 +210,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 			GameFramework.Terrainbarrell.Draw(graphics, GameFramework.program);
 
 				if (astCOLLISION[i] > 0) {pp.SetPositionOffset((0.0f), (0.0f), (0.0f), 
-					(float)((float)2.2 * (float)grid_scale) - astCOLLISION[i] * 0.1f);	//explosion
+					(float)((float)2.2 * grid_scale) - astCOLLISION[i] * 0.1f);	//explosion
 					GameFramework.Explosion15.SetWorldMatrix (ref matT);
 					GameFramework.Explosion15.Update();
 					GameFramework.Explosion15.Draw(graphics, GameFramework.program);
@@ -221,7 +221,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        // SHOOT101 draws the barrel with no rotation, using the plain translation.
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT101) {
 					BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)bombSC * grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), bombSC * grid_scale);
 
                 matT = Matrix4.Translation(new Vector3 (+x, 0.0f, +y));
 
@@ -244,14 +244,14 @@ public partial class GameFrameworkCosmos : GameFramework {
 			// cut-off.
 			if (astFF[i] > 0) {
 				BasicParameters pp = program.Parameters;
-				    pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)grid_scale);
+				    pp.SetPositionOffset((0.0f), (0.0f), (0.0f), grid_scale);
 				    matT = Matrix4.Translation(new Vector3 (+x, 0.0f, +y));
 				    matrixRX = Matrix4.RotationXyz(0.0f, asterRY, asterRY); matrixWorld = matT * matrixRX;
 				    GameFramework.Bluerock.SetWorldMatrix (ref matrixWorld);
 				    GameFramework.Bluerock.Update();
 				    GameFramework.Bluerock.Draw(graphics, GameFramework.program);
 				    if (astCOLLISION[i] > 0) {pp.SetPositionOffset((0.0f), (0.0f), (0.0f), 
-				    	(float)((float)2.4 * (float)grid_scale) - astCOLLISION[i] * 0.1f);	//explosion
+				    	(float)((float)2.4 * grid_scale) - astCOLLISION[i] * 0.1f);	//explosion
 				        // The rock boss uses Explosion16, where the other types use Explosion15.
 				        GameFramework.Explosion16.SetWorldMatrix (ref matT);
 				        GameFramework.Explosion16.Update();
@@ -276,7 +276,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 					BasicParameters pp = program.Parameters;
 				mconvertEZZ2 = 0.1f*eZZ;
 
-				pp.SetPositionOffset(0.0f, +0.0f, (float)mconvertEZZ2, (float)bombSC * grid_scale);
+				pp.SetPositionOffset(0.0f, +0.0f, (float)mconvertEZZ2, bombSC * grid_scale);
 
                 matT = Matrix4.Translation(new Vector3 (+x, -mconvertEZZ2, +y));
 				matrixRX = Matrix4.RotationXyz(0.0f, abSHR, mconvertEZZ2);
@@ -287,7 +287,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 			GameFramework.Terrainbarrell2.Draw(graphics, GameFramework.program);
 
 				if (astCOLLISION[i] > 0) {pp.SetPositionOffset((0.0f), (0.0f), (0.0f), 
-					(float)((float)2.2 * (float)grid_scale) - astCOLLISION[i] * 0.1f);	//explosion
+					(float)((float)2.2 * grid_scale) - astCOLLISION[i] * 0.1f);	//explosion
 					GameFramework.Explosion15.SetWorldMatrix (ref matT);
 					GameFramework.Explosion15.Update();
 					GameFramework.Explosion15.Draw(graphics, GameFramework.program);
@@ -302,7 +302,7 @@ public partial class GameFrameworkCosmos : GameFramework {
                                 BasicParameters pp = program.Parameters;
 				// Each SHOOT15 object has its own scale from astSCALE and its own height from
 				// astZZ. All other types use shared sizes and lie at height 0.
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)astSCALE[i]*grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), astSCALE[i] * grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, astZZ[i], +y)) * Matrix4.RotationXyz(0.0f, asterRY, asterRY);
 	                        GameFramework.Asteroid.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Asteroid.Update();
@@ -314,7 +314,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT16) {
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, 0.0f, +y)) * Matrix4.RotationXyz(0.0f, asterRY, asterRY);
 	                        GameFramework.Bluerock.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Bluerock.Update();
@@ -329,7 +329,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT17) {//turrent_1
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)ASTEROID_MODE_UFO_SIZE2*grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), ASTEROID_MODE_UFO_SIZE2 * grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, (0.0f), +y)) * Matrix4.RotationXyz(0.0f, eR1, 0.0f);
 	                        GameFramework.Ufo3.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Ufo3.Update();
@@ -341,7 +341,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT18) {//turrent_2
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)ASTEROID_MODE_UFO_SIZE*grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), ASTEROID_MODE_UFO_SIZE * grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, (0.0f), +y)) * Matrix4.RotationXyz(0.0f, eR3, 0.0f);
 	                        GameFramework.Ufo2.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Ufo2.Update();
@@ -353,7 +353,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT19) {//turrent_3
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)ASTEROID_MODE_UFO_SIZE*grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), ASTEROID_MODE_UFO_SIZE * grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, (0.0f), +y)) * Matrix4.RotationXyz(0.0f, eR3, 0.0f);
 	                        GameFramework.Ufo1.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Ufo1.Update();
@@ -365,7 +365,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT20) {
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)ASTEROID_MODE_UFO_SIZE*grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), ASTEROID_MODE_UFO_SIZE * grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, (0.0f), +y)) * Matrix4.RotationXyz(0.0f, eR3, 0.0f);
 	                        GameFramework.Ufo4.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Ufo4.Update();
@@ -377,7 +377,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT21) {
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)ASTEROID_MODE_UFO_SIZE*grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), ASTEROID_MODE_UFO_SIZE * grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, (0.0f), +y)) * Matrix4.RotationXyz(0.0f, eR3, 0.0f);
 	                        GameFramework.Ufo2.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Ufo2.Update();
@@ -389,7 +389,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT22) {
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)ASTEROID_MODE_UFO_SIZE*grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), ASTEROID_MODE_UFO_SIZE * grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, (0.0f), +y)) * Matrix4.RotationXyz(0.0f, eR3, 0.0f);
 	                        GameFramework.Kamikaze.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Kamikaze.Update();
@@ -401,7 +401,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT23) {
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)ASTEROID_MODE_UFO_SIZE*grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), ASTEROID_MODE_UFO_SIZE * grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, (0.0f), +y)) * Matrix4.RotationXyz(0.0f, eR3, 0.0f);
 	                        GameFramework.Ufo4.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Ufo4.Update();
@@ -413,7 +413,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT24) {
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)ASTEROID_MODE_UFO_SIZE*grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), ASTEROID_MODE_UFO_SIZE * grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, (0.0f), +y)) * Matrix4.RotationXyz(0.0f, eR2, 0.0f);
 	                        GameFramework.Ufo5.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Ufo5.Update();
@@ -440,7 +440,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT26) {
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, (0.0f), +y)) * Matrix4.RotationXyz(0.0f, asterRY, asterRY);
 	                        GameFramework.Bluerock.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Bluerock.Update();
@@ -452,7 +452,7 @@ public partial class GameFrameworkCosmos : GameFramework {
 	        if (astFLG[i] == ASTEROID_MODE_SHOOT27) {//turrent_4
 			if (astFF[i] < astFFmax-3) {
                                 BasicParameters pp = program.Parameters;
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)ASTEROID_MODE_UFO_SIZE*grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), ASTEROID_MODE_UFO_SIZE * grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, (0.0f), +y)) * Matrix4.RotationXyz(0.0f, eR3, 0.0f);
 	                        GameFramework.Ufo4.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Ufo4.Update();
@@ -466,7 +466,7 @@ public partial class GameFrameworkCosmos : GameFramework {
                                 BasicParameters pp = program.Parameters;
 				// ASTEROID_MODE_UFO_BOSS_SIZE sets the boss ship's size apart from the ordinary
 				// UFOs.
-				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), (float)ASTEROID_MODE_UFO_BOSS_SIZE*grid_scale);
+				pp.SetPositionOffset((0.0f), (0.0f), (0.0f), ASTEROID_MODE_UFO_BOSS_SIZE * grid_scale);
                   matrixW = Matrix4.Translation(new Vector3 (+x, (0.0f), +y)) * Matrix4.RotationXyz(0.0f, eR1, 0.0f);
 	                        GameFramework.Ufo6.SetWorldMatrix (ref matrixW);
 	                        GameFramework.Ufo6.Update();

@@ -2394,7 +2394,7 @@ namespace Sce.PlayStation.Framework
 					float mv4 = 0.15f;
 					// The fire interval grows with the phase: 100 + 3 * phase frames. It uses the
 					// phase at the start of the frame.
-					float asSpn = (float)(100+(astCOUNTER1[y]*3));
+					float asSpn = 100 + (astCOUNTER1[y] * 3);
 					float asD1 = 12f;
 					float asD2 = 82f;
 

@@ -93,12 +93,12 @@ public partial class GameFrameworkCosmos: GameFramework
 				//random point on circle
 				System.Random randoM1 = new System.Random(); 
 				int iangle = randoM1.Next(0,62); 
-				float angle = (float)iangle;
+				float angle = iangle;
 				System.Random randoM2 = new System.Random(); 
 				// The upper bound of Next is exclusive, so difficulty 1 gives sizes 10..29 and a
 				// scale of 1.0..2.9.
 				int iSIZE = randoM2.Next(ASTRminSIZE, ASTRmaxSIZE); 
-				asterSCALEt = (float)iSIZE*0.1f;
+				asterSCALEt = iSIZE * 0.1f;
 				// spanANGLE accumulates rather than being reset, so each asteroid starts further
 				// round the circle than the last. For example angle 30, scale 5.0 and max 50 add
 				// 30*5/50+0.5 = 3.5 radians.
@@ -107,7 +107,7 @@ public partial class GameFrameworkCosmos: GameFramework
 				// Spawn points lie on a circle of radius 17*grid_multipl around hmSHX,hmSHY.
 				int FX = (int)(System.Math.Sin(spanANGLE)*(17*grid_multipl));
 				int FY = (int)(System.Math.Cos(spanANGLE)*(17*grid_multipl));
-				astFXt   =(float)hmSHX+FX;astFYt = (float)hmSHY+FY;
+				astFXt   = hmSHX + FX;astFYt = hmSHY + FY;
 				
 				//size
 				if(asterSCALEt<=2)
@@ -121,13 +121,13 @@ public partial class GameFrameworkCosmos: GameFramework
 				}
 				
 				//destination at earth
-				astTXt   = (float)hmSHX;astTYt = (float)hmSHY;
+				astTXt   = hmSHX; astTYt = hmSHY;
 				
 				//generate new asteroid ======================================================
 				ASTEROIDS_INIT();
 				// Once 40% of the maximum have spawned (40 of 100 at difficulty 3), step 2 starts
 				// the mixed UFO wave. This block keeps running because its range includes 2.
-				if(ASTEROIDS_MODE_ASTEROIDS_COUNT>=(int)((float)ASTEROIDS_MODE_ASTEROIDS_MAX*0.4f))
+				if(ASTEROIDS_MODE_ASTEROIDS_COUNT>=(int)(ASTEROIDS_MODE_ASTEROIDS_MAX * 0.4f))
 				{
 					ASTEROIDS_MODE_STEP_COUNTER=2;//wave 3
 				}
@@ -148,7 +148,7 @@ public partial class GameFrameworkCosmos: GameFramework
 		{
 				// UFO1 ships are only rolled for while no more than 80% of the asteroid maximum
 				// has spawned.
-				if(ASTEROIDS_MODE_ASTEROIDS_COUNT<=(int)((float)ASTEROIDS_MODE_ASTEROIDS_MAX*0.8f))
+				if(ASTEROIDS_MODE_ASTEROIDS_COUNT<=(int)(ASTEROIDS_MODE_ASTEROIDS_MAX * 0.8f))
 				{
 				if(ASTEROIDS_MODE_TIMER3==0)
 				{
@@ -162,17 +162,17 @@ public partial class GameFrameworkCosmos: GameFramework
 					{
 						System.Random randoM1 = new System.Random(); 
 						int iangle = randoM1.Next(0,360); 
-						float angle = (float)iangle;
+						float angle = iangle;
 						
 						int FX = (int)(System.Math.Sin(angle)*(17*grid_multipl));
 						int FY = (int)(System.Math.Cos(angle)*(17*grid_multipl));
-						astFXt   =(float)hmSHX+FX;astFYt = (float)hmSHY+FY;
+						astFXt   = hmSHX + FX;astFYt = hmSHY + FY;
 						
 						// The target is a second point on the same circle, so the ship crosses the
 						// field instead of heading for the planet.
 						int TX = (int)(System.Math.Sin(angle+185.0f)*(17*grid_multipl));
 						int TY = (int)(System.Math.Cos(angle+185.0f)*(17*grid_multipl));
-						astTXt   =(float)hmSHX+TX;astTYt = (float)hmSHY+TY;
+						astTXt   = hmSHX + TX;astTYt = hmSHY + TY;
 						
 
 						asterSPEEDt = 1.0f/10.0f;
@@ -223,7 +223,7 @@ public partial class GameFrameworkCosmos: GameFramework
 		{
 			// The orbit start angle, 0..6.27 radians, is picked only while the wave count is zero,
 			// so the whole formation shares one value.
-			if(ASTEROIDS_MODE_WAVE==0)astORBITt = ((float)(new System.Random().Next(0,628)))*0.01f;//radians
+			if(ASTEROIDS_MODE_WAVE==0)astORBITt = new System.Random().Next(0, 628) * 0.01f;//radians
 			if(ASTEROIDS_MODE_WAVE<10)
 			{
 				if(ASTEROIDS_MODE_TIMER4==0)
@@ -268,7 +268,7 @@ public partial class GameFrameworkCosmos: GameFramework
 		
 		if(ASTEROIDS_MODE_STEP_COUNTER==6)//wave 5 enemy UFO(AMPLITUDE WAVE) 10
 		{
-			if(ASTEROIDS_MODE_WAVE==0)astORBITt = ((float)(new System.Random().Next(0,628)))*0.01f;//radians
+			if(ASTEROIDS_MODE_WAVE==0)astORBITt = new System.Random().Next(0, 628) * 0.01f;//radians
 			if(ASTEROIDS_MODE_WAVE<10)
 			{
 				if(ASTEROIDS_MODE_TIMER4==0)
@@ -311,7 +311,7 @@ public partial class GameFrameworkCosmos: GameFramework
 		
 		if(ASTEROIDS_MODE_STEP_COUNTER==8)//wave 6 enemy UFO(AMPLITUDE WAVE) 10
 		{
-			if(ASTEROIDS_MODE_WAVE==0)astORBITt = ((float)(new System.Random().Next(0,628)))*0.01f;//radians
+			if(ASTEROIDS_MODE_WAVE==0)astORBITt = new System.Random().Next(0, 628) * 0.01f;//radians
 			if(ASTEROIDS_MODE_WAVE<10)
 			{
 				if(ASTEROIDS_MODE_TIMER4==0)
@@ -365,7 +365,7 @@ public partial class GameFrameworkCosmos: GameFramework
 		
 		if(ASTEROIDS_MODE_STEP_COUNTER==11)//wave 7 enemy UFO2(flying vertically vertically).limits 25
 		{
-			if(ASTEROIDS_MODE_WAVE==0)astORBITt = ((float)(new System.Random().Next(0,628)))*0.01f;//radians
+			if(ASTEROIDS_MODE_WAVE==0)astORBITt = new System.Random().Next(0, 628) * 0.01f;//radians
 			if(ASTEROIDS_MODE_WAVE<25)
 			{
 				if(ASTEROIDS_MODE_TIMER4==0)
@@ -416,7 +416,7 @@ public partial class GameFrameworkCosmos: GameFramework
 		
 		if(ASTEROIDS_MODE_STEP_COUNTER==14)//wave 8 enemy UFO4(CIRCLE formation).limits 25
 		{
-			if(ASTEROIDS_MODE_WAVE==0)astORBITt = ((float)(new System.Random().Next(0,628)))*0.01f;//radians
+			if(ASTEROIDS_MODE_WAVE==0)astORBITt = new System.Random().Next(0, 628) * 0.01f;//radians
 			if(ASTEROIDS_MODE_WAVE<25)
 			{
 				if(ASTEROIDS_MODE_TIMER4==0)
@@ -479,15 +479,15 @@ public partial class GameFrameworkCosmos: GameFramework
 				//random point on circle
 				System.Random randoM1 = new System.Random(); 
 				int iangle = randoM1.Next(0,62); 
-				float angle = (float)iangle;
+				float angle = iangle;
 				System.Random randoM2 = new System.Random(); 
 				int iSIZE = randoM2.Next(ASTRminSIZE+1, ASTRmaxSIZE+1); 
-				asterSCALEt = (float)iSIZE*0.1f;
+				asterSCALEt = iSIZE * 0.1f;
 				spanANGLE += ((float)angle*asterSCALEt/ASTRmaxSIZE+asterSCALEt*0.1f);
 				
 				int FX = (int)(System.Math.Sin(spanANGLE)*(17*grid_multipl));
 				int FY = (int)(System.Math.Cos(spanANGLE)*(17*grid_multipl));
-				astFXt   =(float)hmSHX+FX;astFYt = (float)hmSHY+FY;
+				astFXt   = hmSHX + FX;astFYt = hmSHY + FY;
 				
 				//size
 				if(asterSCALEt<=2)
@@ -500,11 +500,11 @@ public partial class GameFrameworkCosmos: GameFramework
 				}
 				
 				//destination at earth
-				astTXt   = (float)hmSHX;astTYt = (float)hmSHY;
+				astTXt   = hmSHX; astTYt = hmSHY;
 				
 				//generate new asteroid ======================================================
 				ASTEROIDS_INIT();
-				if(ASTEROIDS_MODE_ASTEROIDS_COUNT>=(int)((float)ASTEROIDS_MODE_ASTEROIDS_MAX*0.75f))
+				if(ASTEROIDS_MODE_ASTEROIDS_COUNT>=(int)(ASTEROIDS_MODE_ASTEROIDS_MAX * 0.75f))
 				{
 					ASTEROIDS_MODE_STEP_COUNTER=18;
 				}
@@ -522,7 +522,7 @@ public partial class GameFrameworkCosmos: GameFramework
 		// Step 18 spawns UFO6 ships every 90 frames while the asteroid block above still runs.
 		if(ASTEROIDS_MODE_STEP_COUNTER==18)//wave 9 enemy UFO6.limits 22
 		{
-			if(ASTEROIDS_MODE_WAVE==0)astORBITt = ((float)(new System.Random().Next(0,628)))*0.01f;//radians
+			if(ASTEROIDS_MODE_WAVE==0)astORBITt = new System.Random().Next(0, 628) * 0.01f;//radians
 			if(ASTEROIDS_MODE_WAVE<22)
 			{
 				if(ASTEROIDS_MODE_TIMER4==0)
@@ -587,7 +587,7 @@ public partial class GameFrameworkCosmos: GameFramework
 			if(ASTEROIDS_MODE_DIFFICULTY==3)wavecount = 14+14;
 			if(ASTEROIDS_MODE_DIFFICULTY==4)wavecount = 14+21;
 			if(ASTEROIDS_MODE_DIFFICULTY>=5)wavecount = 14+28;
-			if(ASTEROIDS_MODE_WAVE==0)astORBITt = ((float)(new System.Random().Next(0,628)))*0.01f;//radians
+			if(ASTEROIDS_MODE_WAVE==0)astORBITt = new System.Random().Next(0, 628) * 0.01f;//radians
 			if(ASTEROIDS_MODE_WAVE<wavecount)
 			{
 				if(ASTEROIDS_MODE_TIMER4==0)
@@ -648,7 +648,7 @@ public partial class GameFrameworkCosmos: GameFramework
 		}
 		if(ASTEROIDS_MODE_STEP_COUNTER==24)//wave = 23 enemy UFO5(CIRCLE formation).
 		{
-			if(ASTEROIDS_MODE_WAVE==0)astORBITt = ((float)(new System.Random().Next(0,628)))*0.01f;//radians
+			if(ASTEROIDS_MODE_WAVE==0)astORBITt = new System.Random().Next(0, 628) * 0.01f;//radians
 			if(ASTEROIDS_MODE_WAVE<35)
 			{
 				if(ASTEROIDS_MODE_TIMER4==0)
@@ -698,7 +698,7 @@ public partial class GameFrameworkCosmos: GameFramework
 		}
 		if(ASTEROIDS_MODE_STEP_COUNTER==27)//wave = 27 enemy UFO7(SPIRAL formation))
 		{
-			if(ASTEROIDS_MODE_WAVE==0)astORBITt = ((float)(new System.Random().Next(0,628)))*0.01f;//radians
+			if(ASTEROIDS_MODE_WAVE==0)astORBITt = new System.Random().Next(0, 628) * 0.01f;//radians
 			if(ASTEROIDS_MODE_WAVE<25)
 			{
 				if(ASTEROIDS_MODE_TIMER4==0)
@@ -749,7 +749,7 @@ public partial class GameFrameworkCosmos: GameFramework
 		
 		if(ASTEROIDS_MODE_STEP_COUNTER==30)//wave = 29 enemy UFO2(CIRCLE formation).
 		{
-			if(ASTEROIDS_MODE_WAVE==0)astORBITt = ((float)(new System.Random().Next(0,628)))*0.01f;//radians
+			if(ASTEROIDS_MODE_WAVE==0)astORBITt = new System.Random().Next(0, 628) * 0.01f;//radians
 			if(ASTEROIDS_MODE_WAVE<25)
 			{
 				if(ASTEROIDS_MODE_TIMER4==0)
@@ -807,15 +807,15 @@ public partial class GameFrameworkCosmos: GameFramework
 				//random point on circle
 				System.Random randoM1 = new System.Random(); 
 				int iangle = randoM1.Next(0,62); 
-				float angle = (float)iangle;
+				float angle = iangle;
 				System.Random randoM2 = new System.Random(); 
 				int iSIZE = randoM2.Next(ASTRminSIZE+1, ASTRmaxSIZE+1); 
-				asterSCALEt = (float)iSIZE*0.1f;
+				asterSCALEt = iSIZE * 0.1f;
 				spanANGLE += ((float)angle*asterSCALEt/ASTRmaxSIZE+asterSCALEt*0.1f);
 				
 				int FX = (int)(System.Math.Sin(spanANGLE)*(17*grid_multipl));
 				int FY = (int)(System.Math.Cos(spanANGLE)*(17*grid_multipl));
-				astFXt   =(float)hmSHX+FX;astFYt = (float)hmSHY+FY;
+				astFXt   = hmSHX + FX;astFYt = hmSHY + FY;
 				
 				//size
 				if(asterSCALEt<=2)
@@ -828,11 +828,11 @@ public partial class GameFrameworkCosmos: GameFramework
 				}
 				
 				//destination at earth
-				astTXt   = (float)hmSHX;astTYt = (float)hmSHY;
+				astTXt   = hmSHX; astTYt = hmSHY;
 				
 				//generate new asteroid ======================================================
 				ASTEROIDS_INIT();
-				if(ASTEROIDS_MODE_ASTEROIDS_COUNT>=(int)((float)ASTEROIDS_MODE_ASTEROIDS_MAX*0.75f))
+				if(ASTEROIDS_MODE_ASTEROIDS_COUNT>=(int)(ASTEROIDS_MODE_ASTEROIDS_MAX * 0.75f))
 				{
 					ASTEROIDS_MODE_STEP_COUNTER=34;
 				}
@@ -849,7 +849,7 @@ public partial class GameFrameworkCosmos: GameFramework
 		
 		if(ASTEROIDS_MODE_STEP_COUNTER==34)//wave 37 enemy UFO8(CIRCLE formation).limits 10
 		{
-			if(ASTEROIDS_MODE_WAVE==0)astORBITt = ((float)(new System.Random().Next(0,628)))*0.01f;//radians
+			if(ASTEROIDS_MODE_WAVE==0)astORBITt = new System.Random().Next(0, 628) * 0.01f;//radians
 			if(ASTEROIDS_MODE_WAVE<10)
 			{
 				if(ASTEROIDS_MODE_TIMER4==0)
@@ -912,7 +912,7 @@ public partial class GameFrameworkCosmos: GameFramework
 			int wavecount = 14+7;
 			if(ASTEROIDS_MODE_DIFFICULTY==3)wavecount = 14+14;
 			if(ASTEROIDS_MODE_DIFFICULTY>=4)wavecount = 14+21;
-			if(ASTEROIDS_MODE_WAVE==0)astORBITt = ((float)(new System.Random().Next(0,628)))*0.01f;//radians
+			if(ASTEROIDS_MODE_WAVE==0)astORBITt = new System.Random().Next(0, 628) * 0.01f;//radians
 			if(ASTEROIDS_MODE_WAVE<wavecount)
 			{
 				if(ASTEROIDS_MODE_TIMER4==0)
@@ -984,15 +984,15 @@ Console.WriteLine(string.Format((string.Format("ASTEROIDS_MODE_ASTEROIDS_ACTIVE_
 				int iChance = randoM4.Next(0,100); 
 					System.Random randoM1 = new System.Random(); 
 					int iangle = randoM1.Next(0,360); 
-					float angle = (float)iangle;
+					float angle = iangle;
 					
 					int FX = (int)(System.Math.Sin(angle)*(17*grid_multipl));
 					int FY = (int)(System.Math.Cos(angle)*(17*grid_multipl));
-					astFXt   =(float)hmSHX+FX;astFYt = (float)hmSHY+FY;
+					astFXt   = hmSHX + FX;astFYt = hmSHY + FY;
 					
 					int TX = (int)(System.Math.Sin(angle+185.0f)*(17*grid_multipl));
 					int TY = (int)(System.Math.Cos(angle+185.0f)*(17*grid_multipl));
-					astTXt   =(float)hmSHX+TX;astTYt = (float)hmSHY+TY;
+					astTXt   = hmSHX + TX;astTYt = hmSHY + TY;
 					
 
 					// Bonus ships use a fixed speed, independent of difficulty.

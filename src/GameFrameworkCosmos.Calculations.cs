@@ -447,7 +447,7 @@ namespace Sce.PlayStation.Framework
 						COLLISION_PUSH_SLIDE();
 				}
 				if(FIRST_PERSON_VP==true || VIEW_MODE==2) {
-				 	collisionDETECTx =  (float)pCX1; collisionDETECTy =  (float)pCY1; 
+				 	collisionDETECTx = pCX1; collisionDETECTy = pCY1; 
 				}
 				else{
 					collisionDETECTx = 0.001f; collisionDETECTy = 0.001f;	
@@ -650,12 +650,12 @@ namespace Sce.PlayStation.Framework
 						eENERGY[CRD_NM] = 0; //kill self.
 					}
 					if(plSlide==false) {
-						plyPUSHangle = (float)OPTI_aTAn;
+						plyPUSHangle = OPTI_aTAn;
 						plyPUSHspeed = 0.15f;
 						plyPUSHflag=true;
 					}
 					else{
-						plyPUSHangle = (float)OPTI_aTAn;
+						plyPUSHangle = OPTI_aTAn;
 						plyPUSHspeed = 0.05f;
 						COLLISION_PUSH_SLIDE_ADDITIVE();
 					}
@@ -683,12 +683,12 @@ namespace Sce.PlayStation.Framework
 			   0-globalY-OFFSET < COL2Y && 0-globalY+OFFSET >COL2Y) {
 						pENERGY = pENERGY - 2;
 					if(plSlide==false) {
-						plyPUSHangle = (float)OPTI_aTAn;
+						plyPUSHangle = OPTI_aTAn;
 						plyPUSHspeed = 0.15f;
 						plyPUSHflag=true;
 					}
 					else{
-						plyPUSHangle = (float)OPTI_aTAn;
+						plyPUSHangle = OPTI_aTAn;
 						plyPUSHspeed = 0.05f;
 						COLLISION_PUSH_SLIDE_ADDITIVE();
 					}

@@ -54,8 +54,8 @@ namespace Sce.PlayStation.Framework
 					 // and never the live mode.
 					 VIEW_MODE = 10;
 					 readyTOdockmssg = false;
-					 mapGLOBALy = (float)(-hmSHY);
-					 mapGLOBALx = (float)(-hmSHX);
+					 mapGLOBALy = -hmSHY;
+					 mapGLOBALx = -hmSHX;
 					// Modes 0, 1, 2 and 5 tilt the camera down by 1.1 per frame until VIEW_angle
 					// reaches 17, then go to state 1. No other values are changed.
 					if (view_mode_buffer < 3 || view_mode_buffer == 5)

@@ -66,7 +66,7 @@ public int[] enmFF=new int[256+2]; // FRAME ANI
    var r1=enmFIREcounter; 
    //[[ enmFLG==0
    if( enmFLG[r1]==0){
-   enmfS=(float)(enemyFIRE_FIREspeedFAST*grid_scale);
+   enmfS= enemyFIRE_FIREspeedFAST * grid_scale;
                   enmFX[r1]=eX[EN];
                   enmFY[r1]=eY[EN];
                   
@@ -97,7 +97,7 @@ public int[] enmFF=new int[256+2]; // FRAME ANI
    //[[ enmFLG==0
    if( enmFLG[r1]==0){
    // Fixed 0.25 rather than a field, so changing enemyFIRE_FIREspeedFAST does not touch this shot.
-   enmfS=(float)(0.25f*grid_scale);
+   enmfS= 0.25f * grid_scale;
                   enmFX[r1]=eX[EN];
                   enmFY[r1]=eY[EN];
                   
@@ -123,7 +123,7 @@ public int[] enmFF=new int[256+2]; // FRAME ANI
    var r1=enmFIREcounter; 
    //[[ enmFLG==0
    if( enmFLG[r1]==0){
-   enmfS=(float)(enemyFIRE_FIREspeedFAST*grid_scale);
+   enmfS= enemyFIRE_FIREspeedFAST * grid_scale;
                   enmFX[r1]=eX[EN];
                   enmFY[r1]=eY[EN];
                   
@@ -152,7 +152,7 @@ public int[] enmFF=new int[256+2]; // FRAME ANI
       var r1=enmFIREcounter;
    //[[ enmFLG==0
       if( enmFLG[r1]==0){//!!!
-   enmfS=(float)(enemyFIRE_FIREspeedREG*grid_scale);
+   enmfS= enemyFIRE_FIREspeedREG * grid_scale;
                   enmFX[r1]=eX[EN];
                   enmFY[r1]=eY[EN];
                   
@@ -180,7 +180,7 @@ public int[] enmFF=new int[256+2]; // FRAME ANI
    if( enmFLG[r1]==0){//!!!
    // Uses the REG speed like ENEMYFIRE_BIG_PLAYER_INIT, so as it stands the two set up identical
    // shots.
-   enmfS=(float)(enemyFIRE_FIREspeedREG*grid_scale);//!!!
+   enmfS= enemyFIRE_FIREspeedREG * grid_scale;//!!!
                   enmFX[r1]=eX[EN];
                   enmFY[r1]=eY[EN];
                   
@@ -212,7 +212,7 @@ public int[] enmFF=new int[256+2]; // FRAME ANI
    
     // Turret shots take their origin and angle from buffer entry VPcounter; the caller must set
     // VPcounter to a filled entry before calling.
-    enmfS=(float)(0.2f*grid_scale);
+    enmfS= 0.2f * grid_scale;
     
     // Spawns the shot 2.5 units out along the barrel so it does not start inside the turret.
     var pr=2.5f;
@@ -229,8 +229,8 @@ public int[] enmFF=new int[256+2]; // FRAME ANI
                 
                  
                   
-                  enmFXstep[r1]=(float)(rt1*enmfS);
-                  enmFYstep[r1]=(float)(rt2*enmfS);
+                  enmFXstep[r1]= rt1 * enmfS;
+                  enmFYstep[r1]= rt2 * enmfS;
                 
                   enmFLG[r1]= 10; // impact on type10
                   enmFF[r1]=0;
@@ -255,7 +255,7 @@ public int[] enmFF=new int[256+2]; // FRAME ANI
    //[[ enmFLG==0
    if( enmFLG[r1]==0){
    
-    enmfS=(float)(0.2f*grid_scale);
+    enmfS= 0.2f * grid_scale;
     
     var pr=2.5f;
     
@@ -269,8 +269,8 @@ public int[] enmFF=new int[256+2]; // FRAME ANI
                   enmFY[r1]=(float)(TRR_BFR_Y[VPcounter]-globalY)+rt2*pr;  
                                  
                   
-                  enmFXstep[r1]=(float)(rt1*enmfS);
-                  enmFYstep[r1]=(float)(rt2*enmfS);
+                  enmFXstep[r1]= rt1 * enmfS;
+                  enmFYstep[r1]= rt2 * enmfS;
                 
                   enmFLG[r1]= 10; // impact on type10
                   enmFF[r1]=0;

@@ -74,11 +74,11 @@ if (enmFF[enmNUM]<enmFFmax) {
 			if (plSlide==false) {
 				// Adding about pi turns the bullet heading around. Because bullets move by
 				// subtracting their step, the push then follows the bullet's direction of travel.
-				plyPUSHangle=(float)(enmGDEG[enmNUM]+3.14f);
+				plyPUSHangle= enmGDEG[enmNUM] + 3.14f;
 				plyPUSHspeed=0.1f; plyPUSHflag=true;
 				eFIREsoundCOLLPL=true;
 			} else {
-				plyPUSHangle=(float)(enmGDEG[enmNUM]+3.14f);
+				plyPUSHangle= enmGDEG[enmNUM] + 3.14f;
 				plyPUSHspeed=0.02f;
 				COLLISION_PUSH_SLIDE_ADDITIVE();
 			}
@@ -213,7 +213,7 @@ if (enmFF[enmNUM]<enmFFmax) {
 		if ((RENDER_HMBASE_X<distCUT)&&(RENDER_HMBASE_X>-distCUT)&&(RENDER_HMBASE_Y<distCUT)&&(RENDER_HMBASE_Y>-distCUT)) {
 			// Volume fades with squared distance. For example, at (10,10) it is 1-200/750, about
 			// 0.73. At the 40-unit edge it can go below zero.
-			enmshotEXPLVOLdynamicTR=(float)(1.0f-(RENDER_HMBASE_X*RENDER_HMBASE_X+RENDER_HMBASE_Y*RENDER_HMBASE_Y)/750f);
+			enmshotEXPLVOLdynamicTR= 1.0f - (RENDER_HMBASE_X * RENDER_HMBASE_X + RENDER_HMBASE_Y * RENDER_HMBASE_Y) / 750f;
 			eFIREsoundCOLLTR=true;
 			continue;
 		}
@@ -256,7 +256,7 @@ if (enmFF[enmNUM]<enmFFmax) {
 			if (playerRESPAWN==false) { pENERGY-=plyENERGY_enSHOOT; }
 			enmFLG[enmNUM]=16;
 			if (plSlide==true) {
-				plyPUSHangle=(float)(enmGDEG[enmNUM]+3.14f);
+				plyPUSHangle= enmGDEG[enmNUM] + 3.14f;
 				plyPUSHspeed=0.01f;
 				COLLISION_PUSH_SLIDE_ADDITIVE();
 			}
@@ -616,9 +616,9 @@ if (enmFF[enmNUM]<enmFFmax && pENERGY>0) { enmFF[enmNUM]++;
 			enmFLG[enmNUM]=16;
 			eFIREsoundCOLLPL=true;
 			if ((!plSlide)) {
-				plyPUSHangle=(float)enmGDEG[enmNUM]; plyPUSHspeed=0.1f; plyPUSHflag=true;
+				plyPUSHangle= enmGDEG[enmNUM]; plyPUSHspeed=0.1f; plyPUSHflag=true;
 			} else {
-				plyPUSHangle=(float)enmGDEG[enmNUM]; plyPUSHspeed=0.02f;
+				plyPUSHangle= enmGDEG[enmNUM]; plyPUSHspeed=0.02f;
 				COLLISION_PUSH_SLIDE_ADDITIVE();
 			}
 		}
@@ -647,9 +647,9 @@ if (enmFF[enmNUM]<enmFFmax && pENERGY>0) { enmFF[enmNUM]++;
 			enmFLG[enmNUM]=16;
 			eFIREsoundCOLLPL=true;
 			if ((!plSlide)) {
-				plyPUSHangle=(float)enmGDEG[enmNUM]; plyPUSHspeed=0.1f; plyPUSHflag=true;
+				plyPUSHangle= enmGDEG[enmNUM]; plyPUSHspeed=0.1f; plyPUSHflag=true;
 			} else {
-				plyPUSHangle=(float)enmGDEG[enmNUM]; plyPUSHspeed=0.02f;
+				plyPUSHangle= enmGDEG[enmNUM]; plyPUSHspeed=0.02f;
 				COLLISION_PUSH_SLIDE_ADDITIVE();
 			}
 		}

@@ -523,7 +523,7 @@ namespace Sce.PlayStation.Framework
             {
                 // enmACCESSORY grows without a bound here. In this mode it works as an
                 // accumulator, not as a control point cursor.
-                enmACCESSORY[EN] += ((float)(eMOVEcount[EN] * 0.01f));
+                enmACCESSORY[EN] += eMOVEcount[EN] * 0.01f;
 
                 targX = targXpl;
                 targY = targYpl;
@@ -1176,7 +1176,7 @@ namespace Sce.PlayStation.Framework
             {
                 // Each frame eMOVEcount*0.01 is added to enmACCESSORY. For example, a count of 30
                 // adds 0.3 per frame.
-                enmACCESSORY[EN] += ((float)(eMOVEcount[EN] * 0.01f));
+                enmACCESSORY[EN] += eMOVEcount[EN] * 0.01f;
                 targDISTmode1 = ((40) * grid_scale);
 
                 targX = targXpl;
@@ -2759,8 +2759,8 @@ namespace Sce.PlayStation.Framework
                     if (eZ[EN] < ((1.6f) - ZoffsetCARRIER)) { eZ[EN] += 0.05f; }
                     else
                     {
-                        astFXt = (float)eX[EN];
-                        astFYt = (float)eY[EN];
+                        astFXt = eX[EN];
+                        astFYt = eY[EN];
 
                         CARRIER_BOMB_INIT2();
                         eMOVEtype[EN] = 32;
@@ -2781,8 +2781,8 @@ namespace Sce.PlayStation.Framework
                     if (eZ[EN] < ((1.6f) - ZoffsetCARRIER)) { eZ[EN] += 0.05f; }
                     else
                     {
-                        astFXt = (float)eX[EN];
-                        astFYt = (float)eY[EN];
+                        astFXt = eX[EN];
+                        astFYt = eY[EN];
                         CARRIER_BOMB_INIT();
                         eMOVEtype[EN] = 32;
                         eMOVEfl[EN] = 0;
@@ -3400,8 +3400,8 @@ namespace Sce.PlayStation.Framework
                             plyASTtrgENEMY[MEDUSA_CURRENT_ASSET_ARRAY_NUM] = -1;
 
 
-                            plyASTx[MEDUSA_CURRENT_ASSET_ARRAY_NUM] = (float)xf;
-                            plyASTy[MEDUSA_CURRENT_ASSET_ARRAY_NUM] = (float)yf;
+                            plyASTx[MEDUSA_CURRENT_ASSET_ARRAY_NUM] = xf;
+                            plyASTy[MEDUSA_CURRENT_ASSET_ARRAY_NUM] = yf;
 
                             plyASTenrg[MEDUSA_CURRENT_ASSET_ARRAY_NUM] = 100;
                             plyASTpwrlev[MEDUSA_CURRENT_ASSET_ARRAY_NUM] = 100;
@@ -4308,8 +4308,8 @@ namespace Sce.PlayStation.Framework
                         // dropped only on the first frame.
                         if (eZ[EN] == 1.4f)
                         {
-                            astFXt = (float)eX[EN];
-                            astFYt = (float)eY[EN];
+                            astFXt = eX[EN];
+                            astFYt = eY[EN];
                             astTXt = 0f;
                             astTYt = 0f;
 

@@ -808,8 +808,8 @@ float xxx=r;
 			int r2 = random.Next(-100,100);
 float xxy=r2;
 astFXt=xxx;astFYt=xxy;
-astTXt=(float)hmSHX;
-astTYt=(float)hmSHY;
+astTXt= hmSHX;
+astTYt= hmSHY;
 ASTEROID_INIT();
 }
 }

@@ -348,7 +348,7 @@ namespace Sce.PlayStation.Framework {
                 if (enmFLG[z] == 0) {
                     // enmfS is a shared field overwritten by every fire call, so it only holds the
                     // speed of the latest shot.
-                    enmfS = (float)(0.200 * (float)grid_scale);
+                    enmfS = (float)(0.200 * grid_scale);
                     enmFX[z] = eX[EN]; enmFY[z] = eY[EN]; enmZX[z] = astFX[ENMtargetASTEROID[EN]]; enmZY[z] = astFY[ENMtargetASTEROID[EN]];
                     enmAST[z] = ENMtargetASTEROID[EN];
                     // Atan2 takes the X difference first, so the angle is measured from the Y
@@ -385,7 +385,7 @@ namespace Sce.PlayStation.Framework {
         public void ENEMYFIRE_GENERATOROD0_INIT_REG() {
             int z = enmFIREcounter;
             if (enmFLG[z] == 0) {
-                enmfS = (float)(enemyFIRE_FIREspeedREG * (float)grid_scale);
+                enmfS = enemyFIRE_FIREspeedREG * grid_scale;
                 enmFX[z] = eX[EN]; enmFY[z] = eY[EN];
                 // The difference here is target minus source, the reverse of the other init
                 // methods, so the step points toward the controlled point rather than away from
@@ -402,7 +402,7 @@ namespace Sce.PlayStation.Framework {
         public void ENEMYFIRE_GENERATOROD1_INIT_REG() {
             int z = enmFIREcounter;
             if (enmFLG[z] == 0) {
-                enmfS = (float)(enemyFIRE_FIREspeedREG * (float)grid_scale);
+                enmfS = enemyFIRE_FIREspeedREG * grid_scale;
                 enmFX[z] = eX[EN]; enmFY[z] = eY[EN];
                 enmGDEG[z] = (float)Math.Atan2((double)(CONTROLLEDpointXfine[1] - enmFX[z]), (double)(CONTROLLEDpointYfine[1] - enmFY[z]));
                 enmFLG[z] = 9; enmFF[z] = 0;
@@ -414,7 +414,7 @@ namespace Sce.PlayStation.Framework {
         public void ENEMYFIRE_GENERATOROD2_INIT_REG() {
             int z = enmFIREcounter;
             if (enmFLG[z] == 0) {
-                enmfS = (float)(enemyFIRE_FIREspeedREG * (float)grid_scale);
+                enmfS = enemyFIRE_FIREspeedREG * grid_scale;
                 enmFX[z] = eX[EN]; enmFY[z] = eY[EN];
                 enmGDEG[z] = (float)Math.Atan2((double)(CONTROLLEDpointXfine[2] - enmFX[z]), (double)(CONTROLLEDpointYfine[2] - enmFY[z]));
                 enmFLG[z] = 9; enmFF[z] = 0;
@@ -426,7 +426,7 @@ namespace Sce.PlayStation.Framework {
         public void ENEMYFIRE_MEDUSA_INIT_REG() {
             int z = enmFIREcounter;
             if (enmFLG[z] == 0) {
-                enmfS = (float)(enemyFIRE_FIREspeedREG * (float)grid_scale);
+                enmfS = enemyFIRE_FIREspeedREG * grid_scale;
                 enmFX[z] = eX[EN];
                 enmFY[z] = eY[EN];
                 // The aim uses the current position of the enemy at PLY_MEDUSA_HACKED_NUM, taken
@@ -441,7 +441,7 @@ namespace Sce.PlayStation.Framework {
         public void ENEMYFIRE_PLAYER_INIT_REG() {
             int z = enmFIREcounter;
             if (enmFLG[z] == 0) {
-                enmfS = (float)(enemyFIRE_FIREspeedREG * (float)grid_scale);
+                enmfS = enemyFIRE_FIREspeedREG * grid_scale;
                 enmFX[z] = eX[EN]; enmFY[z] = eY[EN];
                 // Adding globalX and globalY aims at the point minus globalX, minus globalY, which
                 // is where the player sits in enemy coordinates.
@@ -458,7 +458,7 @@ namespace Sce.PlayStation.Framework {
         public void ENEMYFIRE_PLAYER_INIT_FAST() {
             int zz = enmFIREcounter;
             if (enmFLG[zz] == 0) {
-                enmfS = (float)(enemyFIRE_FIREspeedFAST * (float)grid_scale);
+                enmfS = enemyFIRE_FIREspeedFAST * grid_scale;
                 enmFX[zz] = eX[EN]; enmFY[zz] = eY[EN];
                 enmGDEG[zz] = (float)Math.Atan2((double)(enmFX[zz] + (float)(globalX)), (double)(enmFY[zz] + (float)(globalY)));
                 enmFLG[zz] = 4; enmFF[zz] = 0;
@@ -470,7 +470,7 @@ namespace Sce.PlayStation.Framework {
         public void ENEMYFIRE_PLAYER_INIT_FASTHEAVY_invisible() {
             int z = enmFIREcounter;
             if (enmFLG[z] == 0) {
-                enmfS = (float)(enemyFIRE_FIREspeedFAST * (float)grid_scale);
+                enmfS = enemyFIRE_FIREspeedFAST * grid_scale;
                 // The angle is computed from the enemy position before the start point is set,
                 // because the start point depends on the step.
                 enmGDEG[z] = (float)Math.Atan2((double)(eX[EN] + (float)(globalX)), (double)(eY[EN] + (float)(globalY)));

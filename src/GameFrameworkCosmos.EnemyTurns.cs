@@ -208,8 +208,8 @@ namespace Sce.PlayStation.Framework
  {
     // The world position is rebuilt from the grid index on every call, so eX/eY snap back to the
     // cell centre before any new move starts.
-    eX[EN]=(int)((eXpos[EN] - levelmid) * grid_multipl + shift);    
-    eY[EN]=(int)((eYpos[EN] - levelmid) * grid_multipl + shift);
+    eX[EN]= (eXpos[EN] - levelmid) * grid_multipl + shift;    
+    eY[EN]= (eYpos[EN] - levelmid) * grid_multipl + shift;
 
     // The grid is indexed [x, y], with y decreasing upward. The enemy must not stand on an edge
     // cell: x-1, x+1, y-1 or y+1 outside the array throws IndexOutOfRangeException.
@@ -230,8 +230,8 @@ namespace Sce.PlayStation.Framework
  /// </summary>
  public void ENM_RTBM_POS()
  {
-    eX[EN]=(int)((eXpos[EN] - levelmid) * grid_multipl + shift);    
-    eY[EN]=(int)((eYpos[EN] - levelmid) * grid_multipl + shift);
+    eX[EN]= (eXpos[EN] - levelmid) * grid_multipl + shift;    
+    eY[EN]= (eYpos[EN] - levelmid) * grid_multipl + shift;
 
     posUP = enemy_level [eXpos[EN],(eYpos[EN] - 1)];
     posDW = enemy_level [eXpos[EN],(eYpos[EN] + 1)];

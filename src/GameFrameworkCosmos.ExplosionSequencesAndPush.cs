@@ -716,8 +716,8 @@ namespace Sce.PlayStation.Framework
 						MEDUSA_AUTOPILOT_MENU3 = false;
 						// Sin goes with X and Cos with Y, so an angle of 0 pushes along Y. The
 						// offset is subtracted, moving the player against the angle.
-						plyPUSHx = (float)(Math.Sin((double)plyPUSHangle) * plyPUSHspeed);
-						plyPUSHy = (float)(Math.Cos((double)plyPUSHangle) * plyPUSHspeed);
+						plyPUSHx = (float)(Math.Sin(plyPUSHangle) * plyPUSHspeed);
+						plyPUSHy = (float)(Math.Cos(plyPUSHangle) * plyPUSHspeed);
 				
 						plyPUSHspeed = plyPUSHspeed - plyPUSHslowdown; 
 		
@@ -743,8 +743,8 @@ namespace Sce.PlayStation.Framework
 				MEDUSA_AUTOPILOT_MENU2 = false;
 				MEDUSA_AUTOPILOT_MENU3 = false;
 				collisionSHAKE_FL = true;
-				plyPUSHx = (float)(Math.Sin((double)plyPUSHangle) * plyPUSHspeed);
-				plyPUSHy = (float)(Math.Cos((double)plyPUSHangle) * plyPUSHspeed);
+				plyPUSHx = (float)(Math.Sin(plyPUSHangle) * plyPUSHspeed);
+				plyPUSHy = (float)(Math.Cos(plyPUSHangle) * plyPUSHspeed);
 				// Unlike the additive version, this replaces worldX/worldY with the push vector,
 				// so any existing world motion is discarded.
 				worldX = -plyPUSHx ;
@@ -759,8 +759,8 @@ namespace Sce.PlayStation.Framework
 			if(!playerRESPAWN  && !MEDUSA_DROPOFF && !MEDUSA_PICKUP)
 			{
 				collisionSHAKE_FL = true;
-				plyPUSHx = (float)(Math.Sin((double)plyPUSHangle) * plyPUSHspeed);
-				plyPUSHy = (float)(Math.Cos((double)plyPUSHangle) * plyPUSHspeed);
+				plyPUSHx = (float)(Math.Sin(plyPUSHangle) * plyPUSHspeed);
+				plyPUSHy = (float)(Math.Cos(plyPUSHangle) * plyPUSHspeed);
 				worldX = worldX - plyPUSHx ;
 				worldY = worldY - plyPUSHy; 
 			}
@@ -814,12 +814,12 @@ namespace Sce.PlayStation.Framework
 				// unit can jump past the target without stopping.
 				if((int)abSHX != abSHXend )
 				{
-					abSHX = abSHX + ((float)Math.Sin((double)abSHtravelANGLE) * abSHtrSPEED);
+					abSHX = abSHX + ((float)Math.Sin(abSHtravelANGLE) * abSHtrSPEED);
 				}
 				
 				if((int)abSHY != abSHYend )
 				{
-					abSHY = abSHY + ((float)Math.Cos((double)abSHtravelANGLE) * abSHtrSPEED);
+					abSHY = abSHY + ((float)Math.Cos(abSHtravelANGLE) * abSHtrSPEED);
 				}
 		
 				if((int)abSHX == abSHXend && (int)abSHY == abSHYend)

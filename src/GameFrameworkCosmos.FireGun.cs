@@ -108,8 +108,8 @@ namespace Sce.PlayStation.Framework
 					OPTI_FY_global = (float) (FY[i]-globalY);
 					
 					//new level scale
-					DX = (float) FX[i]*grid_size  + XlevelX;
-					DY = (float) FY[i]*grid_size  + YlevelY;
+					DX = FX[i] * grid_size  + XlevelX;
+					DY = FY[i] * grid_size  + YlevelY;
 
 					//overlimit
 					if (DX < 0)
@@ -392,8 +392,8 @@ namespace Sce.PlayStation.Framework
 							particSIZE = 0.5f; 				
 							particAGE = 0.1f;
 						}
-						particINIx  = (float)(OPTI_FX_global) + ZX[i]*viewPortCORRECT;
-						particINIy  = (float)(OPTI_FY_global) + ZY[i]*viewPortCORRECT;
+						particINIx  = OPTI_FX_global + ZX[i]*viewPortCORRECT;
+						particINIy  = OPTI_FY_global + ZY[i]*viewPortCORRECT;
 						particTYPE  = 1;						
 						particSTEP = -0.05f;
 						particleINIT = true;
@@ -474,8 +474,8 @@ namespace Sce.PlayStation.Framework
 							particSIZE = 0.6f; 				
 							particAGE = 0.1f;
 						}
-						particINIx  = (float)(OPTI_FX_global) + ZX[i]*viewPortCORRECT;
-						particINIy  = (float)(OPTI_FY_global) + ZY[i]*viewPortCORRECT;
+						particINIx  = OPTI_FX_global + ZX[i]*viewPortCORRECT;
+						particINIy  = OPTI_FY_global + ZY[i]*viewPortCORRECT;
 						particTYPE  = 1;						
 						particSTEP = -0.05f;
 						particleINIT = true;
@@ -556,8 +556,8 @@ namespace Sce.PlayStation.Framework
 										particSIZE = 0.7f; 				
 										particAGE = 0.05f;
 									}
-									particINIx  	= (float)(enmFX[ii]) + ZX[i]*viewPortCORRECT;
-									particINIy  	= (float)(enmFY[ii]) + ZY[i]*viewPortCORRECT;
+									particINIx  	= enmFX[ii] + ZX[i]*viewPortCORRECT;
+									particINIy  	= enmFY[ii] + ZY[i]*viewPortCORRECT;
 									particSTEP 		= -0.05f;
 									particleINIT	= true;
 									particRNDmagn	= 0;							
@@ -583,8 +583,8 @@ namespace Sce.PlayStation.Framework
 							float pX,pY,diameterB2B;
 							
 							diameterB2B = 0.5f;
-							pX = (float) (enmFX[ii]);
-							pY = (float) (enmFY[ii]);
+							pX = enmFX[ii];
+							pY = enmFY[ii];
 
 							if	(	OPTI_FX_global < pX+diameterB2B && OPTI_FX_global > pX-diameterB2B && OPTI_FY_global < pY+diameterB2B && OPTI_FY_global > pY-diameterB2B )
 							{
@@ -631,8 +631,8 @@ namespace Sce.PlayStation.Framework
 									particSIZE = 0.9f; 				
 									particAGE = 0.05f;
 								}
-								particINIx  	= (float)(enmFX[ii]) + ZX[i]*viewPortCORRECT;
-								particINIy  	= (float)(enmFY[ii]) + ZY[i]*viewPortCORRECT;
+								particINIx  	= enmFX[ii] + ZX[i]*viewPortCORRECT;
+								particINIy  	= enmFY[ii] + ZY[i]*viewPortCORRECT;
 								particSTEP 		= -0.05f;
 								particleINIT	= true;
 								particRNDmagn	= 0.1f;							
@@ -671,8 +671,8 @@ namespace Sce.PlayStation.Framework
 								// The hit box half-width scales with the enemy scale eSc. For
 								// example, eSc 1 gives a 2.8 wide square.
 								diameterB2B = eSc*1.4f;
-								pX = (float) (eX[ii]);
-								pY = (float) (eY[ii]);
+								pX = eX[ii];
+								pY = eY[ii];
 
 								if	(	OPTI_FX_global < pX+diameterB2B && OPTI_FX_global > pX-diameterB2B && OPTI_FY_global < pY+diameterB2B && OPTI_FY_global > pY-diameterB2B )
 								{
@@ -753,8 +753,8 @@ namespace Sce.PlayStation.Framework
 										particSTEP = -0.05f;
 										particAGE = 0.1f;
 									}
-									particINIx  	= (float)(eX[ii]) + ZX[i]*viewPortCORRECT;
-									particINIy  	= (float)(eY[ii]) + ZY[i]*viewPortCORRECT;
+									particINIx  	= eX[ii] + ZX[i]*viewPortCORRECT;
+									particINIy  	= eY[ii] + ZY[i]*viewPortCORRECT;
 									particTYPE  	= 1;
 									particleINIT 	= true;
 									particROTATION 	= 1; 
@@ -812,14 +812,14 @@ namespace Sce.PlayStation.Framework
 									astZY[ii] += (float) ( Math.Cos(angleCALC) * magnETIC );
 
 									//explotion
-									explXt	= (float) pX;
-									explYt	= (float) pY;
+									explXt	= pX;
+									explYt	= pY;
 									explZt	= 0;
-									explTYPEt = (int) 9;
-									explMINt = (int) 0;
-									explMAXt = (int) 1;
+									explTYPEt = 9;
+									explMINt = 0;
+									explMAXt = 1;
 									explSPDt = 0.1f;
-									explRt	= (float) angleCALC;
+									explRt	= angleCALC;
 									EXPLOSION_INIT();
 
 									return;
@@ -850,14 +850,14 @@ namespace Sce.PlayStation.Framework
 									astZY[ii] += (float) ( Math.Cos(angleCALC) * magnETIC );
 
 									//explotion
-									explXt	= (float) pX;
-									explYt	= (float) pY;
+									explXt	= pX;
+									explYt	= pY;
 									explZt	= 0;
-									explTYPEt = (int) 9;
-									explMINt = (int) 0;
-									explMAXt = (int) 1;
+									explTYPEt = 9;
+									explMINt = 0;
+									explMAXt = 1;
 									explSPDt = 0.1f;
-									explRt	= (float) angleCALC;
+									explRt	= angleCALC;
 									EXPLOSION_INIT();
 											
 									return;
@@ -892,14 +892,14 @@ namespace Sce.PlayStation.Framework
 									astZY[ii] += (float) ( Math.Cos(angleCALC) * magnETIC );
 
 									//explotion
-									explXt	= (float) pX;
-									explYt	= (float) pY;
+									explXt	= pX;
+									explYt	= pY;
 									explZt	= 0;
-									explTYPEt = (int) 9;
-									explMINt = (int) 0;
-									explMAXt = (int) 1;
+									explTYPEt = 9;
+									explMINt = 0;
+									explMAXt = 1;
 									explSPDt = 0.1f;
-									explRt	= (float) angleCALC;
+									explRt	= angleCALC;
 									EXPLOSION_INIT();
 												
 									return;
@@ -933,14 +933,14 @@ namespace Sce.PlayStation.Framework
 									astZX[ii] += (float) ( Math.Sin(angleCALC) * magnETIC );
 									astZY[ii] += (float) ( Math.Cos(angleCALC) * magnETIC );
 
-									explXt	= (float) pX;
-									explYt	= (float) pY;
+									explXt	= pX;
+									explYt	= pY;
 									explZt	= 0;
-									explTYPEt = (int) 9;
-									explMINt = (int) 0;
-									explMAXt = (int) 1;
+									explTYPEt = 9;
+									explMINt = 0;
+									explMAXt = 1;
 									explSPDt = 0.1f;
-									explRt	= (float) angleCALC;
+									explRt	= angleCALC;
 									EXPLOSION_INIT();
 												
 									return;
@@ -971,14 +971,14 @@ namespace Sce.PlayStation.Framework
 									astZX[ii] += (float) ( Math.Sin(angleCALC) * magnETIC );
 									astZY[ii] += (float) ( Math.Cos(angleCALC) * magnETIC );
 
-									explXt	= (float) pX;
-									explYt	= (float) pY;
+									explXt	= pX;
+									explYt	= pY;
 									explZt	= 0;
-									explTYPEt = (int) 9;
-									explMINt = (int) 0;
-									explMAXt = (int) 1;
+									explTYPEt = 9;
+									explMINt = 0;
+									explMAXt = 1;
 									explSPDt = 0.1f;
-									explRt	= (float) angleCALC;
+									explRt	= angleCALC;
 									EXPLOSION_INIT();
 											
 									return;
@@ -1003,14 +1003,14 @@ namespace Sce.PlayStation.Framework
 									FLG[i]=0;
 									astEN[ii]-=1;
 									levelSHOOTS_HITS++;
-									explXt	= (float) pX;
-									explYt	= (float) pY;
+									explXt	= pX;
+									explYt	= pY;
 									explZt	= 0;
-									explTYPEt = (int) 9;
-									explMINt = (int) 0;
-									explMAXt = (int) 1;
+									explTYPEt = 9;
+									explMINt = 0;
+									explMAXt = 1;
 									explSPDt = 0.1f;
-									explRt	= (float) angleCALC;
+									explRt	= angleCALC;
 									EXPLOSION_INIT();
 											
 									return;
@@ -1081,8 +1081,8 @@ namespace Sce.PlayStation.Framework
 									particSTEP = -0.05f;
 									particAGE = 0.1f;
 								}
-								particINIx  	= (float)(plyASTx[ii]) + ZX[i]*viewPortCORRECT;
-								particINIy  	= (float)(plyASTy[ii]) + ZY[i]*viewPortCORRECT;
+								particINIx  	= plyASTx[ii] + ZX[i]*viewPortCORRECT;
+								particINIy  	= plyASTy[ii] + ZY[i]*viewPortCORRECT;
 								particTYPE  	= 1;
 								particleINIT 	= true;
 								particROTATION 	= 1; 
@@ -1137,8 +1137,8 @@ namespace Sce.PlayStation.Framework
 					}
 					// This uses OPTI_FX_global and OPTI_FY_global, which are updated only by a
 					// flying shot. The values left from the last shot processed are used.
-					particINIx  = (float)(OPTI_FX_global) + ZX[i]*viewPortCORRECT;
-					particINIy  = (float)(OPTI_FY_global) + ZY[i]*viewPortCORRECT;
+					particINIx  = OPTI_FX_global + ZX[i]*viewPortCORRECT;
+					particINIy  = OPTI_FY_global + ZY[i]*viewPortCORRECT;
 					particTYPE  = 1;						
 					particSTEP = -0.05f;
 					particleINIT = true;

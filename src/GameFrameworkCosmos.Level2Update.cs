@@ -25,12 +25,12 @@ namespace Sce.PlayStation.Framework
 				this.EN = 0;
 				while ( this.EN < emax )
 				{
-					if ( ( double )this.eENEMY[this.EN] >= 1.0 && ( double )this.eENERGY[this.EN] > 0.0 )
+					if (this.eENEMY[this.EN] >= 1.0 && this.eENERGY[this.EN] > 0.0 )
 						++this.activeENMcounter;
 					++this.EN;
 				}
-				Console.WriteLine (string.Format (" !ENEMY_SPAN_COUNTER! direct SPAN = {0,6:N}\t\t", (object)this.ENEMY_SPAN_COUNTER));
-				Console.WriteLine (string.Format (" activeENMcounter = {0,6:N}\t\t", (object)this.activeENMcounter));
+				Console.WriteLine (string.Format (" !ENEMY_SPAN_COUNTER! direct SPAN = {0,6:N}\t\t", ENEMY_SPAN_COUNTER));
+				Console.WriteLine (string.Format (" activeENMcounter = {0,6:N}\t\t", activeENMcounter));
 				// If more than one spawn is still pending, no wave is planned. The timer becomes 1
 				// with a limit of 50, so the next try comes after about (50 - 1) / 0.05 = 980
 				// calls.
@@ -39,7 +39,7 @@ namespace Sce.PlayStation.Framework
 					this.activeENMcounter = 0;
 					++this.AB_EVENTS_TIMER;
 					this.events_timer_up = 50f;
-					Console.WriteLine (string.Format (" !!!!!!!!!!!!SKIPPED!!!!!!!!!!!! active={0,6:N}\t\t", (object)this.activeENMcounter));
+					Console.WriteLine (string.Format (" !!!!!!!!!!!!SKIPPED!!!!!!!!!!!! active={0,6:N}\t\t", activeENMcounter));
 					return;
 				}
 				++this.AB_EVENTS_TIMER;
@@ -182,15 +182,15 @@ namespace Sce.PlayStation.Framework
 				this.EN = 0;
 				while ( this.EN < emax )
 				{
-					if ( ( double )this.eENEMY[this.EN] >= 1.0 && ( double )this.eENERGY[this.EN] > 0.0 && this.eENEMYtype[this.EN] == 6 )
+					if (this.eENEMY[this.EN] >= 1.0 && this.eENERGY[this.EN] > 0.0 && this.eENEMYtype[this.EN] == 6 )
 						++sentry1Count;
-					if ( (double)this.eENEMY[EN]>=1.0 && (double)this.eENERGY[EN]>0.0 && this.eENEMYtype[EN]==8 )
+					if (this.eENEMY[EN] >= 1.0 && this.eENERGY[EN] > 0.0 && this.eENEMYtype[EN]==8 )
 						++sentry2Count;
-					if ( (double)this.eENEMY[EN]>=1.0 && (double)this.eENERGY[EN]>0.0 && this.eENEMYtype[EN]==3 )
+					if (this.eENEMY[EN] >= 1.0 && this.eENERGY[EN] > 0.0 && this.eENEMYtype[EN]==3 )
 						++wandererCount;
-					if ( (double)this.eENEMY[EN]>=1.0 && (double)this.eENERGY[EN]>0.0 && (this.eENEMYtype[EN]>=20 && this.eENEMYtype[EN]<=24) )
+					if (this.eENEMY[EN] >= 1.0 && this.eENERGY[EN] > 0.0 && (this.eENEMYtype[EN]>=20 && this.eENEMYtype[EN]<=24) )
 						++carrierCount;
-					if ( (double)this.eENEMY[EN]>=1.0 && (double)this.eENERGY[EN]>0.0 && (this.eENEMYtype[EN]>=30 && this.eENEMYtype[EN]<=35) )
+					if (this.eENEMY[EN] >= 1.0 && this.eENERGY[EN] > 0.0 && (this.eENEMYtype[EN]>=30 && this.eENEMYtype[EN]<=35) )
 						++bomberCount;
 					++EN;
 				}
@@ -234,20 +234,20 @@ namespace Sce.PlayStation.Framework
 					this.ENEMY_SPAN_TYPE = 30;
 						this.ENEMY_MAIN_INIT ();
 				}
-				Console.WriteLine (string.Format (" KAMIKAZE = {0,6:N}\t\t", (object)kamikazes));
-				Console.WriteLine (string.Format (" HOMMERS = {0,6:N}\t\t", (object)hommers));
-				Console.WriteLine (string.Format (" HUNTERS = {0,6:N}\t\t", (object)hunters));
-				Console.WriteLine (string.Format (" wondererCOUNT = {0,6:N}\t\t", (object)wandererCount));
-				Console.WriteLine (string.Format (" activeWONDERER = {0,6:N}\t\t", (object)wanderersWanted));
-				Console.WriteLine (string.Format (" WONDERERS = {0,6:N}\t\t", (object)(wanderersWanted - wandererCount)));
-				Console.WriteLine (string.Format (" SENTRY1 = {0,6:N}\t\t", (object)(sentry1Wanted - sentry1Count)));
-				Console.WriteLine (string.Format (" SENTRY2 = {0,6:N}\t\t", (object)(sentry2Wanted - sentry2Count)));
-				Console.WriteLine (string.Format (" ROBOBOMB = {0,6:N}\t\t", (object)roboBombs));
-				Console.WriteLine (string.Format (" CARRIERS = {0,6:N}\t\t", (object)(carriersWanted - carrierCount)));
-				Console.WriteLine (string.Format (" BOMBERS = {0,6:N}\t\t", (object)(bombersWanted - bomberCount)));
+				Console.WriteLine (string.Format (" KAMIKAZE = {0,6:N}\t\t", kamikazes));
+				Console.WriteLine (string.Format (" HOMMERS = {0,6:N}\t\t", hommers));
+				Console.WriteLine (string.Format (" HUNTERS = {0,6:N}\t\t", hunters));
+				Console.WriteLine (string.Format (" wondererCOUNT = {0,6:N}\t\t", wandererCount));
+				Console.WriteLine (string.Format (" activeWONDERER = {0,6:N}\t\t", wanderersWanted));
+				Console.WriteLine (string.Format (" WONDERERS = {0,6:N}\t\t", wanderersWanted - wandererCount));
+				Console.WriteLine (string.Format (" SENTRY1 = {0,6:N}\t\t", sentry1Wanted - sentry1Count));
+				Console.WriteLine (string.Format (" SENTRY2 = {0,6:N}\t\t", sentry2Wanted - sentry2Count));
+				Console.WriteLine (string.Format (" ROBOBOMB = {0,6:N}\t\t", roboBombs));
+				Console.WriteLine (string.Format (" CARRIERS = {0,6:N}\t\t", carriersWanted - carrierCount));
+				Console.WriteLine (string.Format (" BOMBERS = {0,6:N}\t\t", bombersWanted - bomberCount));
 				// This total is for the log only and does not drive spawning.
 				int totalSpawned = hommers + hunters + kamikazes + roboBombs + specialEnemies + (sentry1Wanted - sentry1Count) + (sentry2Wanted - sentry2Count) + (wanderersWanted - wandererCount) + (carriersWanted - carrierCount) + (bombersWanted - bomberCount);
-				Console.WriteLine (string.Format (" totalENEMIESspanned = {0,6:N}\t\t", (object)totalSpawned));
+				Console.WriteLine (string.Format (" totalENEMIESspanned = {0,6:N}\t\t", totalSpawned));
 				// After a full wave the timer ends at 2 with a limit of 400. That gives about (400
 				// - 2) / 0.05 = 7960 calls before the next plan.
 				this.events_timer_up = 400f;
@@ -275,7 +275,7 @@ namespace Sce.PlayStation.Framework
 		{
 			// Step 0 waits for the intro countdown, then clears every stage counter. Difficulties
 			// other than 2 to 4 keep whatever sizes and maxima were set before.
-			if ( (double)this.countDOWNtimer <= 0.100000001490116 )
+			if (countDOWNtimer <= 0.100000001490116 )
 			{
 				++this.ASTEROIDS_MODE_STEP_COUNTER;
 				this.ASTEROIDS_MODE_UFO_COUNT = 0;
@@ -318,7 +318,7 @@ namespace Sce.PlayStation.Framework
 
 		// Half the field is enough to bring in UFOs. With a max of 55 that is (int)27.5 = 27
 		// asteroids counted.
-		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 2 && this.ASTEROIDS_MODE_ASTEROIDS_COUNT >= (int)((double)this.ASTEROIDS_MODE_ASTEROIDS_MAX * 0.5 ))
+		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 2 && this.ASTEROIDS_MODE_ASTEROIDS_COUNT >= (int)(ASTEROIDS_MODE_ASTEROIDS_MAX * 0.5 ))
 		{
 			this.ASTEROIDS_MODE_UFO1_MAX = 5;
 			++this.ASTEROIDS_MODE_STEP_COUNTER;
@@ -333,19 +333,19 @@ namespace Sce.PlayStation.Framework
 		}
 		// Steps 4 to 6 each refill bonuses and UFO3 once the countdown has run out. The UFO3 count
 		// rises with GAME_DIFFICULTY, so difficulty 2 gives 11.
-		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 4 && (double)this.countDOWNtimer <= 0.100000001490116 )
+		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 4 && countDOWNtimer <= 0.100000001490116 )
 		{
 			this.ASTEROIDS_MODE_BONUS_MAX = 4;
 			this.countDOWNtimer = 9f;
 			this.ASTEROIDS_MODE_UFO3_MAX = 9 + GAME_DIFFICULTY;
 		}
-		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 5 && (double)this.countDOWNtimer <= 0.100000001490116 )
+		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 5 && countDOWNtimer <= 0.100000001490116 )
 		{
 			this.ASTEROIDS_MODE_BONUS_MAX = 4;
 			this.countDOWNtimer = 9f;
 			this.ASTEROIDS_MODE_UFO3_MAX = 9 + GAME_DIFFICULTY;
 		}
-		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 6 && (double)this.countDOWNtimer <= 0.100000001490116 )
+		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 6 && countDOWNtimer <= 0.100000001490116 )
 		{
 			this.ASTEROIDS_MODE_BONUS_MAX = 4;
 			this.ASTEROIDS_MODE_UFO3_MAX = 9 + GAME_DIFFICULTY;
@@ -370,7 +370,7 @@ namespace Sce.PlayStation.Framework
 	{
 		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 0 )
 		{
-			if ( (double)this.countDOWNtimer <= 0.100000001490116 )
+			if (countDOWNtimer <= 0.100000001490116 )
 			{
 				++this.ASTEROIDS_MODE_STEP_COUNTER;
 				this.ASTEROIDS_MODE_UFO_COUNT = 0;
@@ -436,7 +436,7 @@ namespace Sce.PlayStation.Framework
 			this.ASTEROIDS_MODE_ASTEROIDS_MAX = this.ASTEROIDS_MODE_DIFFICULTY * 33;
 			++this.ASTEROIDS_MODE_STEP_COUNTER;
 		}
-		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 2 && this.ASTEROIDS_MODE_ASTEROIDS_COUNT >= (int)((double)this.ASTEROIDS_MODE_ASTEROIDS_MAX * 0.5) )
+		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 2 && this.ASTEROIDS_MODE_ASTEROIDS_COUNT >= (int)(ASTEROIDS_MODE_ASTEROIDS_MAX * 0.5) )
 		{
 			this.ASTEROIDS_MODE_UFO1_MAX = 5;
 			++this.ASTEROIDS_MODE_STEP_COUNTER;
@@ -447,7 +447,7 @@ namespace Sce.PlayStation.Framework
 			this.ASTEROIDS_MODE_ASTEROIDS_ACTIVE_COUNT = 0;
 			++this.ASTEROIDS_MODE_STEP_COUNTER;
 		}
-		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 4 && (double)this.countDOWNtimer <= 0.100000001490116 )
+		if ( this.ASTEROIDS_MODE_STEP_COUNTER == 4 && countDOWNtimer <= 0.100000001490116 )
 		{
 			this.ASTEROIDS_MODE_BONUS_MAX = 10;
 			this.ASTEROIDS_MODE_UFO4_MAX = 20;
@@ -462,7 +462,7 @@ namespace Sce.PlayStation.Framework
 
 		// Runs from step 6 until the final step. countDOWNtimer is set to 102 and fires again at
 		// 100.1 or below, which leaves about 1.9 units of countdown between rolls.
-		if ( this.ASTEROIDS_MODE_STEP_COUNTER >= 6 && this.ASTEROIDS_MODE_STEP_COUNTER < 16 + this.ASTEROIDS_MODE_DIFFICULTY * 15 && (double)this.countDOWNtimer <= 100.100000001490116 )
+		if ( this.ASTEROIDS_MODE_STEP_COUNTER >= 6 && this.ASTEROIDS_MODE_STEP_COUNTER < 16 + this.ASTEROIDS_MODE_DIFFICULTY * 15 && countDOWNtimer <= 100.100000001490116 )
 		{
 			this.countDOWNtimer = 102f;
 			// Next(1, 10) returns 1 to 9. Only a roll of 1 or 9 advances the step, so the number

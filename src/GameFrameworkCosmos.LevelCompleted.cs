@@ -79,8 +79,8 @@ namespace Sce.PlayStation.Framework
 				// The offset is 15 grid units from the home base and truncated to whole pixels;
 				// the angle is in radians, so a random 0–61 covers the full circle several times
 				// over.
-				float xxx = (int)(Math.Sin ((double)spanANGLE) * (15 * grid_multipl));
-				float yyy = (int)(Math.Cos ((double)spanANGLE) * (15 * grid_multipl));
+				float xxx = (int)(Math.Sin (spanANGLE) * (15 * grid_multipl));
+				float yyy = (int)(Math.Cos (spanANGLE) * (15 * grid_multipl));
 				astFXt = hmSHX + xxx;
 				astFYt = hmSHY + yyy;
 
@@ -259,7 +259,7 @@ namespace Sce.PlayStation.Framework
 			float ACC = 0;
 			// Guards against dividing by zero when no shots were fired; accuracy then shows 0.
 			if (levelSHOOTS_FIRED > 0) {
-				ACC = (float)(((float)levelSHOOTS_HITS / (float)levelSHOOTS_FIRED) * 100);
+				ACC = (float)((levelSHOOTS_HITS / (float)levelSHOOTS_FIRED) * 100);
 			}
 			fPPS = (int)(ACC);
 
@@ -306,7 +306,7 @@ namespace Sce.PlayStation.Framework
 				// 15 = 30; a fractional pREGEN rounds up in the count because the loop runs while
 				// asd < pREGEN.
 				while (asd < pREGEN) {
-					FRE += (int)((asd+1) * 5);
+					FRE += (asd + 1) * 5;
 					asd++;
 				}
 				pREGEN = 0;
@@ -432,7 +432,7 @@ namespace Sce.PlayStation.Framework
 			int fPPS = 0;
 			float ACC = 0;
 			if (levelSHOOTS_FIRED > 0) {
-				ACC = (float)(((float)levelSHOOTS_HITS / (float)levelSHOOTS_FIRED) * 100);
+				ACC = (float)((levelSHOOTS_HITS / (float)levelSHOOTS_FIRED) * 100);
 			}
 			fPPS = (int)(ACC);
 

@@ -1062,7 +1062,7 @@ namespace Sce.PlayStation.Framework
             // The degree value is passed to Sin/Cos as if it were radians. It still gives a random
             // angle on a radius of 25 cells.
             int xRND = rnd02.Next(0, 360);//(from,to)
-            float ZZZtemp = (float)(xRND);
+            float ZZZtemp = xRND;
 
 
 

@@ -62,9 +62,9 @@ namespace Sce.PlayStation.Framework
 			}	
 			
 			// Deploy system
-			mapSELECTfx = (float)Math.Sin((double)rrr) * 4.0f;
-			mapX = (float)(mapGLOBALx * grid_size);
-			mapY = (float)(mapGLOBALy * grid_size);
+			mapSELECTfx = (float)Math.Sin(rrr) * 4.0f;
+			mapX = mapGLOBALx * grid_size;
+			mapY = mapGLOBALy * grid_size;
 			int Z1; int Z2;
 			float baseX = hmSHX;float baseY = hmSHY;
 			float UU; float VV;

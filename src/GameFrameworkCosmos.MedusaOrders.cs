@@ -160,19 +160,19 @@ SampleDraw.FillRect(0x99000000, (halfWIDTH-240)+3, (halfHEIGHT-60), 480-6, 100);
 
 // The highlight blinks because menuFLASH grows by 0.1 every frame. sin(menuFLASH) is positive for
 // about 31 frames and then negative for about 31, one cycle every 2*pi/0.1, roughly 63 frames.
-if(menuSELECTION == 0 && Math.Sin((double)menuFLASH)>0)
+if(menuSELECTION == 0 && Math.Sin(menuFLASH) >0)
  {
   SampleDraw.FillRect(0xFF7A57F9, halfWIDTH-230, halfHEIGHT-50, 460, 22);
   SampleDraw.FillRect(0xFF000099, halfWIDTH-228, halfHEIGHT-49, 456, 20);
  }
 
-if(menuSELECTION == 1 && Math.Sin((double)menuFLASH)>0)
+if(menuSELECTION == 1 && Math.Sin(menuFLASH) >0)
  {
   SampleDraw.FillRect(0xFF7A57F9, halfWIDTH-230, halfHEIGHT-20, 460, 22);
   SampleDraw.FillRect(0xFF000099, halfWIDTH-228, halfHEIGHT-19, 456, 20);
  }
 
-if(menuSELECTION == 2 && Math.Sin((double)menuFLASH)>0)
+if(menuSELECTION == 2 && Math.Sin(menuFLASH) >0)
  {
   SampleDraw.FillRect(0xFF7A57F9, halfWIDTH-230, halfHEIGHT+10, 460, 22);
   SampleDraw.FillRect(0xFF000099, halfWIDTH-228, halfHEIGHT+11, 456, 20);
@@ -268,7 +268,7 @@ if(MEDUSA_AUTOPILOT_DESTINATION == 10) // WARNING! NOT ENOUGH RESOURCES
 {
  // The warning text shows only while sin(menuFLASH) is negative, so it alternates with the
  // highlight bars.
- if(Math.Sin((double)menuFLASH)<0)
+ if(Math.Sin(menuFLASH) <0)
  {
 
 SampleDraw.DrawText("!!! NOT ENOUGH BLUE POINTS !!!", 0xFFFFDD77, halfWIDTH-175, halfHEIGHT-50);
@@ -371,8 +371,8 @@ menuSELECTION = 1;
 
      // The cell index is turned into world coordinates with (cell - levelmid) * grid_multipl +
      // shift. This is the same mapping the dropoff steps use for their camera targets.
-     enemyTARGETx[PLY_MEDUSA_HACKED_NUM] = (float)((MEDUSA_AUTOPILOT_DESTINATION_X-levelmid) * grid_multipl+shift);
-     enemyTARGETy[PLY_MEDUSA_HACKED_NUM] = (float)((MEDUSA_AUTOPILOT_DESTINATION_Y-levelmid) * grid_multipl+shift);
+     enemyTARGETx[PLY_MEDUSA_HACKED_NUM] = (MEDUSA_AUTOPILOT_DESTINATION_X - levelmid) * grid_multipl + shift;
+     enemyTARGETy[PLY_MEDUSA_HACKED_NUM] = (MEDUSA_AUTOPILOT_DESTINATION_Y - levelmid) * grid_multipl + shift;
    // Setting movement type 81 with its flag reset sends the craft moving again toward the new
    // target.
    eMOVEtype[PLY_MEDUSA_HACKED_NUM] = 81;
@@ -514,19 +514,19 @@ SampleDraw.FillRect(0x99000000, (halfWIDTH-240)+3, (halfHEIGHT-60), 480-6, 100);
 
 
 
-if(menuSELECTION == 0 && Math.Sin((double)menuFLASH)>0)
+if(menuSELECTION == 0 && Math.Sin(menuFLASH) >0)
  {
   SampleDraw.FillRect(0xFF7A57F9, halfWIDTH-230, halfHEIGHT-50, 460, 22);
   SampleDraw.FillRect(0xFF000099, halfWIDTH-228, halfHEIGHT-49, 456, 20);
  }
 
-if(menuSELECTION == 1 && Math.Sin((double)menuFLASH)>0)
+if(menuSELECTION == 1 && Math.Sin(menuFLASH) >0)
  {
   SampleDraw.FillRect(0xFF7A57F9, halfWIDTH-230, halfHEIGHT-20, 460, 22);
   SampleDraw.FillRect(0xFF000099, halfWIDTH-228, halfHEIGHT-19, 456, 20);
  }
 
-if(menuSELECTION == 2 && Math.Sin((double)menuFLASH)>0)
+if(menuSELECTION == 2 && Math.Sin(menuFLASH) >0)
  {
   SampleDraw.FillRect(0xFF7A57F9, halfWIDTH-230, halfHEIGHT+10, 460, 22);
   SampleDraw.FillRect(0xFF000099, halfWIDTH-228, halfHEIGHT+11, 456, 20);
@@ -632,7 +632,7 @@ SampleDraw.DrawText("AUTOMATIC: COLLECT RESOURCES", 0xFF0000FF, halfWIDTH-170, h
 
 if(MEDUSA_AUTOPILOT_DESTINATION == 10) // WARNING! NOT ENOUGH RESOURCES
 {
- if(Math.Sin((double)menuFLASH)<0)
+ if(Math.Sin(menuFLASH) <0)
  {
 
 SampleDraw.DrawText("!!!  NOT ENOUGH RESOURCES  !!!", 0xFFFFDD77, halfWIDTH-175, halfHEIGHT-50);

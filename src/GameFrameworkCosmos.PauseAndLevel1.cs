@@ -408,7 +408,7 @@ namespace Sce.PlayStation.Framework
                 l_accuracy = 0; float l_float = 0.0f;
                 // The guard stops a divide by zero before any shot is fired, so accuracy shows 0.
                 // The cast truncates: 2 hits from 3 shots shows 66, not 67.
-                if (levelSHOOTS_FIRED > 0) { l_float = ((float)levelSHOOTS_HITS/(float)levelSHOOTS_FIRED) * 100.0f;}
+                if (levelSHOOTS_FIRED > 0) { l_float = (levelSHOOTS_HITS / (float)levelSHOOTS_FIRED) * 100.0f;}
                 l_accuracy = (int)l_float;
                 suitcase = l_accuracy.ToString();
                 SampleDraw.DrawText (suitcase, 0xFF66AA88, 350, 275 );
@@ -435,7 +435,7 @@ namespace Sce.PlayStation.Framework
                 l_accuracy = 0; l_float = 0.0f;
                 // Total accuracy uses the same guard and truncation as the level figure, applied
                 // to the combined hits and shots.
-                if (t_shoots > 0) { l_float = ((float)t_hits/(float)t_shoots) * 100.0f;}
+                if (t_shoots > 0) { l_float = (t_hits / (float)t_shoots) * 100.0f;}
                 l_accuracy = (int)l_float;
                 suitcase = l_accuracy.ToString();
                 SampleDraw.DrawText (suitcase, 0xFF66AA88, 350, 375 );
@@ -461,7 +461,7 @@ namespace Sce.PlayStation.Framework
                 SampleDraw.DrawText ("%             ", 0xFF66AA88, 390, 270 );
                 SampleDraw.RemoveSprite ("%             ");
                 l_accuracy = 0; float l_float = 0.0f;
-                if (levelSHOOTS_FIRED > 0) { l_float = ((float)levelSHOOTS_HITS/(float)levelSHOOTS_FIRED) * 100.0f;}
+                if (levelSHOOTS_FIRED > 0) { l_float = (levelSHOOTS_HITS / (float)levelSHOOTS_FIRED) * 100.0f;}
                 l_accuracy = (int)l_float;
                 suitcase = l_accuracy.ToString();
                 SampleDraw.DrawText (suitcase, 0xFF66AA88, 350, 270 );
@@ -484,7 +484,7 @@ namespace Sce.PlayStation.Framework
                 SampleDraw.DrawText ("TOTAL ACCURACY:", 0xFF66AA88, 20, 330 );
                 SampleDraw.DrawText ("%           ", 0xFF66AA88, 390, 330 );
                 l_accuracy = 0; l_float = 0.0f;
-                if (t_shoots > 0) { l_float = ((float)t_hits/(float)t_shoots) * 100.0f;}
+                if (t_shoots > 0) { l_float = (t_hits / (float)t_shoots) * 100.0f;}
                 l_accuracy = (int)l_float;
                 suitcase = l_accuracy.ToString();
                 SampleDraw.DrawText (suitcase, 0xFF66AA88, 350, 330 );

@@ -348,7 +348,7 @@ namespace Sce.PlayStation.Framework
 			distY =  Math.Abs( turFY[control]- astFY[ast] );
 					// Targets 17 and 18 to 25 scale the 1.8 hit box by different size constants,
 					// and the boss at 28 by a third one.
-					maxdist = 1.8f * (float)ASTEROID_MODE_UFO_SIZE2;
+					maxdist = 1.8f * ASTEROID_MODE_UFO_SIZE2;
 				if(distX < maxdist && distY < maxdist){
 					if( turFspd[control] == 0.4f ){ astEN[ast] -= 30; turFLG[control]= 7; levelSHOOTS_HITS++; levelSCORE += 6; }
 					if( turFspd[control] == 0.6f ){ astEN[ast] -= 15; turFLG[control]= 7; levelSHOOTS_HITS++; levelSCORE += 3; }
@@ -360,7 +360,7 @@ namespace Sce.PlayStation.Framework
 			if( astFLG[ast]>= 18 && astFLG[ast]<= 25 ){ // target astroid
 			distX =  Math.Abs( turFX[control]- astFX[ast] );
 			distY =  Math.Abs( turFY[control]- astFY[ast] );
-					maxdist = 1.8f * (float)ASTEROID_MODE_UFO_SIZE;
+					maxdist = 1.8f * ASTEROID_MODE_UFO_SIZE;
 				if(distX < maxdist && distY < maxdist){
 					if( turFspd[control] == 0.4f ){ astEN[ast] -= 30; turFLG[control]= 7; levelSHOOTS_HITS++; levelSCORE += 6; }
 					if( turFspd[control] == 0.6f ){ astEN[ast] -= 15; turFLG[control]= 7; levelSHOOTS_HITS++; levelSCORE += 3; }
@@ -372,7 +372,7 @@ namespace Sce.PlayStation.Framework
 			if( astFLG[ast]>= 28 && astFLG[ast]<= 28 ){ // target boss astroid
 			distX =  Math.Abs( turFX[control]- astFX[ast] );
 			distY =  Math.Abs( turFY[control]- astFY[ast] );
-					maxdist = 1.8f * (float)ASTEROID_MODE_UFO_BOSS_SIZE;
+					maxdist = 1.8f * ASTEROID_MODE_UFO_BOSS_SIZE;
 				if(distX < maxdist && distY < maxdist){
 					if( turFspd[control] == 0.4f ){ astEN[ast] -= 30; turFLG[control]= 7; levelSHOOTS_HITS++; levelSCORE += 6; }
 					if( turFspd[control] == 0.6f ){ astEN[ast] -= 15; turFLG[control]= 7; levelSHOOTS_HITS++; levelSCORE += 3; }

@@ -78,8 +78,8 @@ namespace Sce.PlayStation.Framework
 								plyASTrturret[plyi] = (float)Math.Atan2(astFX[plyASTtrgASTEROID[plyi]]-plyASTx[plyi],astFY[plyASTtrgASTEROID[plyi]]-plyASTy[plyi]);
 								// The muzzle point is DIST_FROM_CENTER units out along the aim
 								// direction. For example, an angle of 0 puts it at (x, y + 2.1).
-								turFXt = (float)(plyASTx[plyi]+((Math.Sin((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
-								turFYt = (float)(plyASTy[plyi]+((Math.Cos((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFXt = (float)(plyASTx[plyi]+((Math.Sin(plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFYt = (float)(plyASTy[plyi]+((Math.Cos(plyASTrturret[plyi]))*DIST_FROM_CENTER));
 								// turFXt, turFYt and turENMt are shared scratch fields read by the
 								// FIRE_INIT call. They must be set before that call.
 								turENMt = plyASTtrgASTEROID[plyi];
@@ -134,8 +134,8 @@ namespace Sce.PlayStation.Framework
 								if(solENRGrouting==2) { plyASTfreq[plyi] = 100.0f; }
 								if(solENRGrouting==3) { plyASTfreq[plyi] = 50.0f; }
 								plyASTrturret[plyi] = (float)Math.Atan2(eX[plyASTtrgENEMY[plyi]]-plyASTx[plyi],eY[plyASTtrgENEMY[plyi]]-plyASTy[plyi]);
-								turFXt = (float)(plyASTx[plyi]+((Math.Sin((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
-								turFYt = (float)(plyASTy[plyi]+((Math.Cos((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFXt = (float)(plyASTx[plyi]+((Math.Sin(plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFYt = (float)(plyASTy[plyi]+((Math.Cos(plyASTrturret[plyi]))*DIST_FROM_CENTER));
 								turENMt = plyASTtrgENEMY[plyi];
 								PLYASSET_ENEMY_FIRE_INIT();
 							}
@@ -187,8 +187,8 @@ namespace Sce.PlayStation.Framework
 								if(solENRGrouting==2) { plyASTfreq[plyi] = 100.0f; }
 								if(solENRGrouting==3) { plyASTfreq[plyi] = 50.0f; }
 								plyASTrturret[plyi] = (float)Math.Atan2(astFX[plyASTtrgASTEROID[plyi]]-plyASTx[plyi],astFY[plyASTtrgASTEROID[plyi]]-plyASTy[plyi]);
-								turFXt = (float)(plyASTx[plyi]+((Math.Sin((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
-								turFYt = (float)(plyASTy[plyi]+((Math.Cos((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFXt = (float)(plyASTx[plyi]+((Math.Sin(plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFYt = (float)(plyASTy[plyi]+((Math.Cos(plyASTrturret[plyi]))*DIST_FROM_CENTER));
 								turENMt = plyASTtrgASTEROID[plyi];
 								PLYASSET_ASTEROID_FIRE2_INIT();
 							}
@@ -229,8 +229,8 @@ namespace Sce.PlayStation.Framework
 								if(solENRGrouting==2) { plyASTfreq[plyi] = 100.0f; }
 								if(solENRGrouting==3) { plyASTfreq[plyi] = 50.0f; }
 								plyASTrturret[plyi] = (float)Math.Atan2(eX[plyASTtrgENEMY[plyi]]-plyASTx[plyi],eY[plyASTtrgENEMY[plyi]]-plyASTy[plyi]);
-								turFXt = (float)(plyASTx[plyi]+((Math.Sin((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
-								turFYt = (float)(plyASTy[plyi]+((Math.Cos((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFXt = (float)(plyASTx[plyi]+((Math.Sin(plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFYt = (float)(plyASTy[plyi]+((Math.Cos(plyASTrturret[plyi]))*DIST_FROM_CENTER));
 								turENMt = plyASTtrgENEMY[plyi];
 								PLYASSET_ENEMY_FIRE2_INIT();
 							}
@@ -280,8 +280,8 @@ namespace Sce.PlayStation.Framework
 								if(solENRGrouting==2) { plyASTfreq[plyi] = 100.0f; }
 								if(solENRGrouting==3) { plyASTfreq[plyi] = 50.0f; }
 								plyASTrturret[plyi] = (float)Math.Atan2(astFX[plyASTtrgASTEROID[plyi]]-plyASTx[plyi],astFY[plyASTtrgASTEROID[plyi]]-plyASTy[plyi]);
-								turFXt = (float)(plyASTx[plyi]+((Math.Sin((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
-								turFYt = (float)(plyASTy[plyi]+((Math.Cos((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFXt = (float)(plyASTx[plyi]+((Math.Sin(plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFYt = (float)(plyASTy[plyi]+((Math.Cos(plyASTrturret[plyi]))*DIST_FROM_CENTER));
 								turENMt = plyASTtrgASTEROID[plyi];
 								PLYASSET_ASTEROID_FIRE3_INIT();
 							}
@@ -322,8 +322,8 @@ namespace Sce.PlayStation.Framework
 								if(solENRGrouting==2) { plyASTfreq[plyi] = 100.0f; }
 								if(solENRGrouting==3) { plyASTfreq[plyi] = 50.0f; }
 								plyASTrturret[plyi] = (float)Math.Atan2(eX[plyASTtrgENEMY[plyi]]-plyASTx[plyi],eY[plyASTtrgENEMY[plyi]]-plyASTy[plyi]);
-								turFXt = (float)(plyASTx[plyi]+((Math.Sin((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
-								turFYt = (float)(plyASTy[plyi]+((Math.Cos((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFXt = (float)(plyASTx[plyi]+((Math.Sin(plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFYt = (float)(plyASTy[plyi]+((Math.Cos(plyASTrturret[plyi]))*DIST_FROM_CENTER));
 								turENMt = plyASTtrgENEMY[plyi];
 								PLYASSET_ENEMY_FIRE3_INIT();
 							}
@@ -375,8 +375,8 @@ namespace Sce.PlayStation.Framework
 								if(solENRGrouting==2) { plyASTfreq[plyi] = 100.0f; }
 								if(solENRGrouting==3) { plyASTfreq[plyi] = 50.0f; }
 								plyASTrturret[plyi] = (float)Math.Atan2(eX[plyASTtrgENEMY[plyi]]-plyASTx[plyi],eY[plyASTtrgENEMY[plyi]]-plyASTy[plyi]);
-								turFXt = (float)(plyASTx[plyi]+((Math.Sin((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
-								turFYt = (float)(plyASTy[plyi]+((Math.Cos((double)plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFXt = (float)(plyASTx[plyi]+((Math.Sin(plyASTrturret[plyi]))*DIST_FROM_CENTER));
+								turFYt = (float)(plyASTy[plyi]+((Math.Cos(plyASTrturret[plyi]))*DIST_FROM_CENTER));
 								turENMt = plyASTtrgENEMY[plyi];
 								// Each sentry shot uses one unit of plyASTpwrlev as ammunition. At
 								// 0 the countdown still cycles but nothing spawns. The sentry's

@@ -197,8 +197,8 @@ namespace Sce.PlayStation.Framework {
 						if(pENERGY < plCodeRED)
 						{
 							pMv = 0.002f * grid_scale;
-							double movY = pMv * Math.Sin(FMath.Radians((float)(pR)));
-							double movx = pMv * Math.Cos(FMath.Radians((float)(pR)));
+							double movY = pMv * Math.Sin(FMath.Radians(pR));
+							double movx = pMv * Math.Cos(FMath.Radians(pR));
 							pExhFLAG = true;
 							worldX += movY;
 							worldY += movx;
@@ -211,7 +211,7 @@ namespace Sce.PlayStation.Framework {
 							if(pMv > -0.1f * grid_scale){
 								pMv -= pMs;
 							}
-							float engloopVOL_MPH = (float)Math.Abs((double)pMv);
+							float engloopVOL_MPH = (float)Math.Abs(pMv);
 
 							if(engloopVOL_MPH > 0.01f)
 							{
@@ -692,8 +692,8 @@ namespace Sce.PlayStation.Framework {
 
 							astFXt = -(float)globalX + 0.0f;
 							astFYt = -(float)globalY + 0.0f;
-							astTXt = (float)hmSHX;
-							astTYt = (float)hmSHY;
+							astTXt = hmSHX;
+							astTYt = hmSHY;
 							
 							
 							PLAYER_BOMB_INIT();
@@ -834,8 +834,8 @@ namespace Sce.PlayStation.Framework {
 						if(pENERGY < plCodeRED)
 						{
 							pMv = 0.002f * grid_scale;
-							double movY = pMv * Math.Sin(FMath.Radians((float)(pR)));
-							double movx = pMv * Math.Cos(FMath.Radians((float)(pR)));
+							double movY = pMv * Math.Sin(FMath.Radians(pR));
+							double movx = pMv * Math.Cos(FMath.Radians(pR));
 							pExhFLAG = true;
 							worldX += movY;
 							worldY += movx;
@@ -1012,8 +1012,8 @@ namespace Sce.PlayStation.Framework {
 				if(pENERGY < plCodeRED)
 				{
 					pMv = 0.002f * grid_scale;
-					double movY = pMv * Math.Sin(FMath.Radians((float)(pR)));
-					double movx = pMv * Math.Cos(FMath.Radians((float)(pR)));
+					double movY = pMv * Math.Sin(FMath.Radians(pR));
+					double movx = pMv * Math.Cos(FMath.Radians(pR));
 					pExhFLAG = true;
 					worldX += movY;
 					worldY += movx;
@@ -1165,8 +1165,8 @@ namespace Sce.PlayStation.Framework {
 				if(pENERGY < plCodeRED)
 				{
 					pMv = 0.002f * grid_scale;
-					double movY = pMv * Math.Sin(FMath.Radians((float)(pR)));
-					double movx = pMv * Math.Cos(FMath.Radians((float)(pR)));
+					double movY = pMv * Math.Sin(FMath.Radians(pR));
+					double movx = pMv * Math.Cos(FMath.Radians(pR));
 					pExhFLAG = true;
 					worldX += movY;
 					worldY += movx;
@@ -1175,7 +1175,7 @@ namespace Sce.PlayStation.Framework {
 			}
 			if(inputAnalogLeftY > inpDZleftY){
 				if(pENERGY > plCodeRED){
-					float engloopVOL_MPH = (float)Math.Abs((double)pMv);
+					float engloopVOL_MPH = (float)Math.Abs(pMv);
 					
 					if(engloopVOL_MPH > 0.01f)
 				   	{

@@ -26,9 +26,9 @@ namespace Sce.PlayStation.Framework
 	
 		// A 3x3 block of 999 around the alien base, with enemy_level cleared so the block is kept
 		// out of enemy use.
-		for (int aa = (int)(alienSHXlevel -1 ); aa < (int)(alienSHXlevel +2 ) ; aa++) 
+		for (int aa = alienSHXlevel - 1; aa < alienSHXlevel + 2; aa++) 
 		{
-			for (int bb = (int)(alienSHYlevel -1 ); bb < (int)(alienSHYlevel +2 ) ; bb++) 
+			for (int bb = alienSHYlevel - 1; bb < alienSHYlevel + 2; bb++) 
 			{
 				level[aa , bb, 0] = 999f;
 				enemy_level[aa , bb] = 0;
@@ -42,18 +42,18 @@ namespace Sce.PlayStation.Framework
 
 		// The 5x5 ring is written as 500 first. The 3x3 loop below then overwrites its inner cells
 		// with 999, so swapping the two loops would leave the whole block at 500.
-		for (int aa = (int)(hmSHXlevel -2 ); aa < (int)(hmSHXlevel +3 ) ; aa++) 
+		for (int aa = hmSHXlevel - 2; aa < hmSHXlevel + 3; aa++) 
 		{
-			for (int bb = (int)(hmSHYlevel -2 ); bb < (int)(hmSHYlevel +3 ) ; bb++) 
+			for (int bb = hmSHYlevel - 2; bb < hmSHYlevel + 3; bb++) 
 			{
 				level[aa , bb, 0] = 500f;
 				enemy_level[aa , bb] = 0;
 			}
 		}
 
-		for (int aa = (int)(hmSHXlevel -1 ); aa < (int)(hmSHXlevel +2 ) ; aa++) 
+		for (int aa = hmSHXlevel - 1; aa < hmSHXlevel + 2; aa++) 
 		{
-			for (int bb = (int)(hmSHYlevel -1 ); bb < (int)(hmSHYlevel +2 ) ; bb++) 
+			for (int bb = hmSHYlevel - 1; bb < hmSHYlevel + 2; bb++) 
 			{
 				level[aa , bb, 0] = 999f;
 			}
@@ -68,25 +68,25 @@ namespace Sce.PlayStation.Framework
 
 			// Corners are always closed (999). Edge cells stay 500 unless the
 			// AVIABLE_PLAYER_ASSETS cases below close them.
-			level[(int)(hmSHXlevel -2 ),(int)(hmSHYlevel -2 ), 0] = 999f;
-			level[(int)(hmSHXlevel -2 ),(int)(hmSHYlevel -1 ), 1] = UUU;
-			level[(int)(hmSHXlevel -2 ),(int)(hmSHYlevel -0 ), 1] = UUU;
-			level[(int)(hmSHXlevel -2 ),(int)(hmSHYlevel +1 ), 1] = UUU;
+			level[hmSHXlevel - 2, hmSHYlevel - 2, 0] = 999f;
+			level[hmSHXlevel - 2, hmSHYlevel - 1, 1] = UUU;
+			level[hmSHXlevel - 2, hmSHYlevel - 0, 1] = UUU;
+			level[hmSHXlevel - 2, hmSHYlevel + 1, 1] = UUU;
 
-			level[(int)(hmSHXlevel +2 ),(int)(hmSHYlevel -2 ), 0] = 999f;
-			level[(int)(hmSHXlevel +2 ),(int)(hmSHYlevel -1 ), 1] = RRR;
-			level[(int)(hmSHXlevel +2 ),(int)(hmSHYlevel -0 ), 1] = RRR;
-			level[(int)(hmSHXlevel +2 ),(int)(hmSHYlevel +1 ), 1] = RRR;
+			level[hmSHXlevel + 2, hmSHYlevel - 2, 0] = 999f;
+			level[hmSHXlevel + 2, hmSHYlevel - 1, 1] = RRR;
+			level[hmSHXlevel + 2, hmSHYlevel - 0, 1] = RRR;
+			level[hmSHXlevel + 2, hmSHYlevel + 1, 1] = RRR;
 
-			level[(int)(hmSHXlevel -2 ),(int)(hmSHYlevel +2 ), 0] = 999f;
-			level[(int)(hmSHXlevel +1 ),(int)(hmSHYlevel -2 ), 1] = LLL;
-			level[(int)(hmSHXlevel +0 ),(int)(hmSHYlevel -2 ), 1] = LLL;
-			level[(int)(hmSHXlevel -1 ),(int)(hmSHYlevel -2 ), 1] = LLL;
+			level[hmSHXlevel - 2, hmSHYlevel + 2, 0] = 999f;
+			level[hmSHXlevel + 1, hmSHYlevel - 2, 1] = LLL;
+			level[hmSHXlevel + 0, hmSHYlevel - 2, 1] = LLL;
+			level[hmSHXlevel - 1, hmSHYlevel - 2, 1] = LLL;
 
-			level[(int)(hmSHXlevel +2 ),(int)(hmSHYlevel +2 ), 0] = 999f;
-			level[(int)(hmSHXlevel +1 ),(int)(hmSHYlevel +2 ), 1] = DDD;
-			level[(int)(hmSHXlevel +0 ),(int)(hmSHYlevel +2 ), 1] = DDD;
-			level[(int)(hmSHXlevel -1 ),(int)(hmSHYlevel +2 ), 1] = DDD;
+			level[hmSHXlevel + 2, hmSHYlevel + 2, 0] = 999f;
+			level[hmSHXlevel + 1, hmSHYlevel + 2, 1] = DDD;
+			level[hmSHXlevel + 0, hmSHYlevel + 2, 1] = DDD;
+			level[hmSHXlevel - 1, hmSHYlevel + 2, 1] = DDD;
 
 			// 999.9 marks the exact centre so it differs from the 999 cells around it.
 			level[hmSHXlevel,hmSHYlevel, 0] = 999.9f;
@@ -98,40 +98,40 @@ namespace Sce.PlayStation.Framework
 			// side, and 0 closes all of them. Any other value leaves every edge cell at 500.
 			if (AVIABLE_PLAYER_ASSETS == 8) 
 			{
-			level[(int)(hmSHXlevel -2 ),(int)(hmSHYlevel -0 ), 0] = 999f;
-			level[(int)(hmSHXlevel +2 ),(int)(hmSHYlevel -0 ), 0] = 999f;
-			level[(int)(hmSHXlevel +0 ),(int)(hmSHYlevel -2 ), 0] = 999f;
-			level[(int)(hmSHXlevel +0 ),(int)(hmSHYlevel +2 ), 0] = 999f;
+			level[hmSHXlevel - 2, hmSHYlevel - 0, 0] = 999f;
+			level[hmSHXlevel + 2, hmSHYlevel - 0, 0] = 999f;
+			level[hmSHXlevel + 0, hmSHYlevel - 2, 0] = 999f;
+			level[hmSHXlevel + 0, hmSHYlevel + 2, 0] = 999f;
 			}
 			if (AVIABLE_PLAYER_ASSETS == 4) 
 			{
-			level[(int)(hmSHXlevel -2 ),(int)(hmSHYlevel -1 ), 0] = 999f;
-			level[(int)(hmSHXlevel -2 ),(int)(hmSHYlevel +1 ), 0] = 999f;
-			level[(int)(hmSHXlevel +2 ),(int)(hmSHYlevel -1 ), 0] = 999f;
-			level[(int)(hmSHXlevel +2 ),(int)(hmSHYlevel +1 ), 0] = 999f;
+			level[hmSHXlevel - 2, hmSHYlevel - 1, 0] = 999f;
+			level[hmSHXlevel - 2, hmSHYlevel + 1, 0] = 999f;
+			level[hmSHXlevel + 2, hmSHYlevel - 1, 0] = 999f;
+			level[hmSHXlevel + 2, hmSHYlevel + 1, 0] = 999f;
 
-			level[(int)(hmSHXlevel +1 ),(int)(hmSHYlevel -2 ), 0] = 999f;
-			level[(int)(hmSHXlevel -1 ),(int)(hmSHYlevel -2 ), 0] = 999f;
-			level[(int)(hmSHXlevel +1 ),(int)(hmSHYlevel +2 ), 0] = 999f;
-			level[(int)(hmSHXlevel -1 ),(int)(hmSHYlevel +2 ), 0] = 999f;
+			level[hmSHXlevel + 1, hmSHYlevel - 2, 0] = 999f;
+			level[hmSHXlevel - 1, hmSHYlevel - 2, 0] = 999f;
+			level[hmSHXlevel + 1, hmSHYlevel + 2, 0] = 999f;
+			level[hmSHXlevel - 1, hmSHYlevel + 2, 0] = 999f;
 
 			}
 			if (AVIABLE_PLAYER_ASSETS == 0) 
 			{
-			level[(int)(hmSHXlevel -2 ),(int)(hmSHYlevel -0 ), 0] = 999f;
-			level[(int)(hmSHXlevel +2 ),(int)(hmSHYlevel -0 ), 0] = 999f;
-			level[(int)(hmSHXlevel +0 ),(int)(hmSHYlevel -2 ), 0] = 999f;
-			level[(int)(hmSHXlevel +0 ),(int)(hmSHYlevel +2 ), 0] = 999f;
+			level[hmSHXlevel - 2, hmSHYlevel - 0, 0] = 999f;
+			level[hmSHXlevel + 2, hmSHYlevel - 0, 0] = 999f;
+			level[hmSHXlevel + 0, hmSHYlevel - 2, 0] = 999f;
+			level[hmSHXlevel + 0, hmSHYlevel + 2, 0] = 999f;
 
-			level[(int)(hmSHXlevel -2 ),(int)(hmSHYlevel -1 ), 0] = 999f;
-			level[(int)(hmSHXlevel -2 ),(int)(hmSHYlevel +1 ), 0] = 999f;
-			level[(int)(hmSHXlevel +2 ),(int)(hmSHYlevel -1 ), 0] = 999f;
-			level[(int)(hmSHXlevel +2 ),(int)(hmSHYlevel +1 ), 0] = 999f;
+			level[hmSHXlevel - 2, hmSHYlevel - 1, 0] = 999f;
+			level[hmSHXlevel - 2, hmSHYlevel + 1, 0] = 999f;
+			level[hmSHXlevel + 2, hmSHYlevel - 1, 0] = 999f;
+			level[hmSHXlevel + 2, hmSHYlevel + 1, 0] = 999f;
 
-			level[(int)(hmSHXlevel +1 ),(int)(hmSHYlevel -2 ), 0] = 999f;
-			level[(int)(hmSHXlevel -1 ),(int)(hmSHYlevel -2 ), 0] = 999f;
-			level[(int)(hmSHXlevel +1 ),(int)(hmSHYlevel +2 ), 0] = 999f;
-			level[(int)(hmSHXlevel -1 ),(int)(hmSHYlevel +2 ), 0] = 999f;
+			level[hmSHXlevel + 1, hmSHYlevel - 2, 0] = 999f;
+			level[hmSHXlevel - 1, hmSHYlevel - 2, 0] = 999f;
+			level[hmSHXlevel + 1, hmSHYlevel + 2, 0] = 999f;
+			level[hmSHXlevel - 1, hmSHYlevel + 2, 0] = 999f;
 			}
 
 			// Puts the view on the home base. minePOS is converted with the same grid formula as
@@ -237,10 +237,10 @@ namespace Sce.PlayStation.Framework
 				
 				// An 11x11 area (the base cell ±5) becomes -450 with enemy_level 0. It needs 5
 				// free cells on each side of the base.
-				for (int j = (int)(hmSHYlevel-5); j < (int)(hmSHYlevel+6) ; j++ ) 
+				for (int j = hmSHYlevel - 5; j < hmSHYlevel + 6; j++ ) 
 				{
 					
-					for (int i = (int)(hmSHXlevel-5); i < (int)(hmSHXlevel+6) ; i++ )
+					for (int i = hmSHXlevel - 5; i < hmSHXlevel + 6; i++ )
 					{
 						level[i,j,0] = -450;
 						enemy_level[i,j] = 0;

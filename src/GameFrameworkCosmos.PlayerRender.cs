@@ -91,7 +91,7 @@ if (PLAYER_RENDER_ON) {
 	if (PLY_MEDUSA_ASSET == 2) 
 	{
 		Matrix4 World_RoRRRa = Matrix4.Translation(new Vector3(pX*view_modeADJ,pZ,pY*view_modeADJ))*Matrix4.RotationXyz(mconvert,OPTI_pR_rad-3.14f,0)*RoR;
-		para2.SetPositionOffset (0,0,-dockingOFFset*0.5f+1.4f,(float)(bombSC));
+		para2.SetPositionOffset (0,0,-dockingOFFset*0.5f+1.4f, bombSC);
 		Bomb.SetWorldMatrix (ref World_RoRRRa);
 		Bomb.Update ();
 		Bomb.Draw (graphics, program);
@@ -212,7 +212,7 @@ Matrix4 world_ply = Matrix4.Translation(new Vector3(pX*view_modeADJ,pZ,pY*view_m
 				if (FLG [i] != 0)
 				{
 					BasicParameters para2 = program.Parameters;
-					Matrix4 world_fire = Matrix4.Translation (new Vector3((float)FX[i],bZ,(float)FY[i])) * Matrix4.RotationXyz (mconvert,GDEG[i],bAv);
+					Matrix4 world_fire = Matrix4.Translation (new Vector3(FX[i], bZ, FY[i])) * Matrix4.RotationXyz (mconvert,GDEG[i],bAv);
 					para2.SetPositionOffset (0,0,0,3);
 					
 					Bullet.SetWorldMatrix(ref world_fire);

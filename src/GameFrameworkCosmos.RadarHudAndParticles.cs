@@ -27,17 +27,17 @@ namespace Sce.PlayStation.Framework
             // uses radX2/radY2, so the two halves of the sweep can trace different ellipses.
             if (radarZONEr <= 3.14f)
             {
-                radarXX1 = (int)(radXshift + Math.Sin((double)radarZONEr) * radX);
-                radarYY1 = (int)(radYshift + Math.Cos((double)radarZONEr) * radY);
+                radarXX1 = (int)(radXshift + Math.Sin(radarZONEr) * radX);
+                radarYY1 = (int)(radYshift + Math.Cos(radarZONEr) * radY);
                 // The second marker mirrors the first about radXshift and shares its Y, so both
                 // points move as a symmetric pair.
-                radarXX2 = (int)(radXshift - Math.Sin((double)radarZONEr) * radX);
+                radarXX2 = (int)(radXshift - Math.Sin(radarZONEr) * radX);
             }
             else
             {
-                radarXX1 = (int)(radXshift + Math.Sin((double)radarZONEr) * radX2);
-                radarYY1 = (int)(radYshift + Math.Cos((double)radarZONEr) * radY2);
-                radarXX2 = (int)(radXshift - Math.Sin((double)radarZONEr) * radX2);
+                radarXX1 = (int)(radXshift + Math.Sin(radarZONEr) * radX2);
+                radarYY1 = (int)(radYshift + Math.Cos(radarZONEr) * radY2);
+                radarXX2 = (int)(radXshift - Math.Sin(radarZONEr) * radX2);
             }
         }
 
@@ -113,11 +113,11 @@ namespace Sce.PlayStation.Framework
             if (plyCRfx > 0)
             {
                 plyCRfx--;
-                byte r3 = (byte)255;
+                byte r3 = 255;
                 byte b3 = (byte)plyCRfx;
                 byte c3 = new byte();
                 byte[] rgba;
-                c3 = (byte)255;
+                c3 = 255;
                 // BitConverter follows the device byte order. With little-endian order the first
                 // array byte is the lowest byte of the 0xAARRGGBB-style constants used here, so
                 // this is blue 255, green and red = plyCRfx, alpha 255. The text starts white and
@@ -126,9 +126,9 @@ namespace Sce.PlayStation.Framework
                 fxcolBLUE = global::System.BitConverter.ToUInt32(rgba, 0);
             }
 
-            int plyCreds = (int)playersCREDITS;
+            int plyCreds = playersCREDITS;
             str = plyCreds.ToString();
-            SampleDraw.DrawText(str, (uint)fxcolBLUE, nK + 4, 0);
+            SampleDraw.DrawText(str, fxcolBLUE, nK + 4, 0);
             SampleDraw.RemoveSprite(str);
 
             // WEAPONS LOADOUT
@@ -205,7 +205,7 @@ namespace Sce.PlayStation.Framework
 
                     // The byte cast keeps only the low 8 bits of the difference.
                     byte r2 = (byte)(alienbaseENERGY - alienbaseENERGYhit);
-                    byte c2 = (byte)255;
+                    byte c2 = 255;
                     byte[] rgba;
                     // With little-endian order this is blue = green = r2, red 255 and alpha 255,
                     // so a large pending drop pales the red toward white.
@@ -380,8 +380,8 @@ namespace Sce.PlayStation.Framework
                             if (eR3 > 3) SampleDraw.FillRect(0xAAFF0000, fwxFLOW1 + 0, fwyFLOW1 - 2 + 100 - plyENERGYmedusa, fwysizeYenergy, plyENERGYmedusa);
                         }
                         else SampleDraw.FillRect(0xAA0000FF, fwxFLOW1 + 0, fwyFLOW1 - 2 + 100 - plyENERGYmedusa, fwysizeYenergy, plyENERGYmedusa);
-                        if (!MEDUSA_DOCKED) SampleDraw.DrawText("M   ", (uint)textCOL, fwxFLOW1 + 1, fwyFLOW1 + 99);
-                        else SampleDraw.DrawText("M    ", (uint)textCOL2, fwxFLOW1 + 1, fwyFLOW1 + 99);
+                        if (!MEDUSA_DOCKED) SampleDraw.DrawText("M   ", textCOL, fwxFLOW1 + 1, fwyFLOW1 + 99);
+                        else SampleDraw.DrawText("M    ", textCOL2, fwxFLOW1 + 1, fwyFLOW1 + 99);
                     }
 
                     // ROCKET XP

@@ -247,8 +247,8 @@ namespace Sce.PlayStation.Framework
                         routeX = (float)(abSHX + Math.Sin(routeR) * routeXshifter);
                         routeY = (float)(abSHY + Math.Cos(routeR) * routeXshifter);
 
-                        xxxx = (float)routeX;
-                        yyyy = (float)routeY;
+                        xxxx = routeX;
+                        yyyy = routeY;
 
                         // With the deflector up, reaching the strike point costs the cargo and the
                         // player's energy and does no harm to the base.
@@ -732,8 +732,8 @@ namespace Sce.PlayStation.Framework
                     astFXt = (float)(-globalX) + add1SH;
                     astFYt = (float)(-globalY) + add2SH;
 
-                    astTXt = (float)(hmSHX);
-                    astTYt = (float)(hmSHY);
+                    astTXt = hmSHX;
+                    astTYt = hmSHY;
 
 
 
@@ -773,8 +773,8 @@ namespace Sce.PlayStation.Framework
             astFXt = (float)(-globalX) + add1SH;
             astFYt = (float)(-globalY) + add2SH;
 
-            astTXt = (float)(hmSHX);
-            astTYt = (float)(hmSHY);
+            astTXt = hmSHX;
+            astTYt = hmSHY;
 
 
 

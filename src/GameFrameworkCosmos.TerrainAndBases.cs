@@ -413,8 +413,8 @@ namespace Sce.PlayStation.Framework
                     // Atan2 is called with (x, y) rather than (y, x), so the angle is measured
                     // from the +Y axis. The Sin and Cos below match that order.
                     float eAR = (float)Math.Atan2(
-                                    (double)RENDER_HMBASE_X,
-                                    (double)RENDER_HMBASE_Y
+                                    RENDER_HMBASE_X,
+                                    RENDER_HMBASE_Y
                                 );
                     // The marker angle is taken relative to OPTI_pR_rad, so the radar turns with
                     // the player. The radius is radX/radY plus the capped eRAD.
@@ -549,8 +549,8 @@ namespace Sce.PlayStation.Framework
                     eRAD = maxRADdist;
                 }
                 float eAR = (float)Math.Atan2(
-                                (double)RENDER_ALBASE_X,
-                                (double)RENDER_ALBASE_Y
+                                RENDER_ALBASE_X,
+                                RENDER_ALBASE_Y
                             );
                 RENDER_ALBradar_X = (int)(radXshift + Math.Sin((double)(eAR - OPTI_pR_rad)) * (radX + eRAD));
                 RENDER_ALBradar_Y = (int)(radYshift + Math.Cos((double)(eAR - OPTI_pR_rad)) * (radY + eRAD));

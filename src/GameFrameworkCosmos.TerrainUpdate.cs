@@ -82,19 +82,19 @@ namespace Sce.PlayStation.Framework {
         int ye = (int)((-globalY + maxY) * grid_size);
         
         for (j = ys; j < ye; j++) {
-            int jj = (int)(j+levelmid);
+            int jj = j + levelmid;
         // Rows with a negative index or one past levelmid are skipped, so only indices 0 to
         // levelmid are ever read; this holds the loop inside the level arrays whatever the player
         // position.
         if (jj < 0 || jj > levelmid) { } else {
             for (i = xs; i < xe; i++) {
-                int ii = (int)(i+levelmid);
+                int ii = i + levelmid;
             // The same bound as for rows, applied per column, so a view that reaches past the map
             // edge draws nothing there rather than throwing.
             if (ii < 0 || ii > levelmid) { } else {
                 float xl = level[ii, jj, 0];
                 float xll = level[ii, jj, 1]; // Additional flags level
-                int xli = (int)(energy_level[ii, jj]);
+                int xli = energy_level[ii, jj];
                 // -450 marks a hidden tile; every branch that clears or destroys a tile writes
                 // this value, so such tiles are never drawn, fired or collided again.
                 if (xl != -450) {
@@ -103,7 +103,7 @@ namespace Sce.PlayStation.Framework {
                     // the shifted one.
                     float ex = (float)(i * grid_multipl + globalX);
                     float ey = (float)(j * grid_multipl + globalY);
-                    float ez = (float)(tZ);
+                    float ez = tZ;
 
                     // VIEWPORT PLANES (lines)
                     if (VPdir1 > 0) {
@@ -174,7 +174,7 @@ namespace Sce.PlayStation.Framework {
                                     enemy_level[ii, jj] = 0; level[ii, jj, 0] = -450; // Hide the tile (not 'destroyed' flag!)
                                     // The explosion is placed with shift added, matching the drawn
                                     // position ex, ey of this tile.
-                                    explSEQXt = (float)(shift + i * grid_multipl); explSEQYt = (float)(shift + j * grid_multipl); explSEQZt = 0; // Explosion pos
+                                    explSEQXt = shift + i * grid_multipl; explSEQYt = shift + j * grid_multipl; explSEQZt = 0; // Explosion pos
                                     explSEQTYPEt = 3; EXPLOSION_SEQ_INIT(); // Set explosion TYPE and initialise   
                                     energy_level[ii, jj] = 0;
                                     level[ii, jj, 1] = 0;
@@ -199,7 +199,7 @@ namespace Sce.PlayStation.Framework {
                                     // Indexing by i + levelmid and j + levelmid reaches the same
                                     // cell as ii and jj, since both are built from the same sum.
                                     enemy_level[ii, jj] = 0; level[i + levelmid, j + levelmid, 0] = -450; // Hide the tile (not 'destroyed' flag!)
-                                    explSEQXt = (float)(shift + i * grid_multipl); explSEQYt = (float)(shift + j * grid_multipl); explSEQZt = 0; // Explosion pos
+                                    explSEQXt = shift + i * grid_multipl; explSEQYt = shift + j * grid_multipl; explSEQZt = 0; // Explosion pos
                                     explSEQTYPEt = 3; EXPLOSION_SEQ_INIT(); // Set explosion TYPE and initialise  
                                     energy_level[ii, jj] = 0; 
                                     level[ii, jj, 1] = 0;
@@ -223,7 +223,7 @@ namespace Sce.PlayStation.Framework {
                                     homeBASEresourceBLUE = homeBASEresourceBLUE + enemyTURRETdestroyedCREDITS; // BLUE credits
                                     soundFallDown.PlaybackRate = 0.25f; soundFallDown.Play();
                                     enemy_level[ii, jj] = 0; level[ii, jj, 0] = -450; // Hide the tile (not 'destroyed' flag!)
-                                    explSEQXt = (float)(shift + i * grid_multipl); explSEQYt = (float)(shift + j * grid_multipl); explSEQZt = 0; // Explosion pos
+                                    explSEQXt = shift + i * grid_multipl; explSEQYt = shift + j * grid_multipl; explSEQZt = 0; // Explosion pos
                                     explSEQTYPEt = 3; EXPLOSION_SEQ_INIT(); // Set explosion TYPE and initialise    
                                     energy_level[ii, jj] = 0; 
                                     level[ii, jj, 1] = 0;
@@ -248,7 +248,7 @@ namespace Sce.PlayStation.Framework {
                                     homeBASEresourceBLUE = homeBASEresourceBLUE + enemyTURRETdestroyedCREDITS; // BLUE credits
                                     soundFallDown.PlaybackRate = 0.25f; soundFallDown.Play();
                                     enemy_level[ii, jj] = 0; level[i + levelmid, j + levelmid, 0] = -450; // Hide the tile (not 'destroyed' flag!)
-                                    explSEQXt = (float)(shift + i * grid_multipl); explSEQYt = (float)(shift + j * grid_multipl); explSEQZt = 0; // Explosion pos
+                                    explSEQXt = shift + i * grid_multipl; explSEQYt = shift + j * grid_multipl; explSEQZt = 0; // Explosion pos
                                     explSEQTYPEt = 3; EXPLOSION_SEQ_INIT(); // Set explosion TYPE and initialise    
                                     energy_level[ii, jj] = 0; 
                                     level[ii, jj, 1] = 0;
@@ -295,7 +295,7 @@ namespace Sce.PlayStation.Framework {
                                     homeBASEresourceBLUE = homeBASEresourceBLUE + enemyTURRETdestroyedCREDITS; // BLUE credits
                                     soundFallDown.PlaybackRate = 0.25f; soundFallDown.Play();
                                     enemy_level[ii, jj] = 0; level[i + levelmid, j + levelmid, 0] = -450; // Hide the tile (not 'destroyed' flag!)
-                                    explSEQXt = (float)(shift + i * grid_multipl); explSEQYt = (float)(shift + j * grid_multipl); explSEQZt = 0; // Explosion pos
+                                    explSEQXt = shift + i * grid_multipl; explSEQYt = shift + j * grid_multipl; explSEQZt = 0; // Explosion pos
                                     explSEQTYPEt = 3; EXPLOSION_SEQ_INIT(); // Set explosion TYPE and initialise    
                                     energy_level[ii, jj] = 0; 
                                     level[ii, jj, 1] = 0;
@@ -329,7 +329,7 @@ namespace Sce.PlayStation.Framework {
                                 if (xll == 0 || xll == 0.5f) {
                                     soundFallDown.PlaybackRate = 0.25f;soundFallDown.Play();
                                     enemy_level[ii, jj] = 0; level[ii, jj, 0] = -450; level[ii, jj, 1] = 0; 
-                                    explSEQXt = (float)(shift + i * grid_multipl); explSEQYt = (float)(shift + j * grid_multipl); explSEQZt = 0; // Explosion pos
+                                    explSEQXt = shift + i * grid_multipl; explSEQYt = shift + j * grid_multipl; explSEQZt = 0; // Explosion pos
                                     explSEQTYPEt = 3; EXPLOSION_SEQ_INIT(); // Set explosion TYPE and initialise    
                                     // BLUE BASE resource 
                                     homeBASEresourceBLUE += 1;
@@ -349,7 +349,7 @@ namespace Sce.PlayStation.Framework {
                                 if (xll == 0 || xll == 0.5f) {
                                     soundFallDown.PlaybackRate = 0.25f;soundFallDown.Play();
                                     enemy_level[ii, jj] = 0; level[ii, jj, 0] = -450; level[ii, jj, 1] = 0; 
-                                    explSEQXt = (float)(shift + i * grid_multipl); explSEQYt = (float)(shift + j * grid_multipl); explSEQZt = 0; // Explosion pos
+                                    explSEQXt = shift + i * grid_multipl; explSEQYt = shift + j * grid_multipl; explSEQZt = 0; // Explosion pos
                                     explSEQTYPEt = 3; EXPLOSION_SEQ_INIT(); // Set explosion TYPE and initialise    
                                     // BLUE BASE resource 
                                     homeBASEresourceBLUE += 1;
@@ -480,8 +480,8 @@ namespace Sce.PlayStation.Framework {
                                     // The player sits at the origin, so a probe point within 0.3
                                     // on both axes means the player is touching this obstacle.
                                     if (x1 > -rr && x1 < rr && y1 > -rr && y1 < rr) {
-                                        collisionDETECTx = (float)x1;
-                                        collisionDETECTy = (float)y1;
+                                        collisionDETECTx = x1;
+                                        collisionDETECTy = y1;
                                         collisionDETECT = true;
                                     
                                         // Without sliding, the player is pushed away along rd at
@@ -497,7 +497,7 @@ namespace Sce.PlayStation.Framework {
                                 // ball TYPE 2
                                 TRR_BFR_BLX[VPcounter] = 102;
                                 TRR_BFR_X[VPcounter] = ex; TRR_BFR_Y[VPcounter] = ey; TRR_BFR_Z[VPcounter] = -1.5f;
-                                TRR_BFR_SC[VPcounter] = 4 * grid_scale; TRR_BFR_R[VPcounter] = (float)eR;
+                                TRR_BFR_SC[VPcounter] = 4 * grid_scale; TRR_BFR_R[VPcounter] = eR;
                                 
                                 if (VPcounter < trr_bfr_bSIZE - 1) { VPcounter++; }
 
@@ -507,8 +507,8 @@ namespace Sce.PlayStation.Framework {
 
                                 if (DEVELOPER_MODE == false) {
                                     if (x1 > -rr && x1 < rr && y1 > -rr && y1 < rr) {
-                                        collisionDETECTx = (float)x1;
-                                        collisionDETECTy = (float)y1;
+                                        collisionDETECTx = x1;
+                                        collisionDETECTy = y1;
                                         collisionDETECT = true;
                                     
                                         if (plSlide == false) { plyPUSHangle = rd; plyPUSHspeed = 0.15f; plyPUSHflag = true; }
@@ -524,7 +524,7 @@ namespace Sce.PlayStation.Framework {
                                     homeBASEresourceBLUE = homeBASEresourceBLUE + TASK2destroyedCREDITS; // BLUE credits
                                     soundFallDown.PlaybackRate = 0.25f; soundFallDown.Play();
                                     enemy_level[ii, jj] = 0; level[ii, jj, 0] = -450; // Hide the tile (not 'destroyed' flag!)
-                                    explSEQXt = (float)(shift + i * grid_multipl); explSEQYt = (float)(shift + j * grid_multipl); explSEQZt = 0; // Explosion pos
+                                    explSEQXt = shift + i * grid_multipl; explSEQYt = shift + j * grid_multipl; explSEQZt = 0; // Explosion pos
                                     explSEQTYPEt = 3; EXPLOSION_SEQ_INIT(); // Set explosion TYPE and initialise  
                                     energy_level[ii, jj] = 0;
                                     level[ii, jj, 1] = 0; 
@@ -553,7 +553,7 @@ namespace Sce.PlayStation.Framework {
                                 // ball TYPE 3
                                 TRR_BFR_BLX[VPcounter] = 103;
                                 TRR_BFR_X[VPcounter] = ex; TRR_BFR_Y[VPcounter] = ey; TRR_BFR_Z[VPcounter] = -1.5f;
-                                TRR_BFR_SC[VPcounter] = 4 * grid_scale; TRR_BFR_R[VPcounter] = (float)eR;
+                                TRR_BFR_SC[VPcounter] = 4 * grid_scale; TRR_BFR_R[VPcounter] = eR;
                                 
                                 if (VPcounter < trr_bfr_bSIZE - 1) { VPcounter++; }
 
@@ -563,8 +563,8 @@ namespace Sce.PlayStation.Framework {
 
                                 if (DEVELOPER_MODE == false) {
                                     if (x1 > -rr && x1 < rr && y1 > -rr && y1 < rr) {
-                                        collisionDETECTx = (float)x1;
-                                        collisionDETECTy = (float)y1;
+                                        collisionDETECTx = x1;
+                                        collisionDETECTy = y1;
                                         collisionDETECT = true;
                                     
                                         if (plSlide == false) { plyPUSHangle = rd; plyPUSHspeed = 0.15f; plyPUSHflag = true; }
@@ -578,7 +578,7 @@ namespace Sce.PlayStation.Framework {
                                     homeBASEresourceBLUE = homeBASEresourceBLUE + TASK2destroyedCREDITS; // BLUE credits
                                     soundFallDown.PlaybackRate = 0.25f; soundFallDown.Play();
                                     enemy_level[ii, jj] = 0; level[ii, jj, 0] = -450; // Hide the tile (not 'destroyed' flag!)
-                                    explSEQXt = (float)(shift + i * grid_multipl); explSEQYt = (float)(shift + j * grid_multipl); explSEQZt = 0; // Explosion pos
+                                    explSEQXt = shift + i * grid_multipl; explSEQYt = shift + j * grid_multipl; explSEQZt = 0; // Explosion pos
                                     explSEQTYPEt = 3; EXPLOSION_SEQ_INIT(); // Set explosion TYPE and initialise    
                                     energy_level[ii, jj] = 0; 
                                     level[ii, jj, 1] = 0;
@@ -607,7 +607,7 @@ namespace Sce.PlayStation.Framework {
                                 TRR_BFR_X[VPcounter] = ex; TRR_BFR_Y[VPcounter] = ey; 
                                 // The ball is raised in proportion to its energy value; for
                                 // example energy 40 gives z of -1.5 - 2.0 = -3.5.
-                                TRR_BFR_Z[VPcounter] = -1.5f -(((float)xli) * 0.05f);
+                                TRR_BFR_Z[VPcounter] = -1.5f -(xli * 0.05f);
                                  
                                 TRR_BFR_SC[VPcounter] = 4 * grid_scale; 
                                 // The ball spins at twice eR2 while its energy is below 50 and
@@ -622,8 +622,8 @@ namespace Sce.PlayStation.Framework {
 
                                 if (DEVELOPER_MODE == false) {
                                     if (x1 > -rr && x1 < rr && y1 > -rr && y1 < rr) {
-                                        collisionDETECTx = (float)x1;
-                                        collisionDETECTy = (float)y1;
+                                        collisionDETECTx = x1;
+                                        collisionDETECTy = y1;
                                         collisionDETECT = true;
                                     
                                         if (plSlide == false) { plyPUSHangle = rd; plyPUSHspeed = 0.15f; plyPUSHflag = true; }
@@ -642,13 +642,13 @@ namespace Sce.PlayStation.Framework {
                                         TRR_BFR_X[VPcounter] = ex; TRR_BFR_Y[VPcounter] = ey; TRR_BFR_Z[VPcounter] = ez;
                                         // Scale grows with layer 1; for example layer 1 at 10 with
                                         // tPulse 0.2 gives 0.4 times grid_scale.
-                                        TRR_BFR_SC[VPcounter] = ((xll * 0.02f) + tPulse) * grid_scale; TRR_BFR_R[VPcounter] = (float)tAx;
+                                        TRR_BFR_SC[VPcounter] = ((xll * 0.02f) + tPulse) * grid_scale; TRR_BFR_R[VPcounter] = tAx;
                                         if (VPcounter < trr_bfr_bSIZE - 1) { VPcounter++; }
                                                                         
                                     } else {
                                         TRR_BFR_BLX[VPcounter] = 2;
                                         TRR_BFR_X[VPcounter] = ex; TRR_BFR_Y[VPcounter] = ey; TRR_BFR_Z[VPcounter] = ez;
-                                        TRR_BFR_SC[VPcounter] = ((xll * 0.02f) + tPulse) * grid_scale; TRR_BFR_R[VPcounter] = (float)tAx;
+                                        TRR_BFR_SC[VPcounter] = ((xll * 0.02f) + tPulse) * grid_scale; TRR_BFR_R[VPcounter] = tAx;
                                         if (VPcounter < trr_bfr_bSIZE - 1) { VPcounter++; }                                    
                                     }
                                     
@@ -670,7 +670,7 @@ namespace Sce.PlayStation.Framework {
                                 soundFallDown.PlaybackRate = 0.25f;soundFallDown.Play();
                                 enemy_level[ii, jj] = 0; BLOX_DESTROYED = true; 
                                 level[ii, jj, 0] = -450; level[ii, jj, 1] = 0; // Hides the last part from sight, but 'terrain destroyed' flag remains to true!
-                                explSEQXt = (float)(shift + i * grid_multipl); explSEQYt = (float)(shift + j * grid_multipl); explSEQZt = 0; // Explosion pos
+                                explSEQXt = shift + i * grid_multipl; explSEQYt = shift + j * grid_multipl; explSEQZt = 0; // Explosion pos
                                 explSEQTYPEt = 3; EXPLOSION_SEQ_INIT(); // Set explosion TYPE and initialise   
                             }
                         }

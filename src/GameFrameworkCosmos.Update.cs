@@ -106,14 +106,14 @@ namespace Sce.PlayStation.Framework
 					plydeployMAXasset=5;
 
 		
-					hmSHX=(float)((-cenerlevel*grid_multipl)+shift);
-					hmSHY=(float)((-cenerlevel*grid_multipl)+shift);
+					hmSHX= (-cenerlevel * grid_multipl) + shift;
+					hmSHY= (-cenerlevel * grid_multipl) + shift;
 					
 					// Offsets are given as grid cells from the level centre. For example
 					// (-cenerlevel+74-74) is just -cenerlevel, and (+47-74) puts the base 27 cells
 					// below it before it is scaled by grid_multipl and moved by shift.
-					abSHX=(float)( ((-cenerlevel+74-74)*grid_multipl)+shift);
-					abSHY=(float)( ((-cenerlevel+47-74)*grid_multipl)+shift);
+					abSHX= ((-cenerlevel + 74 - 74) * grid_multipl) + shift;
+					abSHY= ((-cenerlevel + 47 - 74) * grid_multipl) + shift;
 					
 					RENDER_ALBASE_MDX=true;
 					ALIENBASE_SUPPORT=true;
@@ -132,8 +132,8 @@ namespace Sce.PlayStation.Framework
 					PLY_MEDUSA_ASSET_MAX=2;
 					
 					
-					minePOSx=(float)( ((-cenerlevel+62-74)*grid_multipl) + shift);
-					minePOSy=(float)( ((-cenerlevel+99-74)*grid_multipl) + shift);
+					minePOSx= ((-cenerlevel + 62 - 74) * grid_multipl) + shift;
+					minePOSy= ((-cenerlevel + 99 - 74) * grid_multipl) + shift;
 					
 					// The mine position is converted from world units back to an integer grid
 					// index. The (int) cast truncates toward zero, so a negative product plus
@@ -173,14 +173,14 @@ namespace Sce.PlayStation.Framework
 					plydeployMAXasset=2;
 
 		
-					hmSHX=(float)((-cenerlevel*grid_multipl)+shift);
-					hmSHY=(float)((-cenerlevel*grid_multipl)+shift);
+					hmSHX= (-cenerlevel * grid_multipl) + shift;
+					hmSHY= (-cenerlevel * grid_multipl) + shift;
 					
 					RENDER_ALBASE_MDX=false;
 					ALIENBASE_SUPPORT=true;
 					
-					abSHX=(float)( ((-cenerlevel+0)*grid_multipl)+shift);
-					abSHY=(float)( ((-cenerlevel+39)*grid_multipl)+shift);
+					abSHX= ((-cenerlevel + 0) * grid_multipl) + shift;
+					abSHY= ((-cenerlevel + 39) * grid_multipl) + shift;
 					
 					ENEMIES_PATH_MODE=1;
 					ZoffsetCARRIER=1;
@@ -234,8 +234,8 @@ namespace Sce.PlayStation.Framework
 					plydeployMAXasset=2;
 
 		
-					hmSHX=(float)((-cenerlevel*grid_multipl)+shift);
-					hmSHY=(float)((-cenerlevel*grid_multipl)+shift);
+					hmSHX= (-cenerlevel * grid_multipl) + shift;
+					hmSHY= (-cenerlevel * grid_multipl) + shift;
 					
 					RENDER_ALBASE_MDX=false;
 					ALIENBASE_SUPPORT=false;
@@ -289,8 +289,8 @@ namespace Sce.PlayStation.Framework
 						}
 					
 																
-						hmSHX=(float)((-cenerlevel*grid_multipl)+shift);
-						hmSHY=(float)((-cenerlevel*grid_multipl)+shift);
+						hmSHX= (-cenerlevel * grid_multipl) + shift;
+						hmSHY= (-cenerlevel * grid_multipl) + shift;
 						
 						AVIABLE_PLAYER_ASSETS=12;
 						
@@ -319,8 +319,8 @@ namespace Sce.PlayStation.Framework
 					plydeployMAXasset=3;
 
 		
-					hmSHX=(float)((-cenerlevel*grid_multipl)+shift);
-					hmSHY=(float)((-cenerlevel*grid_multipl)+shift);
+					hmSHX= (-cenerlevel * grid_multipl) + shift;
+					hmSHY= (-cenerlevel * grid_multipl) + shift;
 					
 					RENDER_ALBASE_MDX=false;
 					ALIENBASE_SUPPORT=false;
@@ -362,14 +362,14 @@ namespace Sce.PlayStation.Framework
 					plydeployMAXasset=3;
 
 		
-					hmSHX=(float)((-cenerlevel*grid_multipl)+shift);
-					hmSHY=(float)((-cenerlevel*grid_multipl)+shift);
+					hmSHX= (-cenerlevel * grid_multipl) + shift;
+					hmSHY= (-cenerlevel * grid_multipl) + shift;
 					
 					RENDER_ALBASE_MDX=false;
 					ALIENBASE_SUPPORT=true;
 					
-					abSHX=(float)( ((-cenerlevel+94-74)*grid_multipl)+shift);
-					abSHY=(float)( ((-cenerlevel+44-74)*grid_multipl)+shift);
+					abSHX= ((-cenerlevel + 94 - 74) * grid_multipl) + shift;
+					abSHY= ((-cenerlevel + 44 - 74) * grid_multipl) + shift;
 					
 					ENEMIES_PATH_MODE=1;
 					ZoffsetCARRIER=1;
@@ -442,8 +442,8 @@ namespace Sce.PlayStation.Framework
 						}
 					
 																
-						hmSHX=(float)((-cenerlevel*grid_multipl)+shift);
-						hmSHY=(float)((-cenerlevel*grid_multipl)+shift);
+						hmSHX= (-cenerlevel * grid_multipl) + shift;
+						hmSHY= (-cenerlevel * grid_multipl) + shift;
 						
 						AVIABLE_PLAYER_ASSETS=12;
 						
@@ -474,14 +474,14 @@ namespace Sce.PlayStation.Framework
 					plydeployMAXasset=5;
 
 		
-					hmSHX=(float)((-cenerlevel*grid_multipl)+shift);
-					hmSHY=(float)((-cenerlevel*grid_multipl)+shift);
+					hmSHX= (-cenerlevel * grid_multipl) + shift;
+					hmSHY= (-cenerlevel * grid_multipl) + shift;
 					
 					RENDER_ALBASE_MDX=false;
 					ALIENBASE_SUPPORT=true;
 					
-					abSHX=(float)( ((-cenerlevel+32)*grid_multipl)+shift);
-					abSHY=(float)( ((-cenerlevel+0)*grid_multipl)+shift);
+					abSHX= ((-cenerlevel + 32) * grid_multipl) + shift;
+					abSHY= ((-cenerlevel + 0) * grid_multipl) + shift;
 					
 					ENEMIES_PATH_MODE=1;
 					ZoffsetCARRIER=1;
@@ -543,11 +543,11 @@ namespace Sce.PlayStation.Framework
 					plydeployMAXasset=5;
 
 		
-					hmSHX=(float)((-cenerlevel*grid_multipl)+shift);
-					hmSHY=(float)((-cenerlevel*grid_multipl)+shift);
+					hmSHX= (-cenerlevel * grid_multipl) + shift;
+					hmSHY= (-cenerlevel * grid_multipl) + shift;
 					
-					abSHX=(float)( ((-cenerlevel+74-74)*grid_multipl)+shift);
-					abSHY=(float)( ((-cenerlevel+47-74)*grid_multipl)+shift);
+					abSHX= ((-cenerlevel + 74 - 74) * grid_multipl) + shift;
+					abSHY= ((-cenerlevel + 47 - 74) * grid_multipl) + shift;
 					
 					RENDER_ALBASE_MDX=false;
 					ALIENBASE_SUPPORT=true;
@@ -565,8 +565,8 @@ namespace Sce.PlayStation.Framework
 					MAXsecondaryWEAPON=5;
 					PLY_MEDUSA_ASSET_MAX=2;
 					
-					minePOSx=(float)( ((-cenerlevel+74-74)*grid_multipl) + shift);
-					minePOSy=(float)( ((-cenerlevel+11-74)*grid_multipl) + shift);
+					minePOSx= ((-cenerlevel + 74 - 74) * grid_multipl) + shift;
+					minePOSy= ((-cenerlevel + 11 - 74) * grid_multipl) + shift;
 					
 					minePOSxARRAY=(int)(minePOSx*grid_size+levelmid);
 					minePOSyARRAY=(int)(minePOSy*grid_size+levelmid);
@@ -626,8 +626,8 @@ namespace Sce.PlayStation.Framework
 						}
 					
 																
-						hmSHX=(float)((-cenerlevel*grid_multipl)+shift);
-						hmSHY=(float)((-cenerlevel*grid_multipl)+shift);
+						hmSHX= (-cenerlevel * grid_multipl) + shift;
+						hmSHY= (-cenerlevel * grid_multipl) + shift;
 						
 						AVIABLE_PLAYER_ASSETS=12;
 						
@@ -658,14 +658,14 @@ namespace Sce.PlayStation.Framework
 					plydeployMAXasset=5;
 
 		
-					hmSHX=(float)((-cenerlevel*grid_multipl)+shift);
-					hmSHY=(float)((-cenerlevel*grid_multipl)+shift);
+					hmSHX= (-cenerlevel * grid_multipl) + shift;
+					hmSHY= (-cenerlevel * grid_multipl) + shift;
 					
 					RENDER_ALBASE_MDX=true;
 					ALIENBASE_SUPPORT=true;
 					
-					abSHX=(float)( ((-cenerlevel+25)*grid_multipl)+shift);
-					abSHY=(float)( ((-cenerlevel+25)*grid_multipl)+shift);
+					abSHX= ((-cenerlevel + 25) * grid_multipl) + shift;
+					abSHY= ((-cenerlevel + 25) * grid_multipl) + shift;
 					
 					ENEMIES_PATH_MODE=3;
 					ZoffsetCARRIER=0;

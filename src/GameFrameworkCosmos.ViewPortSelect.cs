@@ -200,7 +200,7 @@ namespace Sce.PlayStation.Framework
 						// max_RENDERt2 it drops by the full span. For example, with base 27,
 						// thresholds 10 and 30 and proportion 0.5: a render of 20 gives 22, and a
 						// render of 40 gives 17.
-						if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+						if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 						
 						angle = 0.86f;
 						DEVELOPER_MODE = false;
@@ -245,13 +245,13 @@ namespace Sce.PlayStation.Framework
 						VIEW_endY = 6;
 						// Field of view here is 33 plus the current zoom, so it changes with zoom
 						// every call.
-						VIEW_angle = (float)(33f + zoom);
+						VIEW_angle = 33f + zoom;
 						bgZ = -350f;
 						bgSc = 80f;
 						multiplayer0 = 3f;
 						multiplayer1 = 35f;
 						multiplayer2 = 55f;
-						if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+						if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 						
 						angle = 0.86f;
 						DEVELOPER_MODE = false;
@@ -297,7 +297,7 @@ namespace Sce.PlayStation.Framework
 					multiplayer1 = 35f;
 					multiplayer2 = 55f;
 					
-					if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+					if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 					
 					angle = 0.86f;
 					DEVELOPER_MODE = false;
@@ -347,7 +347,7 @@ namespace Sce.PlayStation.Framework
 					multiplayer0 = 3f;
 					multiplayer1 = 20f;
 					multiplayer2 = 27f;
-					if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+					if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 					angle = 0.86f;
 					DEVELOPER_MODE = false;
 					DEVELOPER_MODE2 = false;
@@ -387,14 +387,14 @@ namespace Sce.PlayStation.Framework
 						VIEW_endX = 6;
 						VIEW_startY = 6; 
 						VIEW_endY = 6;
-						VIEW_angle = (float)(33f + zoom);
+						VIEW_angle = 33f + zoom;
 						bgZ = -350f;
 						bgSc = 80f;
 						multiplayer0 = 3f;
 						multiplayer1 = 35;
 						multiplayer2 = 55f;
 						
-						if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+						if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 						
 						angle = 0.86f;
 						DEVELOPER_MODE = false;
@@ -439,7 +439,7 @@ namespace Sce.PlayStation.Framework
 					multiplayer1 = 35f;
 					multiplayer2 = 55f;
 					
-					if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+					if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 					
 					angle = 0.86f;
 					DEVELOPER_MODE = false;
@@ -483,7 +483,7 @@ namespace Sce.PlayStation.Framework
 				multiplayer0 = 3f;
 						multiplayer1 = 35f;
 						multiplayer2 = 55f;
-						if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+						if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 				DEVELOPER_MODE = false;
 				DEVELOPER_MODE2 = false;
 
@@ -525,7 +525,7 @@ namespace Sce.PlayStation.Framework
 				multiplayer0 = 3f;
 				multiplayer1 = 20f;
 				multiplayer2 = 27f;
-				if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+				if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 				
 				angle = 0.86f;
 				DEVELOPER_MODE = false;
@@ -568,7 +568,7 @@ namespace Sce.PlayStation.Framework
 				multiplayer1 = 35f;
 				multiplayer2 = 55f;
 				
-				if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+				if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 				
 				angle = 0.86f;
 				DEVELOPER_MODE = false;
@@ -612,7 +612,7 @@ namespace Sce.PlayStation.Framework
 				multiplayer0 = 3f;
 				multiplayer1 = 35f;
 				multiplayer2 = 55f;
-				if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+				if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 				angle = 0.86f;
 				DEVELOPER_MODE = false;
 				DEVELOPER_MODE2 = false;
@@ -665,7 +665,7 @@ namespace Sce.PlayStation.Framework
 				if (visualTILT == true) { visual_pTa_OPTI = (float)(pTa*0.5);   visualTILT_X = (float)(visual_pTa_OPTI*System.Math.Sin(OPTI_pR_rad+1.57f));    visualTILT_Y = (float)(visual_pTa_OPTI*System.Math.Cos(OPTI_pR_rad+1.57f)); } else { visualTILT_X = 0f; visualTILT_Y = 0f;  }
 				bgZ = -120f;
 				bgSc = 80f;
-				view_modeADJ2 = (float)(eye_level_1);
+				view_modeADJ2 = eye_level_1;
 				view_modeADJ = 100;
 				cameraFineVar1 = eye_level_1; cameraFineVar2 = eye_level_2;
 				cameraAngleZ = cameraFineVar1;
@@ -673,7 +673,7 @@ namespace Sce.PlayStation.Framework
 				cameraAngleY =  pY*cameraFineVar2;
 				// Field of view narrows as pMv grows. For example, with pMv 0.5 it is
 				// view_angle_FPV minus 10.
-				VIEW_angle = (float)(view_angle_FPV - (float)(pMv*20d));
+				VIEW_angle = view_angle_FPV - (float)(pMv * 20d);
 				multiplayer0 = 3f;
 				multiplayer1 = 22f;
 				multiplayer2 = 65f * grid_scale;
@@ -681,7 +681,7 @@ namespace Sce.PlayStation.Framework
 				
 				// The same threshold cut as in the other modes, applied after the base of 65 *
 				// grid_scale. The larger base means the cut takes a smaller share here.
-				if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+				if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 				
 				DEVELOPER_MODE = false;
 				DEVELOPER_MODE2 = false;
@@ -735,12 +735,12 @@ namespace Sce.PlayStation.Framework
 				cameraAngleY =  pY*cameraFineVar2;
 				// Same speed-dependent narrowing as mode 6: each unit of pMv takes 20 off
 				// view_angle_FPV.
-				VIEW_angle = (float)(view_angle_FPV - (float)(pMv*20d));
+				VIEW_angle = view_angle_FPV - (float)(pMv * 20d);
 
 				multiplayer0 = 6f;
 				multiplayer1 = 15f;
 				multiplayer2 = 60f * grid_scale;
-				if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+				if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 				
 				angle = 0.72f;
 				DEVELOPER_MODE = false;
@@ -778,7 +778,7 @@ namespace Sce.PlayStation.Framework
 				multiplayer0 = 3f;
 				multiplayer1 = 20f;
 				multiplayer2 = 60f * grid_scale;
-				angle = (float)(0.72f + block_angle*0.01f);
+				angle = 0.72f + block_angle * 0.01f;
 
 				FIRST_PERSON_VP = false;
 				view_modeADJ2 = 5f;
@@ -919,7 +919,7 @@ namespace Sce.PlayStation.Framework
 					multiplayer0 = 3f;
 					multiplayer1 = 20f;
 					multiplayer2 = 27f;
-					if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+					if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 					angle = 0.86f;
 					DEVELOPER_MODE = false;
 					DEVELOPER_MODE2 = false;
@@ -964,7 +964,7 @@ namespace Sce.PlayStation.Framework
 					multiplayer0 = 3f;
 					multiplayer1 = 35f;
 					multiplayer2 = 55f;
-					if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = (float)(multiplayer2-(DEV_M2_render-max_RENDERt1)*proportion_multi); } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = (float)(multiplayer2-(max_RENDERt2-max_RENDERt1)*proportion_multi); } }
+					if (DEV_M2_render > max_RENDERt1 && DEV_M2_render < max_RENDERt2) { multiplayer2 = multiplayer2 - (DEV_M2_render - max_RENDERt1) * proportion_multi; } else { if (!(DEV_M2_render > max_RENDERt1)) { multiplayer2 = multiplayer2; } if (!(DEV_M2_render < max_RENDERt2)) { multiplayer2 = multiplayer2 - (max_RENDERt2 - max_RENDERt1) * proportion_multi; } }
 					angle = 0.86f;
 					DEVELOPER_MODE = false;
 					DEVELOPER_MODE2 = false;
