@@ -20,13 +20,13 @@ namespace Sce.PlayStation.Framework
 
 		public void PLYASTFIRE_UPDATE(){ // PLYASTFIRE_TURRETS
 			
-			bool findenemy = false;
 			float collisionX, collisionY;
 			int enmyCOUNTER4;
 			float distX, distY, maxdist;
 			float tx1, ty1, tdist;
 			
 			for( int control = 0; control < turMAXFG; control++ ){ // control
+			bool findenemy = false;
 			
 
 			if( turFLG[control] == 1 ){
@@ -86,14 +86,13 @@ namespace Sce.PlayStation.Framework
 						}
 					}
 							findenemy = true;
-							// This break leaves the per-shot loop entirely, so no later shot in
-							// the array is moved or resolved this frame once a shot reaches its
-							// enemy.
-							break;
+							// The spent shot is resolved on the next update; the later shots in
+							// the array still fly this frame.
+							continue;
 						}
 						if( findenemy == true ){
 							findenemy = false;
-							break;
+							continue;
 						}
 					}
 				}
@@ -125,10 +124,10 @@ namespace Sce.PlayStation.Framework
 					if( turFspd[control] == 0.3f ){ astEN[turENMtarget[control]] -= 30; turFLG[control]= 7; }
 					if( turFspd[control] == 0.4f ){ astEN[turENMtarget[control]] -= 20; turFLG[control]= 7; }
 							findenemy = true;
-							break;
+							continue;
 						}
 						if( findenemy == true ){
-							findenemy = false; break;
+							findenemy = false; continue;
 						}
 					}
 				}
@@ -175,11 +174,11 @@ namespace Sce.PlayStation.Framework
 						}
 					}
 							findenemy = true;
-							break;
+							continue;
 						}
 						if( findenemy == true ){
 							findenemy = false; 
-							break;
+							continue;
 						}
 					}
 				}
@@ -239,11 +238,11 @@ namespace Sce.PlayStation.Framework
 						}
 					}
 							findenemy = true;
-							break;
+							continue;
 						}
 						if( findenemy == true ){
 							findenemy = false;
-							break;
+							continue;
 						}
 					}// BLOX TESTING
 					}// BLOX TESTING
@@ -292,11 +291,11 @@ namespace Sce.PlayStation.Framework
 						}
 					}
 							findenemy = true;
-							break;
+							continue;
 						}
 						if( findenemy == true ){
 							findenemy = false; 
-							break;
+							continue;
 						}
 					}
 				}
@@ -326,8 +325,8 @@ namespace Sce.PlayStation.Framework
 					if( turFspd[control] == 0.6f ){ astEN[ast] -= 30; turFLG[control]= 7; levelSHOOTS_HITS++; levelSCORE += 3; }
 					if( turFspd[control] == 0.8f ){ astEN[ast] -= 10; turFLG[control]= 7; levelSHOOTS_HITS++; levelSCORE += 1; }
 					findenemy = true;
-					// This break only leaves the asteroid loop; findenemy then breaks the per-shot
-					// loop below.
+					// This break only leaves the asteroid loop; findenemy then moves on to the
+					// next shot below.
 					break;
 				}
 			}
@@ -384,7 +383,7 @@ namespace Sce.PlayStation.Framework
 					}				
 					if( findenemy == true ){
 						findenemy = false;
-						break;
+						continue;
 					}
 				}
 				else{
@@ -425,7 +424,7 @@ namespace Sce.PlayStation.Framework
 						levelSHOOTS_HITS++;	levelSCORE += 20;	//	SHOOTS & SCORE										
 						turFLG[control]= 8;
 						findenemy = true;
-						break;
+						continue;
 						}else{
 							// Inside a complex block cell but outside the 1-unit box around its
 							// centre: the shot keeps flying and skips enemy, asteroid and
@@ -450,7 +449,7 @@ namespace Sce.PlayStation.Framework
 						levelSHOOTS_HITS++;	levelSCORE += 20;	//	SHOOTS & SCORE
 						turFLG[control]= 8;
 						findenemy = true;
-						break;
+						continue;
 						}else{
 							continue;
 						}
@@ -487,7 +486,7 @@ namespace Sce.PlayStation.Framework
 					}
 				if( findenemy == true ){
 					findenemy = false; 
-							break;
+							continue;
 						}
 
 			for(int ast = 0; ast < astMAX; ast++){ // hit ASTEROIDs
@@ -506,7 +505,7 @@ namespace Sce.PlayStation.Framework
 			}
 				if( findenemy == true ){
 					findenemy = false; 
-							break;
+							continue;
 						}
 					
 					} // DESTROY BLOX TESTING
@@ -538,7 +537,7 @@ namespace Sce.PlayStation.Framework
 						levelSHOOTS_HITS++;	levelSCORE += 20;	//	SHOOTS & SCORE
 						turFLG[control]= 8;
 						findenemy = true;
-						break;
+						continue;
 						}else{
 							continue;
 						}
@@ -560,7 +559,7 @@ namespace Sce.PlayStation.Framework
 						levelSHOOTS_HITS++;	levelSCORE += 20;	//	SHOOTS & SCORE
 						turFLG[control]= 8;
 						findenemy = true;
-						break;
+						continue;
 						}else{
 							continue;
 						}
@@ -630,7 +629,7 @@ namespace Sce.PlayStation.Framework
 			
 			if( findenemy == true ){
 				findenemy = false; 
-							break;
+							continue;
 						}						
 					
 					} // DESTROY BLOX TESTING

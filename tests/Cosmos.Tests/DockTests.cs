@@ -89,6 +89,15 @@ namespace Cosmos.Tests
 					player.Play("300");
 				}
 				Assert.True(game.eENERGY[enemy] < energy);
+				// A shot that reaches its enemy holds up none of the shots after it.
+				game.turENMt = enemy; game.turFXt = game.eX[enemy]; game.turFYt = game.eY[enemy];
+				game.PLYASSET_ENEMY_FIRE_INIT();
+				int later = Array.IndexOf(game.turFLG, 0);
+				game.turFYt += 10;
+				game.PLYASSET_ENEMY_FIRE_INIT();
+				float y = game.turFY[later];
+				player.Play("1");
+				Assert.NotEqual(y, game.turFY[later]);
 			}
 		}
 	}
