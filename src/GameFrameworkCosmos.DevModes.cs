@@ -23,7 +23,7 @@ namespace Sce.PlayStation.Framework
         public int fgAmmo;
         public static int grid_multipl = 696;
         public static int shift = 354, plyMaxASSET = 600;
-        public static int plyMaxASSET_ALL = plyMaxASSET + 3;
+        public static int plyMaxASSET_ALL = plyMaxASSET + 4;
         public static float pENERGY = 60000;
         public static int levelmid = 149, fgAmmoMAX = 696;
         public float[] FX= new float[200];

@@ -409,11 +409,9 @@ namespace Sce.PlayStation.Framework
 					// energy, the cell is re-marked with 6 every frame.
 					if(plyASTenrg[plyi]<=0) { // check energy
 						plyASTflg[plyi]=3;
-						// The cell is cleared before POSX and POSY are zeroed. Zeroing them first
-						// would clear cell [0,0] instead.
+						// POSX and POSY are kept: the flag 3 teardown below, in this same
+						// frame, frees the same cell and then zeroes them.
 						enemy_level[plyASTflgPOSX[plyi],plyASTflgPOSY[plyi]] = 0;
-						plyASTflgPOSX[plyi]=0;
-						plyASTflgPOSY[plyi]=0;
 					} else {
 						enemy_level[plyASTflgPOSX[plyi],plyASTflgPOSY[plyi]] = 6;
 					}

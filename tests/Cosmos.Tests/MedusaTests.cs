@@ -1,3 +1,4 @@
+using Sce.PlayStation.Framework;
 using Xunit;
 
 namespace Cosmos.Tests
@@ -35,6 +36,30 @@ namespace Cosmos.Tests
 				player.Play(Player.Press("Start") + "10");
 				Assert.Equal(carrier, game.PLY_MEDUSA_HACKED_NUM);
 				Assert.True(game.eENERGY[carrier] > 0);
+			}
+		}
+
+		[Fact]
+		public void ASentryInEachOfTheCraftsSlotsIsRunAndFreesItsOwnCellWhenEmpty()
+		{
+			using (var player = Player.AtLevel(1))
+			{
+				var game = player.Game;
+				float corner = game.level[0, 0, 0];
+				for (int slot = GameFrameworkCosmos.plyMaxASSET + 1; slot <= GameFrameworkCosmos.plyMaxASSET + 3; slot++)
+				{
+					// Dropped under manual control on the cells (61, 60), (62, 60) and (63, 60).
+					int x = slot - GameFrameworkCosmos.plyMaxASSET + 60;
+					game.XlevelX = x; game.YlevelY = 60; game.MEDUSA_CURRENT_ASSET_ARRAY_NUM = slot;
+					game.PLYASSET_SENTRY_INIT();
+					Assert.Equal(6, game.enemy_level[x, 60]);
+					game.plyASTenrg[slot] = 0;
+					player.Play("1");
+					Assert.Equal(0, game.plyASTflg[slot]);
+					Assert.Equal(0, game.enemy_level[x, 60]);
+					Assert.Equal(500f, game.level[x, 60, 0]);
+				}
+				Assert.Equal(corner, game.level[0, 0, 0]);
 			}
 		}
 
