@@ -543,14 +543,13 @@ public int[] enmFF=new int[256+2]; // FRAME ANI
                   }
                   
                   
-                  // Steps are built from this slot's previous enmGDEG and the current enmfS,
-                  // before the new heading is computed below.
+                  // Steps are built from the new heading and the current enmfS.
+                  enmGDEG[r1] = (float)(Math.Atan2((double)(enmFX[r1]-enmZX[r1]), (double)(enmFY[r1]-enmZY[r1]))); 
                   enmFXstep[r1] =(float)(Math.Sin(enmGDEG[r1])*enmfS);
                   enmFYstep[r1] =(float)(Math.Cos(enmGDEG[r1])*enmfS);
                   
                   
                   
-                  enmGDEG[r1] = (float)(Math.Atan2((double)(enmFX[r1]-enmZX[r1]), (double)(enmFY[r1]-enmZY[r1]))); 
            
                   enmFLG[r1]=2;
                   enmFF[r1]=0;
