@@ -119,8 +119,9 @@ namespace Cosmos.Tests
 				game.agressivityMETER = game.MAX_LEVEL_AGRESSIVITY - 1;
 				for (int other = 0; other < game.eENEMY.Length; other++)
 					if (other != craft) game.eENEMY[other] = 0;
+				// The craft wanders on its way: a round trip takes from 7,000 to over 60,000 frames.
 				bool loaded = false;
-				for (int frame = 0; frame < 60000 && !(loaded && game.PLY_MEDUSA_ASSET == 0); frame += 10)
+				for (int frame = 0; frame < 240000 && !(loaded && game.PLY_MEDUSA_ASSET == 0); frame += 10)
 				{
 					loaded |= game.PLY_MEDUSA_ASSET == 20;
 					credits = game.homeBASEresourceBLUE;
